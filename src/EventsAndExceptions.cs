@@ -111,6 +111,39 @@ namespace NorbeZa.Clinic
     }
 
     [Serializable()]
+    public class SqlDatabaseInteractionException : DatabaseInteractionException
+    {
+        public SqlDatabaseInteractionException(SqlException ex)
+            : base(ex)
+        {
+            foreach (SqlError error in ex.Errors)
+            {
+                switch (error.Number)
+                {
+                    case 18456: case 18452: case 18470: case 18486: case 4060:
+                        IsAuthenticatedError = true;
+                        break;
+                    case -2: case -1: case 2: case 53: case 233: case 10053: case 10054: case 10060: case 10061:
+                        IsConnectionError = true;
+                        break;
+                    default:
+                        // Ошибки с уровнем 20 и выше разрывают соединение
+                        if (error.Class >= 20)
+                            IsConnectionError = true;
+                        break;
+                    case 547: case 515: case 2601: case 2627:
+                        IsConstraintError = true;
+                        break;
+                }
+            }
+        }
+
+        protected SqlDatabaseInteractionException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        { }
+    }
+
+    [Serializable()]
     public class LoadDataException : Exception
     {
         #region Constructors

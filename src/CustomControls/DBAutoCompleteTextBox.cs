@@ -1,4 +1,4 @@
-namespace CustomControls
+namespace NorbeZa.Clinic.GUI.CustomControls
 {
     using System;
     using System.ComponentModel;

@@ -1,4 +1,4 @@
-namespace CustomControls
+namespace NorbeZa.Clinic.GUI.CustomControls
 {
     using System.ComponentModel;
     using System.Windows.Forms;

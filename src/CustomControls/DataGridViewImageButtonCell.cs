@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 
-namespace CustomControls
+namespace NorbeZa.Clinic.GUI.CustomControls
 {
     /// <summary>
     /// Button cell that draws a 16x16 image chosen from the owning column by state (normal or

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace CustomControls
+namespace NorbeZa.Clinic.GUI.CustomControls
 {
     /// <summary>
     /// Класс, обеспечивающий функционал столбца кнопки с картинкой

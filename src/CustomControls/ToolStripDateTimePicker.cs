@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-namespace CustomControls
+namespace NorbeZa.Clinic.GUI.CustomControls
 {
     [ToolStripItemDesignerAvailability(ToolStripItemDesignerAvailability.ToolStrip)]
     public class ToolStripDateTimePicker : ToolStripControlHost

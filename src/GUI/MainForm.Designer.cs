@@ -1,0 +1,100 @@
+namespace NorbeZa.Clinic.GUI
+{
+    internal partial class MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.mnuMain = new System.Windows.Forms.MenuStrip();
+            this.miFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.miExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.stsMain = new System.Windows.Forms.StatusStrip();
+            this.lblActionName = new System.Windows.Forms.ToolStripStatusLabel();
+            this.prgAction = new System.Windows.Forms.ToolStripProgressBar();
+            this.mnuMain.SuspendLayout();
+            this.stsMain.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // mnuMain
+            // 
+            this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miFile});
+            this.mnuMain.Location = new System.Drawing.Point(0, 0);
+            this.mnuMain.Name = "mnuMain";
+            this.mnuMain.Size = new System.Drawing.Size(800, 24);
+            this.mnuMain.TabIndex = 0;
+            // 
+            // miFile
+            // 
+            this.miFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miExit});
+            this.miFile.Name = "miFile";
+            this.miFile.Text = "Файл";
+            // 
+            // miExit
+            // 
+            this.miExit.Name = "miExit";
+            this.miExit.Text = "Выход";
+            this.miExit.Click += new System.EventHandler(this.miExit_Click);
+            // 
+            // stsMain
+            // 
+            this.stsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.lblActionName,
+            this.prgAction});
+            this.stsMain.Location = new System.Drawing.Point(0, 428);
+            this.stsMain.Name = "stsMain";
+            this.stsMain.Size = new System.Drawing.Size(800, 22);
+            this.stsMain.TabIndex = 1;
+            // 
+            // lblActionName
+            // 
+            this.lblActionName.Name = "lblActionName";
+            this.lblActionName.Size = new System.Drawing.Size(0, 17);
+            // 
+            // prgAction
+            // 
+            this.prgAction.Name = "prgAction";
+            this.prgAction.Size = new System.Drawing.Size(150, 16);
+            this.prgAction.Visible = false;
+            // 
+            // MainForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.Controls.Add(this.stsMain);
+            this.Controls.Add(this.mnuMain);
+            this.MainMenuStrip = this.mnuMain;
+            this.Name = "MainForm";
+            this.Text = "Поликлиника";
+            this.mnuMain.ResumeLayout(false);
+            this.mnuMain.PerformLayout();
+            this.stsMain.ResumeLayout(false);
+            this.stsMain.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.MenuStrip mnuMain;
+        private System.Windows.Forms.ToolStripMenuItem miFile;
+        private System.Windows.Forms.ToolStripMenuItem miExit;
+        private System.Windows.Forms.StatusStrip stsMain;
+        private System.Windows.Forms.ToolStripStatusLabel lblActionName;
+        private System.Windows.Forms.ToolStripProgressBar prgAction;
+    }
+}
