@@ -11,9 +11,17 @@ namespace NorbeZa.Clinic.DataModel
     {
         private Exception m_LastException = null;
 
+        // Справочники-кодификаторы
+        private Codificators m_Codificators = new Codificators(new dtsCodificators());
+
         public Exception LastException
         {
             get { return m_LastException; }
+        }
+
+        public Codificators Codificators
+        {
+            get { return m_Codificators; }
         }
 
         /// <summary>
@@ -39,6 +47,11 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         public bool Load()
         {
+            if (!m_Codificators.Load())
+            {
+                m_LastException = m_Codificators.LastException;
+                return false;
+            }
             return true;
         }
 
