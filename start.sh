@@ -1,8 +1,16 @@
 #!/usr/bin/env bash
-# Starts the clinic program under Mono.
+# Starts the database stand-in (stubs/SqlServer) on 127.0.0.1:14330 with clinic.db (created from
+# src/Database/Clinic.sql when absent), then the clinic program under Mono; stops the stand-in after.
 set -euo pipefail
 cd "$(dirname "$0")"
 
+dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 dotnet build src/Clinic.csproj -nologo -v q
+
+dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 14330 --schema src/Database/Clinic.sql --data clinic.db > /dev/null &
+server=$!
+trap 'kill $server 2>/dev/null || true' EXIT
+sleep 2
+
 export MONO_IOMAP=all
 mono src/bin/Debug/net48/Clinic.exe
