@@ -36,6 +36,8 @@ namespace NorbeZa.Clinic
             if (!StartApplication())
                 return;
             Application.Run(new MainForm());
+            // Внешний вид форм и настройки пользователя
+            ClinicApp.Options.SaveHKCUOptions();
         }
     }
 }

@@ -80,6 +80,7 @@ namespace NorbeZa.Clinic.GUI
             this.MainMenuStrip = this.mnuMain;
             this.Name = "MainForm";
             this.Text = "Поликлиника";
+            this.Load += new System.EventHandler(this.MainForm_Load);
             this.mnuMain.ResumeLayout(false);
             this.mnuMain.PerformLayout();
             this.stsMain.ResumeLayout(false);

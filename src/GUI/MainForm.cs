@@ -18,5 +18,32 @@ namespace NorbeZa.Clinic.GUI
         {
             Close();
         }
+
+        #region Лицензия и ход длительных действий (CClinicApp)
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            ProgramStart.ClinicApp.LicenseManager.CustomizeControlsAccodingToLicenseInfo(EnumClinicFormType.MainForm, this);
+        }
+
+        internal void SetActionName(string _Name)
+        {
+            lblActionName.Text = _Name;
+            stsMain.Refresh();
+        }
+
+        internal void StartUndeterminedProgress()
+        {
+            prgAction.Style = ProgressBarStyle.Marquee;
+            prgAction.Visible = true;
+            stsMain.Refresh();
+        }
+
+        internal void StopAction()
+        {
+            prgAction.Visible = false;
+            lblActionName.Text = "";
+            stsMain.Refresh();
+        }
+        #endregion
     }
 }
