@@ -9,9 +9,9 @@ using Xunit;
 namespace NorbeZa.Clinic.Tests
 {
     /// <summary>
-    /// Clinic.runsettings moves the registry (HOME, MONO_REGISTRY_PATH) and the event log
-    /// (MONO_EVENTLOG_TYPE) of the test host into testenv/ beside the tests; the licence settings
-    /// file (Clinic.settings) is written there too, beside Clinic.exe.
+    /// The run settings (written by Clinic.Tests.csproj) move the registry (HOME, MONO_REGISTRY_PATH)
+    /// and the event log (MONO_EVENTLOG_TYPE) of the test host into testenv/ beside the tests; the
+    /// licence settings file (Clinic.settings) is written beside Clinic.exe there.
     /// </summary>
     static class TestEnvironment
     {
@@ -27,8 +27,9 @@ namespace NorbeZa.Clinic.Tests
         /// </summary>
         public static void ClearOptions()
         {
-            string home = Environment.GetEnvironmentVariable("HOME") ?? "";
-            if (!home.StartsWith("testenv") || !(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") ?? "").StartsWith("testenv"))
+            string testenv = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "testenv");
+            if (!Path.GetFullPath(Environment.GetEnvironmentVariable("HOME") ?? "/").StartsWith(testenv)
+                || !Path.GetFullPath(Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") ?? "/").StartsWith(testenv))
                 throw new InvalidOperationException("Clinic.runsettings is not applied: the registry is not the test one");
             Registry.CurrentUser.DeleteSubKeyTree(OptionsKey, false);
             Registry.LocalMachine.DeleteSubKeyTree(OptionsKey, false);
