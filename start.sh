@@ -13,4 +13,8 @@ trap 'kill $server 2>/dev/null || true' EXIT
 sleep 2
 
 export MONO_IOMAP=all
+# Mono keeps the event log in files only when told where; the machine registry (HKLM) goes to a folder
+# the user can write
+export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:$HOME/.mono/eventlog}"
+export MONO_REGISTRY_PATH="${MONO_REGISTRY_PATH:-$HOME/.mono/machine-registry}"
 mono src/bin/Debug/net48/Clinic.exe

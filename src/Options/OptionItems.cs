@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using NorbeZa.Clinic.DataModel;
 
 namespace NorbeZa.Clinic
 {
@@ -186,7 +188,7 @@ namespace NorbeZa.Clinic.Options
     /// <summary>
     /// Материалы в документах (БД)
     /// </summary>
-    public partial class CMaterialsOptions : CBaseOptions
+    public class CMaterialsOptions : CBaseOptions
     {
         /// <summary>Коды видов документов с материалами через ";"</summary>
         public string cDocTypes;
@@ -194,6 +196,14 @@ namespace NorbeZa.Clinic.Options
         public override void FillDefaults()
         {
             cDocTypes = "";
+        }
+
+        /// <summary>
+        /// Ведется ли в документах этого вида учет материалов
+        /// </summary>
+        public bool IsUseMaterialsForDocument(DocType _DocType)
+        {
+            return Array.IndexOf(cDocTypes.Split(';'), ((int)_DocType).ToString()) >= 0;
         }
     }
 
