@@ -41,7 +41,7 @@ namespace NorbeZa.Clinic.GUI
             GridLayout.Apply(_Grid1, _Options.cGrid1Columns);
             GridLayout.Apply(_Grid2, _Options.cGrid2Columns);
             int size = _Splitter.Orientation == Orientation.Vertical ? _Splitter.Width : _Splitter.Height;
-            if (_Options.nSplitterDistance > _Splitter.Panel1MinSize && _Options.nSplitterDistance < size - _Splitter.Panel2MinSize)
+            if (_Options.nSplitterDistance >= _Splitter.Panel1MinSize && _Options.nSplitterDistance > 0 && _Options.nSplitterDistance < size - _Splitter.Panel2MinSize)
                 _Splitter.SplitterDistance = _Options.nSplitterDistance;
         }
 
