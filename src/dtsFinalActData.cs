@@ -513,7 +513,7 @@ namespace NorbeZa.Clinic
                 Column("ACT_ID", typeof(int));
                 Column("MI_RR_ID", typeof(int));
                 Column("MI_RR_NAME", typeof(string));
-                Column("COUNT", typeof(int));
+                Column("PERSON_COUNT", typeof(int));
             }
             public DataColumn Act_IDColumn { get { return Columns["ACT_ID"]; } }
         }
