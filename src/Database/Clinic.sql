@@ -514,3 +514,157 @@ CREATE TABLE TABLE_SETTINGS (
     UNIQUE (TS_TABLE, TS_COLUMN)
 )
 GO
+
+-- ===== Заключительный акт периодического медосмотра (FinalAct, dtsFinalActData) =====
+-- Столбцы называются так же, как столбцы таблиц dtsFinalActData. Act_ID выдает GetNewID('FinalAct'),
+-- номер акта - нумератор FinalActNumber. Списки акта сохраняются целиком при каждом сохранении акта.
+INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('FinalAct', 0)
+INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('FinalActNumber', N'Заключительные акты', 1, 1, 1, 0)
+GO
+
+-- Диагнозы медосмотра (dtsDocuments.MED_INSPECTION_DIAGNOSIS), которые читает заполнение акта: код МКБ-10,
+-- вид (MED_INSP_DIAGNOSIS_TYPE: 1 - общее, 2 - профессиональное заболевание) и признак "выявлено впервые"
+CREATE TABLE MED_INSPECTION_DIAGNOSIS (
+    MED_INSP_DIAG_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MED_INSP_ID INT NOT NULL,
+    MKB_ID NVARCHAR(10) NULL,
+    MI_DIAG_TYPE_ID INT NOT NULL,
+    MED_INSP_DIAG_FIRST BIT NOT NULL
+)
+GO
+
+-- Шапка акта: организация, мед. организация, поликлиника, договор; период или заявка (номер и дата
+-- заявки - копия на момент создания акта); предыдущий акт; печать приложений; автор
+CREATE TABLE FINAL_ACT (
+    Act_ID INT NOT NULL PRIMARY KEY,
+    Act_Date DATETIME NOT NULL,
+    Act_Number INT NULL,
+    MedOrg_ID INT NULL,
+    Org_ID INT NULL,
+    BRA_ID INT NULL,
+    Cont_ID INT NULL,
+    MI_REQ_ID INT NULL,
+    MI_REQ_NUMBER NVARCHAR(50) NULL,
+    MI_REQ_DATE DATETIME NULL,
+    Act_BeginPeriodDate DATETIME NULL,
+    Act_EndPeriodDate DATETIME NULL,
+    Act_PrevActNotExist BIT NULL,
+    Act_PrevActNumber NVARCHAR(20) NULL,
+    Act_PrevActDate DATETIME NULL,
+    Act_Chairman NVARCHAR(200) NULL,
+    Print_Annex1 BIT NULL,
+    Print_Annex2 BIT NULL,
+    Print_Annex3 BIT NULL,
+    Print_Annex4 BIT NULL,
+    Print_Annex5 BIT NULL,
+    Print_Annex6 BIT NULL,
+    Print_Annex7 BIT NULL,
+    Print_Annex8 BIT NULL,
+    Act_Receiver NVARCHAR(200) NULL,
+    Act_Author NVARCHAR(100) NULL,
+    Act_InputDate DATETIME NULL
+)
+GO
+
+-- Списки лиц акта: LIST_TYPE (FinalAct.PersonsListType) 0 - прошедшие осмотр (п. 7), 1 - не завершившие (п. 9),
+-- 2 - не прошедшие (п. 11), 3 - с подозрением на профзаболевание (п. 13), 4 - приложение ANNEX_ID (1-8)
+CREATE TABLE FINAL_ACT_PERSON (
+    FA_PER_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    LIST_TYPE INT NOT NULL,
+    ANNEX_ID INT NULL,
+    NUMBER INT NULL,
+    PER_ID INT NOT NULL,
+    PER_FIO NVARCHAR(200) NULL,
+    POST_ID INT NULL,
+    PER_POST NVARCHAR(200) NULL,
+    PER_DEPARTMENT NVARCHAR(200) NULL,
+    PER_BIRTHDAY DATETIME NULL,
+    PER_SEX NVARCHAR(3) NULL,
+    DISABILITY_ID INT NULL,
+    EXPERIENCE INT NULL,
+    RESULT_ID INT NULL,
+    DISGRP_ID INT NULL,
+    MI_RR_ID INT NULL,
+    PER_ILLNESS NVARCHAR(1000) NULL,
+    HAZ_NAMES NVARCHAR(4000) NULL,
+    RESULT_COMMENT NVARCHAR(1000) NULL
+)
+GO
+
+-- Численность работников по пунктам P_ID 1-6, 8, 10: всего, женщин, младше возраста из настроек, инвалидов
+CREATE TABLE FINAL_ACT_P_DATA (
+    FA_P_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    P_ID INT NOT NULL,
+    TOTAL_COUNT INT NULL,
+    WOMAN_COUNT INT NULL,
+    UNDER21_COUNT INT NULL,
+    DISABLED_COUNT INT NULL
+)
+GO
+
+-- Таблица п. 12: строки вида P12Row_ID (FinalAct.Paragraph12RowNames)
+CREATE TABLE FINAL_ACT_P12 (
+    FA_P12_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    NUMBER INT NULL,
+    P12Row_ID INT NULL,
+    P12Row_TotalCount INT NULL,
+    P12Row_WomanCount INT NULL,
+    P12Row_Under21Count INT NULL,
+    P12Row_DisabledCount INT NULL
+)
+GO
+
+-- Впервые выявленные заболевания: PARAGRAPH 14 - хронические соматические, 15 - профессиональные
+CREATE TABLE FINAL_ACT_ILLNESS (
+    FA_ILL_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    PARAGRAPH INT NOT NULL,
+    NUMBER INT NULL,
+    ILL_CLASS NVARCHAR(200) NULL,
+    PERSON_COUNT INT NULL
+)
+GO
+
+-- Таблица п. 16: выполнение рекомендаций предыдущего акта
+CREATE TABLE FINAL_ACT_P16 (
+    FA_P16_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    NUMBER INT NULL,
+    P16Row_ID INT NULL,
+    P16Row_CountPlan INT NULL,
+    P16Row_CountFact INT NULL,
+    P16Row_Percent INT NULL
+)
+GO
+
+-- Рекомендации: PARAGRAPH 17 или 18
+CREATE TABLE FINAL_ACT_RECOMMENDATION (
+    FA_REC_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    PARAGRAPH INT NOT NULL,
+    NUMBER INT NULL,
+    RECOMMENDATION NVARCHAR(2000) NULL
+)
+GO
+
+-- Число не прошедших осмотр по причинам (MED_INSP_REJECTION_REASON)
+CREATE TABLE FINAL_ACT_REJECTION (
+    FA_REJ_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    MI_RR_ID INT NULL,
+    MI_RR_NAME NVARCHAR(200) NULL,
+    PERSON_COUNT INT NULL
+)
+GO
+
+-- Члены комиссии
+CREATE TABLE FINAL_ACT_COMMISSION (
+    FA_COM_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
+    NUMBER INT NULL,
+    MEMBER NVARCHAR(200) NULL
+)
+GO
