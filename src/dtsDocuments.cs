@@ -79,6 +79,18 @@ namespace NorbeZa.Clinic
         private DataRelation relationDOCUMENT_DOCUMENT_DIAGNOSIS;
         private DataRelation relationRECEPTION_DOCUMENT_MEDICAL_RECORDS_FOR_RECEPTION_DOCUMENT;
 
+        /// <summary>
+        /// Ключ IDENTITY таблицы, у которой первое ограничение - внешний ключ из InitClass (первичного ключа нет):
+        /// новые строки получают временные отрицательные значения
+        /// </summary>
+        private static void Identity(DataColumn _Column)
+        {
+            _Column.AllowDBNull = false;
+            _Column.AutoIncrement = true;
+            _Column.AutoIncrementSeed = -1;
+            _Column.AutoIncrementStep = -1;
+        }
+
         public dtsDocuments()
         {
             BeginInit();
@@ -417,7 +429,7 @@ namespace NorbeZa.Clinic
         {
             public RECEPTION_DOCUMENT_CONTEXTDataTable() : base("RECEPTION_DOCUMENT_CONTEXT")
             {
-                Key("REC_DOC_CONT_ID", typeof(int), true);
+                Identity(Column("REC_DOC_CONT_ID", typeof(int)));
                 Column("REC_DOC_ID", typeof(int));
                 Column("SERV_ID", typeof(int));
                 Column("SERV_NAME", typeof(string));
@@ -535,7 +547,7 @@ namespace NorbeZa.Clinic
         {
             public RECEPTION_DOCUMENT_MATERIALDataTable() : base("RECEPTION_DOCUMENT_MATERIAL")
             {
-                Key("REC_DOC_MAT_ID", typeof(int), true);
+                Identity(Column("REC_DOC_MAT_ID", typeof(int)));
                 Column("REC_DOC_ID", typeof(int));
                 Column("REC_DOC_CONT_ID", typeof(int));
                 Column("MAT_ID", typeof(int));
@@ -745,7 +757,7 @@ namespace NorbeZa.Clinic
         {
             public MED_REF_DRIVE_TRANSPORT_CATEGORYDataTable() : base("MED_REF_DRIVE_TRANSPORT_CATEGORY")
             {
-                Key("MR_DRIVE_TRANSP_CAT_ID", typeof(int), true);
+                Identity(Column("MR_DRIVE_TRANSP_CAT_ID", typeof(int)));
                 Column("MR_DRIVE_ID", typeof(int));
                 Column("TRANSP_CAT_ID", typeof(int));
             }
@@ -768,7 +780,7 @@ namespace NorbeZa.Clinic
         {
             public MED_REF_DRIVE_TRANSPORT_MED_CONDITIONDataTable() : base("MED_REF_DRIVE_TRANSPORT_MED_CONDITION")
             {
-                Key("MR_DRIVE_TRANSP_MED_COND_ID", typeof(int), true);
+                Identity(Column("MR_DRIVE_TRANSP_MED_COND_ID", typeof(int)));
                 Column("MR_DRIVE_ID", typeof(int));
                 Column("TRANSP_MED_COND_ID", typeof(int));
             }

@@ -7,7 +7,7 @@ namespace NorbeZa.Clinic.DataModel
     /// <summary>
     /// База данных программы: соединение, новые идентификаторы и модули данных
     /// </summary>
-    class ClinicDB
+    partial class ClinicDB
     {
         private Exception m_LastException = null;
 
