@@ -808,66 +808,74 @@ CREATE TABLE SHEDULE (
 )
 GO
 
--- ===== Услуги и цены (services and prices): таблицы, которые читают запросы документов и расчетов; раздел
--- справочников услуг и прейскурантов (dtsDictionaries) сверяет их со своими =====
+-- ===== Услуги и цены (services and prices): таблицы, которые читают запросы документов, заявок и расчетов,
+-- с теми же столбцами, что в разделе справочников услуг и прейскурантов (ветка services), без ссылок на таблицы
+-- справочников. При слиянии с тем разделом этот раздел удаляется целиком =====
 
--- Врачебные специальности
 CREATE TABLE DOCTOR (
     DOCT_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    DOCT_NAME VARCHAR(100) NOT NULL,
+    DOCT_NAME NVARCHAR(100) NOT NULL,
     DOCT_FOR_MEDINSPECTION BIT NOT NULL DEFAULT 0
 )
 GO
 
--- Услуги: тип (SERVICE_TYPE), специальность, длительность приема, мин
 CREATE TABLE SERVICE (
     SERV_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    SERV_NAME VARCHAR(400) NOT NULL,
-    SERV_CODE VARCHAR(20) NULL,
-    SERV_TYPE_ID INT NULL,
-    DOCT_ID INT NULL,
+    SERV_NAME NVARCHAR(400) NOT NULL,
+    SERV_CODE NVARCHAR(20) NULL,
+    SERV_TYPE_ID INT NOT NULL,
+    DOCT_ID INT NOT NULL,
     SERV_FOR_MEDINSPECTION BIT NOT NULL DEFAULT 0,
-    SERV_DURATION INT NULL
+    SERV_DURATION INT NOT NULL DEFAULT 15,
+    CONSTRAINT FK_SERVICE_DOCT_ID_DOCTOR FOREIGN KEY (DOCT_ID) REFERENCES DOCTOR (DOCT_ID)
 )
 GO
 
--- Расходные материалы
 CREATE TABLE MATERIAL (
     MAT_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    MAT_NAME VARCHAR(200) NOT NULL,
-    MAT_DISPLAY_NAME VARCHAR(200) NULL,
+    MAT_NAME NVARCHAR(200) NOT NULL,
+    MAT_DISPLAY_NAME NVARCHAR(200) NULL,
+    MAT_COST FLOAT NOT NULL DEFAULT 0,
     MEAS_ID INT NULL,
-    MAT_COST FLOAT NULL
+    MAT_GROUP_ID INT NULL
 )
 GO
 
--- Осмотры медосмотров по прейскурантам: строка на осмотр INSP_ID (услуга SERV_ID) в прейскуранте PRICE_TYPE_ID
+-- Осмотры приказа 302н: услуга осмотра, тип (INSPECTIONTYPE) и кабинет; цены осмотров по прайсам - цены их услуг
+-- (PRICE_SERVICE, DEG_ID 0 - для любой степени)
 CREATE TABLE INSPECTION (
-    INSP_PRICE_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    INSP_ID INT NOT NULL,
+    INSP_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SERV_ID INT NOT NULL REFERENCES SERVICE (SERV_ID),
+    INSP_NAME NVARCHAR(400) NOT NULL,
+    INSPTYPE_ID INT NOT NULL,
+    INSP_OFFICE NVARCHAR(100) NULL
+)
+GO
+
+CREATE TABLE PRICE_SERVICE (
+    PRICE_SERV_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     SERV_ID INT NOT NULL,
     PRICE_TYPE_ID INT NOT NULL,
-    INSP_NAME VARCHAR(400) NOT NULL,
-    INSPTYPE_ID INT NOT NULL,
-    INSP_OFFICE VARCHAR(50) NULL,
-    INSP_COST_MAN FLOAT NULL,
-    INSP_COST_WOMAN FLOAT NULL
+    DEG_ID INT NOT NULL DEFAULT 0,
+    PRICE_SERV_VALUE_MAN FLOAT NULL,
+    PRICE_SERV_VALUE_WOMAN FLOAT NULL,
+    CONSTRAINT FK_SERVICE_PRICE_SERVICE FOREIGN KEY (SERV_ID) REFERENCES SERVICE (SERV_ID)
 )
 GO
 
--- Позиции прейскуранта документов (тип и подтип документа), их цены по прейскурантам и осмотры позиции
--- (ограничения по полу и возрасту: LIM_AGE_TYPE - LimitationAgeType)
+-- Прайс документов: позиция - тип и подтип документа (SUBDOCTYPE), цены позиции по прайсам,
+-- осмотры позиции с условием по полу ('' - все, 'Муж', 'Жен') и возрасту (LIMITATION_AGE_TYPE, PRICE_INSP_AGE лет)
 CREATE TABLE PRICE (
     PRICE_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     DOCTYPE_ID INT NOT NULL,
     SUBDOCTYPE_ID INT NOT NULL,
-    PRICE_NAME VARCHAR(200) NOT NULL
+    PRICE_NAME NVARCHAR(200) NOT NULL
 )
 GO
 
 CREATE TABLE PRICE_VALUE (
     PRICE_VALUE_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    PRICE_ID INT NOT NULL,
+    PRICE_ID INT NOT NULL REFERENCES PRICE (PRICE_ID),
     PRICE_TYPE_ID INT NOT NULL,
     PRICE_VALUE_MAN FLOAT NULL,
     PRICE_VALUE_WOMAN FLOAT NULL
@@ -877,9 +885,10 @@ GO
 CREATE TABLE PRICE_INSPECTION (
     PRICE_INSP_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PRICE_ID INT NOT NULL,
-    SERV_ID INT NOT NULL,
-    PRICE_INSP_SEX VARCHAR(3) NULL,
+    SERV_ID INT NOT NULL REFERENCES SERVICE (SERV_ID),
+    PRICE_INSP_SEX NVARCHAR(3) NOT NULL DEFAULT '',
     LIM_AGE_TYPE INT NOT NULL DEFAULT 0,
-    PRICE_INSP_AGE INT NULL
+    PRICE_INSP_AGE INT NOT NULL DEFAULT 0,
+    CONSTRAINT FK_PRICE_IN_PRICE_INS_PRICE FOREIGN KEY (PRICE_ID) REFERENCES PRICE (PRICE_ID)
 )
 GO

@@ -66,14 +66,15 @@ namespace NorbeZa.Clinic.dtsCalculationTableAdapters
     }
 
     /// <summary>
-    /// Особые осмотры предварительной заявки с ценами осмотров прейскуранта @PRICE_TYPE_ID
+    /// Особые осмотры предварительной заявки с ценами их услуг в прейскуранте @PRICE_TYPE_ID
     /// </summary>
     public class RequestSpecialInspectionsTableAdapter : ClinicTableAdapter<dtsCalculation.RequestSpecialInspectionsDataTable>
     {
-        private const string Select = "SELECT I.MI_PREREQ_INSP_ID, I.SERV_ID, ISNULL(IP.INSP_NAME, S.SERV_NAME) AS INSP_NAME, I.MI_PREREQ_INSP_COUNT, "
-            + "I.MI_PREREQ_INSP_SEX, I.LIM_AGE_TYPE, I.MI_PREREQ_INSP_AGE, IP.INSP_COST_MAN AS PRICE_VALUE_MAN, IP.INSP_COST_WOMAN AS PRICE_VALUE_WOMAN "
+        private const string Select = "SELECT I.MI_PREREQ_INSP_ID, I.SERV_ID, ISNULL(IN1.INSP_NAME, S.SERV_NAME) AS INSP_NAME, I.MI_PREREQ_INSP_COUNT, "
+            + "I.MI_PREREQ_INSP_SEX, I.LIM_AGE_TYPE, I.MI_PREREQ_INSP_AGE, P.PRICE_SERV_VALUE_MAN AS PRICE_VALUE_MAN, P.PRICE_SERV_VALUE_WOMAN AS PRICE_VALUE_WOMAN "
             + "FROM MI_PREREQUEST_INSPECTIONS I LEFT JOIN SERVICE S ON S.SERV_ID = I.SERV_ID "
-            + "LEFT JOIN INSPECTION IP ON IP.SERV_ID = I.SERV_ID AND IP.PRICE_TYPE_ID = @PRICE_TYPE_ID "
+            + "LEFT JOIN INSPECTION IN1 ON IN1.INSP_ID = (SELECT MIN(IN2.INSP_ID) FROM INSPECTION IN2 WHERE IN2.SERV_ID = I.SERV_ID) "
+            + "LEFT JOIN PRICE_SERVICE P ON P.SERV_ID = I.SERV_ID AND P.PRICE_TYPE_ID = @PRICE_TYPE_ID AND P.DEG_ID = 0 "
             + "WHERE I.MI_REQ_ID = @MI_REQ_ID ORDER BY I.MI_PREREQ_INSP_ID";
 
         public RequestSpecialInspectionsTableAdapter() : base(Select) { }
@@ -103,7 +104,7 @@ namespace NorbeZa.Clinic.dtsCalculationTableAdapters
 
     /// <summary>
     /// Позиции расчета заявки с ценами прейскуранта @PRICE_TYPE_ID: цена документа медосмотра подтипа заявки на всех
-    /// ее лиц (ORDER_TYPE 1) и планируемые осмотры (ORDER_TYPE 2); осмотр без цены в прейскуранте - с пустой ценой
+    /// ее лиц (ORDER_TYPE 1) и планируемые осмотры с ценами их услуг (ORDER_TYPE 2); без цены в прейскуранте - с пустой ценой
     /// </summary>
     public class CalculationInspectionsTableAdapter : ClinicTableAdapter<dtsCalculation.CalculationInspectionsDataTable>
     {
@@ -113,14 +114,14 @@ namespace NorbeZa.Clinic.dtsCalculationTableAdapters
             + RequestsSql.CountWoman + " * ISNULL(V.PRICE_VALUE_WOMAN, 0.0) AS TOTAL_SUM "
             + "FROM MEDINSPECTION_REQUEST R INNER JOIN PRICE PR ON PR.DOCTYPE_ID = 2 AND PR.SUBDOCTYPE_ID = 30 + R.MI_TYPE_ID "
             + "LEFT JOIN PRICE_VALUE V ON V.PRICE_ID = PR.PRICE_ID AND V.PRICE_TYPE_ID = @PRICE_TYPE_ID WHERE R.MI_REQ_ID = @MI_REQ_ID "
-            + "UNION ALL SELECT 2 AS ORDER_TYPE, SI.SERV_ID, I.INSP_ID, I.INSP_NAME, I.INSP_OFFICE, I.INSPTYPE_ID, ISNULL(S.DOCT_ID, 0) AS DOCT_ID, "
-            + "IP.INSP_COST_MAN AS PRICE_VALUE_MAN, IP.INSP_COST_WOMAN AS PRICE_VALUE_WOMAN, SUM(SI.MAN_COUNT) AS MAN_COUNT, SUM(SI.WOMAN_COUNT) AS WOMAN_COUNT, "
-            + "SUM(SI.MAN_COUNT) * ISNULL(IP.INSP_COST_MAN, 0.0) + SUM(SI.WOMAN_COUNT) * ISNULL(IP.INSP_COST_WOMAN, 0.0) AS TOTAL_SUM "
-            + "FROM SHEDULED_INSPECTION SI INNER JOIN CALCULATION K ON K.CALC_ID = SI.CALC_ID "
-            + "INNER JOIN INSPECTION I ON I.INSP_PRICE_ID = (SELECT MIN(I2.INSP_PRICE_ID) FROM INSPECTION I2 WHERE I2.SERV_ID = SI.SERV_ID) "
-            + "LEFT JOIN INSPECTION IP ON IP.SERV_ID = SI.SERV_ID AND IP.PRICE_TYPE_ID = @PRICE_TYPE_ID LEFT JOIN SERVICE S ON S.SERV_ID = SI.SERV_ID "
+            + "UNION ALL SELECT 2 AS ORDER_TYPE, SI.SERV_ID, I.INSP_ID, I.INSP_NAME, I.INSP_OFFICE, I.INSPTYPE_ID, S.DOCT_ID, "
+            + "P.PRICE_SERV_VALUE_MAN AS PRICE_VALUE_MAN, P.PRICE_SERV_VALUE_WOMAN AS PRICE_VALUE_WOMAN, SUM(SI.MAN_COUNT) AS MAN_COUNT, "
+            + "SUM(SI.WOMAN_COUNT) AS WOMAN_COUNT, SUM(SI.MAN_COUNT) * ISNULL(P.PRICE_SERV_VALUE_MAN, 0.0) + SUM(SI.WOMAN_COUNT) * ISNULL(P.PRICE_SERV_VALUE_WOMAN, 0.0) AS TOTAL_SUM "
+            + "FROM SHEDULED_INSPECTION SI INNER JOIN CALCULATION K ON K.CALC_ID = SI.CALC_ID INNER JOIN SERVICE S ON S.SERV_ID = SI.SERV_ID "
+            + "INNER JOIN INSPECTION I ON I.INSP_ID = (SELECT MIN(I2.INSP_ID) FROM INSPECTION I2 WHERE I2.SERV_ID = SI.SERV_ID) "
+            + "LEFT JOIN PRICE_SERVICE P ON P.SERV_ID = SI.SERV_ID AND P.PRICE_TYPE_ID = @PRICE_TYPE_ID AND P.DEG_ID = 0 "
             + "WHERE K.MI_REQ_ID = @MI_REQ_ID "
-            + "GROUP BY SI.SERV_ID, I.INSP_ID, I.INSP_NAME, I.INSP_OFFICE, I.INSPTYPE_ID, S.DOCT_ID, IP.INSP_COST_MAN, IP.INSP_COST_WOMAN "
+            + "GROUP BY SI.SERV_ID, I.INSP_ID, I.INSP_NAME, I.INSP_OFFICE, I.INSPTYPE_ID, S.DOCT_ID, P.PRICE_SERV_VALUE_MAN, P.PRICE_SERV_VALUE_WOMAN "
             + "ORDER BY ORDER_TYPE, INSP_NAME";
 
         public CalculationInspectionsTableAdapter() : base(Select) { }

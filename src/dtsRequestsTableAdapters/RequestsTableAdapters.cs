@@ -257,10 +257,10 @@ namespace NorbeZa.Clinic.dtsRequestsTableAdapters
                 + "WHERE C4.MI_REQ_ID = C.MI_REQ_ID AND C4.MI_REQ_CONT_ID <= C.MI_REQ_CONT_ID AND " + NewPerson("C4") + ")";
         }
 
-        // Цена документа медосмотра заявки R по этому прейскуранту для пола лица P
-        private const string Price = "ISNULL((SELECT CASE WHEN P.PER_SEX = N'Муж' THEN V.PRICE_VALUE_MAN ELSE V.PRICE_VALUE_WOMAN END "
+        // Цена документа медосмотра заявки R по этому прейскуранту для пола лица P (женская - для "Жен", как в GetPriceForDocument)
+        private const string Price = "ISNULL((SELECT TOP 1 CASE WHEN P.PER_SEX = N'Жен' THEN V.PRICE_VALUE_WOMAN ELSE V.PRICE_VALUE_MAN END "
             + "FROM PRICE PR INNER JOIN PRICE_VALUE V ON V.PRICE_ID = PR.PRICE_ID WHERE PR.DOCTYPE_ID = 2 AND PR.SUBDOCTYPE_ID = 30 + R.MI_TYPE_ID "
-            + "AND V.PRICE_TYPE_ID = " + RequestsSql.PriceType + "), 0.0)";
+            + "AND V.PRICE_TYPE_ID = " + RequestsSql.PriceType + " ORDER BY PR.PRICE_ID), 0.0)";
 
         // Документ медосмотра (DocType.MedInspection, подтип 30 + вид медосмотра) и медосмотр каждому лицу поименной
         // заявки, у которого их еще нет: сумма - цена документа без скидки (DISC_ID 1), номер назначает Document
