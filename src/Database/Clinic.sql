@@ -515,6 +515,13 @@ CREATE TABLE TABLE_SETTINGS (
 )
 GO
 
+-- ===== Документы (dtsDocuments). DOC_ID выдает GetNewID('Document'), MED_INSP_ID - GetNewID('MedInspection');
+-- их дочерние строки в наборе данных связаны без ограничений и получают код сразу. Остальные ключи - IDENTITY =====
+
+INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Document', 0)
+INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('MedInspection', 0)
+GO
+
 -- Документ: DOCTYPE_ID - DocType, SUBDOCTYPE_ID - подтип, номер (DOC_NUMBER) и номер договора (DOC_CONT_NUMBER)
 -- выдают нумераторы (NUMERATOR_VALUE)
 CREATE TABLE DOCUMENT (
@@ -1037,9 +1044,5 @@ CREATE TABLE FINAL_ACT_COMMISSION (
     ACT_ID INT NOT NULL REFERENCES FINAL_ACT (Act_ID),
     NUMBER INT NULL,
     MEMBER NVARCHAR(200) NULL
--- ===== Документы (dtsDocuments). DOC_ID выдает GetNewID('Document'), MED_INSP_ID - GetNewID('MedInspection');
--- их дочерние строки в наборе данных связаны без ограничений и получают код сразу. Остальные ключи - IDENTITY =====
-
-INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Document', 0)
-INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('MedInspection', 0)
+)
 GO
