@@ -14,6 +14,7 @@ namespace NorbeZa.Clinic
     {
         private SqlConnection m_Connection;
         private SqlTransaction m_Transaction;
+        private bool m_AcceptChangesDuringUpdate = true;
 
         internal SqlConnection Connection
         {
@@ -35,6 +36,23 @@ namespace NorbeZa.Clinic
                 if (value != null)
                     m_Connection = value.Connection;
             }
+        }
+
+        /// <summary>
+        /// false - записанные строки остаются измененными (их принимает TableAdapterManager после фиксации транзакции)
+        /// </summary>
+        internal bool AcceptChangesDuringUpdate
+        {
+            get { return m_AcceptChangesDuringUpdate; }
+            set { m_AcceptChangesDuringUpdate = value; }
+        }
+
+        /// <summary>
+        /// Запись строк в БД (для TableAdapterManager)
+        /// </summary>
+        internal virtual int UpdateRows(DataRow[] _Rows)
+        {
+            throw new NotSupportedException(GetType().Name);
         }
 
         protected SqlCommand CreateCommand(string _SQL, object[] _Parameters)
@@ -159,6 +177,7 @@ namespace NorbeZa.Clinic
                 sets[i] = m_Columns[i] + " = @" + m_Columns[i];
 
             SqlDataAdapter adapter = new SqlDataAdapter();
+            adapter.AcceptChangesDuringUpdate = AcceptChangesDuringUpdate;
             adapter.InsertCommand = CreateUpdateCommand("INSERT INTO " + m_TableName + " (" + string.Join(", ", insertColumns) + ") VALUES (" + string.Join(", ", values) + ")"
                 + (m_Identity ? "; SELECT SCOPE_IDENTITY() AS " + m_Key : ""), insertColumns);
             adapter.InsertCommand.UpdatedRowSource = m_Identity ? UpdateRowSource.FirstReturnedRecord : UpdateRowSource.None;
@@ -166,6 +185,11 @@ namespace NorbeZa.Clinic
             adapter.UpdateCommand.UpdatedRowSource = UpdateRowSource.None;
             adapter.DeleteCommand = CreateUpdateCommand("DELETE FROM " + m_TableName + " WHERE " + m_Key + " = @Original_" + m_Key, new string[0]);
             return adapter.Update(_Rows);
+        }
+
+        internal override int UpdateRows(DataRow[] _Rows)
+        {
+            return Update(_Rows);
         }
 
         private SqlCommand CreateUpdateCommand(string _SQL, string[] _Columns)

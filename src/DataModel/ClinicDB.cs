@@ -11,6 +11,35 @@ namespace NorbeZa.Clinic.DataModel
     {
         private Exception m_LastException = null;
 
+        // Справочники (общий набор данных dtsDictionaries)
+        private dtsDictionaries m_dtsDictionaries = new dtsDictionaries();
+        private Branches m_Branches;
+        private PayCashes m_PayCashes;
+        private PayTerminals m_PayTerminals;
+        private PayFundsFlow m_PayFundsFlows;
+        private Discounts m_Discounts;
+        private DiscountCardTypes m_DiscountCardTypes;
+        private DispensaryGroups m_DispensaryGroups;
+
+        public ClinicDB()
+        {
+            m_Branches = new Branches(m_dtsDictionaries.BRANCHES);
+            m_PayCashes = new PayCashes(m_dtsDictionaries.PAY_CASH);
+            m_PayTerminals = new PayTerminals(m_dtsDictionaries.PAY_TERMINAL);
+            m_PayFundsFlows = new PayFundsFlow(m_dtsDictionaries.PAY_FUNDS_FLOW);
+            m_Discounts = new Discounts(m_dtsDictionaries.DISCOUNT);
+            m_DiscountCardTypes = new DiscountCardTypes(m_dtsDictionaries.DISCOUNT_CARD_TYPE);
+            m_DispensaryGroups = new DispensaryGroups(m_dtsDictionaries.DISPENSARYGROUP);
+        }
+
+        public Branches Branches { get { return m_Branches; } }
+        public PayCashes PayCashes { get { return m_PayCashes; } }
+        public PayTerminals PayTerminals { get { return m_PayTerminals; } }
+        public PayFundsFlow PayFundsFlows { get { return m_PayFundsFlows; } }
+        public Discounts Discounts { get { return m_Discounts; } }
+        public DiscountCardTypes DiscountCardTypes { get { return m_DiscountCardTypes; } }
+        public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
+
         public Exception LastException
         {
             get { return m_LastException; }
@@ -39,7 +68,23 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         public bool Load()
         {
+            // Справочники
+            if (!Loaded(m_Branches.Load(), m_Branches.LastException) || !Loaded(m_PayCashes.Load(), m_PayCashes.LastException)
+                || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
+                || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
+                || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
+                return false;
             return true;
+        }
+
+        /// <summary>
+        /// Итог загрузки модуля: при ошибке ее исключение становится LastException
+        /// </summary>
+        private bool Loaded(bool _Result, Exception _Exception)
+        {
+            if (!_Result)
+                m_LastException = _Exception;
+            return _Result;
         }
 
         /// <summary>
