@@ -70,7 +70,7 @@ namespace NorbeZa.Clinic.DataModel
             {
                 m_LastException = ex;
                 // Logged under the class name as the source.
-                ClientApplication.ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
+                ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
                 return false;
             }
 
@@ -89,7 +89,7 @@ namespace NorbeZa.Clinic.DataModel
             catch (Exception ex)
             {
                 m_LastException = ex;
-                ClientApplication.ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
+                ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
                 return false;
             }
 
@@ -107,7 +107,7 @@ namespace NorbeZa.Clinic.DataModel
             catch (Exception ex)
             {
                 m_LastException = ex;
-                ClientApplication.ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
+                ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name);
                 return false;
             }
 
