@@ -11,9 +11,13 @@ namespace NorbeZa.Clinic.DataModel
     {
         private Exception m_LastException = null;
 
+        // Справочники-кодификаторы
+        private Codificators m_Codificators = new Codificators(new dtsCodificators());
+
         // Справочники (общий набор данных dtsDictionaries)
         private dtsDictionaries m_dtsDictionaries = new dtsDictionaries();
         private Branches m_Branches;
+        private PriceTypes m_PriceTypes;
         private PayCashes m_PayCashes;
         private PayTerminals m_PayTerminals;
         private PayFundsFlow m_PayFundsFlows;
@@ -24,6 +28,7 @@ namespace NorbeZa.Clinic.DataModel
         public ClinicDB()
         {
             m_Branches = new Branches(m_dtsDictionaries.BRANCHES);
+            m_PriceTypes = new PriceTypes(m_dtsDictionaries.PRICE_TYPE, m_dtsDictionaries.PRICE_TYPE_FOR_FILTER);
             m_PayCashes = new PayCashes(m_dtsDictionaries.PAY_CASH);
             m_PayTerminals = new PayTerminals(m_dtsDictionaries.PAY_TERMINAL);
             m_PayFundsFlows = new PayFundsFlow(m_dtsDictionaries.PAY_FUNDS_FLOW);
@@ -33,6 +38,7 @@ namespace NorbeZa.Clinic.DataModel
         }
 
         public Branches Branches { get { return m_Branches; } }
+        public PriceTypes PriceTypes { get { return m_PriceTypes; } }
         public PayCashes PayCashes { get { return m_PayCashes; } }
         public PayTerminals PayTerminals { get { return m_PayTerminals; } }
         public PayFundsFlow PayFundsFlows { get { return m_PayFundsFlows; } }
@@ -43,6 +49,11 @@ namespace NorbeZa.Clinic.DataModel
         public Exception LastException
         {
             get { return m_LastException; }
+        }
+
+        public Codificators Codificators
+        {
+            get { return m_Codificators; }
         }
 
         /// <summary>
@@ -68,8 +79,15 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         public bool Load()
         {
+            if (!m_Codificators.Load())
+            {
+                m_LastException = m_Codificators.LastException;
+                return false;
+            }
+
             // Справочники
-            if (!Loaded(m_Branches.Load(), m_Branches.LastException) || !Loaded(m_PayCashes.Load(), m_PayCashes.LastException)
+            if (!Loaded(m_Branches.Load(), m_Branches.LastException) || !Loaded(m_PriceTypes.Load(), m_PriceTypes.LastException)
+                || !Loaded(m_PayCashes.Load(), m_PayCashes.LastException)
                 || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
                 || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
