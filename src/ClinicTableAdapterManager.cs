@@ -42,6 +42,7 @@ namespace NorbeZa.Clinic
                 return 0;
 
             List<DataRow> changedRows = new List<DataRow>();
+            List<DataRow> addedRows = new List<DataRow>();
             int result = 0;
             using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.clinicConnectionString))
             {
@@ -54,6 +55,8 @@ namespace NorbeZa.Clinic
                         _Adapters[i].Transaction = transaction;
                         _Adapters[i].AcceptChangesDuringUpdate = false;
                     }
+                    foreach (int i in used)
+                        addedRows.AddRange(_Tables[i].Select(null, null, DataViewRowState.Added));
                     DataViewRowState first = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.Added : DataViewRowState.ModifiedCurrent;
                     DataViewRowState second = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.ModifiedCurrent : DataViewRowState.Added;
                     foreach (int i in used)
@@ -66,8 +69,14 @@ namespace NorbeZa.Clinic
                 }
                 catch
                 {
-                    // Строки остаются с несохраненными изменениями
+                    // Строки остаются с несохраненными изменениями; вставленные снова становятся новыми
                     transaction.Rollback();
+                    foreach (DataRow row in addedRows)
+                        if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Detached)
+                        {
+                            row.AcceptChanges();
+                            row.SetAdded();
+                        }
                     throw;
                 }
                 finally
@@ -87,7 +96,8 @@ namespace NorbeZa.Clinic
 
         private static int UpdateRows(ClinicTableAdapter _Adapter, DataTable _Table, DataViewRowState _State, List<DataRow> _ChangedRows)
         {
-            DataRow[] rows = _Table.Select(null, null, _State);
+            // Вставленная строка, получив ключ из БД, становится измененной: повторно ее не пишем
+            DataRow[] rows = Array.FindAll(_Table.Select(null, null, _State), r => !_ChangedRows.Contains(r));
             if (rows.Length == 0)
                 return 0;
             _ChangedRows.AddRange(rows);
