@@ -24,6 +24,7 @@ namespace NorbeZa.Clinic.DataModel
         private Discounts m_Discounts;
         private DiscountCardTypes m_DiscountCardTypes;
         private DispensaryGroups m_DispensaryGroups;
+        private Hazards m_Hazards = new Hazards(new dtsHazards());
 
         public ClinicDB()
         {
@@ -45,6 +46,7 @@ namespace NorbeZa.Clinic.DataModel
         public Discounts Discounts { get { return m_Discounts; } }
         public DiscountCardTypes DiscountCardTypes { get { return m_DiscountCardTypes; } }
         public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
+        public Hazards Hazards { get { return m_Hazards; } }
 
         public Exception LastException
         {
@@ -90,7 +92,7 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_PayCashes.Load(), m_PayCashes.LastException)
                 || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
-                || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
+                || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException) || !Loaded(m_Hazards.Load(), m_Hazards.LastException))
                 return false;
             return true;
         }

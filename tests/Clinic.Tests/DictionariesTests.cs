@@ -281,5 +281,40 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(loaded.Load());
             Assert.Equal("Холера классическая", loaded.GetMKB10ByCode("A00.0")["MKB_NAME"]);
         }
+
+        [Fact]
+        public void HazardsAreNamedByTheModeAndFoundByCode()
+        {
+            Hazards hazards = ProgramStart.ClinicApp.CurrentDB.Hazards;
+            Assert.Equal(Hazards.WithoutHazards_Haz_Code, hazards.GetWithoutHazardRowView()["HAZ_CODE"]);
+            dtsHazards.HAZARDRow noise = hazards.GetHazardByCode("4.4", HazardType.Factor);
+            Assert.Equal(noise["HAZ_NAME"], noise["HAZ_TEXT"]);
+            Assert.Null(hazards.GetHazardByCode("4.4", HazardType.Work));
+
+            Execute("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@ID, 7); SELECT 0", "@ID", (int)noise["HAZ_ID"]);
+            ProgramStart.ClinicApp.Options.GeneralSystemOptions.nHazardNames_Mode = 1;
+            Hazards shortNames = new Hazards(new dtsHazards());
+            try
+            {
+                Assert.True(shortNames.Load());
+            }
+            finally
+            {
+                ProgramStart.ClinicApp.Options.GeneralSystemOptions.nHazardNames_Mode = 0;
+            }
+            dtsHazards.HAZARDRow shortNoise = shortNames.GetHazardByCode("4.4", HazardType.Factor);
+            Assert.Equal("Шум", shortNoise["HAZ_TEXT"]);
+            Assert.Equal(shortNames.GetHazardByCode("18", HazardType.Work)["HAZ_NAME"], shortNames.GetHazardByCode("18", HazardType.Work)["HAZ_TEXT"]);
+            Assert.Equal(7, shortNoise.GetChildRows(shortNames.GetHazardDoctorsDataRelaion()).Single()["INSP_ID"]);
+
+            shortNoise["HAZ_SHORT_NAME"] = "Производственный шум";
+            Assert.True(shortNames.Save());
+            shortNoise["HAZ_SHORT_NAME"] = "Отмененная правка";
+            Assert.True(shortNames.Rollback());
+            Assert.Equal("Производственный шум", shortNoise["HAZ_SHORT_NAME"]);
+            Hazards loaded = new Hazards(new dtsHazards());
+            Assert.True(loaded.Load());
+            Assert.Equal("Производственный шум", loaded.GetHazardByCode("4.4", HazardType.Factor)["HAZ_SHORT_NAME"]);
+        }
     }
 }
