@@ -242,6 +242,19 @@ namespace NorbeZa.Clinic.Tests
             int expected = data.PRICE_TYPE.Where(r => !r.PRICE_TYPE_OBSOLETE).Select(r => r.PRICE_TYPE_ID).DefaultIfEmpty(0).Min();
             Assert.Equal(expected, priceTypes.GetAvailablePriceTypeID());
 
+            // Уровень цен и подтип, на которые ссылается документ, удалить нельзя
+            SubDocTypes subDocTypes = new SubDocTypes(data.SUBDOCTYPE);
+            dtsDictionaries.SUBDOCTYPERow subDocType = (dtsDictionaries.SUBDOCTYPERow)data.SUBDOCTYPE.NewRow();
+            Assert.True(subDocTypes.FillNewRow(subDocType, DocType.Reception));
+            data.SUBDOCTYPE.Rows.Add(subDocType);
+            Call(subDocTypes, "Save");
+            Assert.True(priceTypes.IsPriceTypeCanBeDeleted(archivedID));
+            Assert.False(subDocTypes.IsSubDocTypeUsing(subDocType.SUBDOCTYPE_ID));
+            Execute("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, SUBDOCTYPE_ID, DOC_DATE, PRICE_TYPE_ID) VALUES (-7, 1, @SUB, GETDATE(), @ID); SELECT 0",
+                "@SUB", subDocType.SUBDOCTYPE_ID, "@ID", archivedID);
+            Assert.False(priceTypes.IsPriceTypeCanBeDeleted(archivedID));
+            Assert.True(subDocTypes.IsSubDocTypeUsing(subDocType.SUBDOCTYPE_ID));
+            Execute("DELETE FROM DOCUMENT WHERE DOC_ID = -7; SELECT 0");
             Assert.True(priceTypes.DeletePriceType(archivedID));
             Call(priceTypes, "Load", true);
             Assert.Null(priceTypes.GetPriceTypeByID(archivedID));
@@ -315,6 +328,33 @@ namespace NorbeZa.Clinic.Tests
             Hazards loaded = new Hazards(new dtsHazards());
             Assert.True(loaded.Load());
             Assert.Equal("Производственный шум", loaded.GetHazardByCode("4.4", HazardType.Factor)["HAZ_SHORT_NAME"]);
+        }
+
+        [Fact(Skip = "waits for the ADDRESS table of the organizations section")]
+        public void NewBranchGetsNewAddressAndItsKeyOnCommit()
+        {
+            Branches branches = ProgramStart.ClinicApp.CurrentDB.Branches;
+            int lastAddress = Execute("SELECT GEN_VALUE FROM ID_GENERATOR WHERE GEN_NAME = 'Address'");
+            Branch branch = branches.CreateBranch();
+            Assert.Equal("Новая поликлиника", branch.ToString());
+            Assert.Equal(lastAddress + 1, branch.AddressInfo.ADDR_ID);
+            Assert.Equal(branch.AddressInfo.ADDR_ID, branch.BranchInfo.ADDR_ID);
+            Assert.Same(branch.AddressInfo, branch.GetAddressDataView().Row);
+            branch.BranchInfo.BRA_DISPLAY_NAME = "Филиал на Садовой";
+            branch.BranchInfo.MEDORG_ID = 1;
+            branch.AddressInfo["ADDR_STREET"] = "Садовая";
+            Assert.True(branch.Commit(), "" + branch.LastException);
+            int id = branch.BranchInfo.BRA_ID;
+            Assert.True(id > 1);
+
+            Branch loaded = branches.GetBranch(id);
+            Assert.Equal("Филиал на Садовой", loaded.ToString());
+            Assert.Equal("Садовая", loaded.BranchInfo.BRANCH_ADDRESSRow["ADDR_STREET"]);
+            Assert.True(branches.Reload());
+            Assert.Contains(id, branches.CreateDataView(1, false).Cast<DataRowView>().Select(r => (int)r["BRA_ID"]));
+
+            Assert.True(branches.DeleteBranch(id));
+            Assert.Equal(0, Execute("SELECT COUNT(*) FROM BRANCH WHERE BRA_ID = @ID", "@ID", id));
         }
     }
 }
