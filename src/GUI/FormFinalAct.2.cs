@@ -7,7 +7,6 @@ using System.Drawing;
 using NorbeZa.Clinic;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.Security;
-using NorbeZa.Clinic.Utility;
 
 namespace NorbeZa.Clinic.GUI
 {

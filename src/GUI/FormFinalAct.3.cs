@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.Security;
 using NorbeZa.Clinic.Utils;
-using NorbeZa.Utility;
 
 namespace NorbeZa.Clinic.GUI
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using NorbeZa.Clinic.Security;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.Utils;
-using NorbeZa.Clinic.GUI.Utils;
 using Microsoft.Reporting.WinForms;
 
 namespace NorbeZa.Clinic.GUI

@@ -62,14 +62,15 @@ namespace NorbeZa.Clinic.dtsRequestsTableAdapters
     }
 
     /// <summary>
-    /// Расчет и график заявки (их коды - коды их сопроводительных документов). Заключительный акт пока не
-    /// хранится в БД, его столбцы пусты
+    /// Расчет и график заявки (их коды - коды их сопроводительных документов) и последний заключительный акт
+    /// по заявке (FINAL_ACT)
     /// </summary>
     public class REQUEST_CHILD_DOCUMENTS_INFOTableAdapter : ClinicTableAdapter<dtsRequests.REQUEST_CHILD_DOCUMENTS_INFODataTable>
     {
         private const string Select = "SELECT R.MI_REQ_ID, (SELECT MAX(C.CALC_ID) FROM CALCULATION C WHERE C.MI_REQ_ID = R.MI_REQ_ID) AS CALC_ID, "
-            + "(SELECT MAX(S.SHED_ID) FROM SHEDULE S WHERE S.MI_REQ_ID = R.MI_REQ_ID) AS SHED_ID, NULL AS ACT_ID, NULL AS ACT_NUMBER, NULL AS ACT_DATE "
-            + "FROM MEDINSPECTION_REQUEST R";
+            + "(SELECT MAX(S.SHED_ID) FROM SHEDULE S WHERE S.MI_REQ_ID = R.MI_REQ_ID) AS SHED_ID, A.Act_ID AS ACT_ID, "
+            + "CAST(A.Act_Number AS VARCHAR(20)) AS ACT_NUMBER, A.Act_Date AS ACT_DATE FROM MEDINSPECTION_REQUEST R "
+            + "LEFT JOIN FINAL_ACT A ON A.Act_ID = (SELECT MAX(A2.Act_ID) FROM FINAL_ACT A2 WHERE A2.MI_REQ_ID = R.MI_REQ_ID)";
 
         public REQUEST_CHILD_DOCUMENTS_INFOTableAdapter() : base(Select) { }
 
