@@ -53,19 +53,19 @@ namespace NorbeZa.Clinic
             public ORGANIZATIONDataTable() : base("ORGANIZATION")
             {
                 Key("ORG_ID", typeof(int), true);
-                Column("ORG_NAME", typeof(string));
-                Column("ORG_FULLNAME", typeof(string));
-                Column("ORG_FORM", typeof(string));
-                Column("ORG_OGRN", typeof(string));
-                Column("ORG_INN", typeof(string));
-                Column("ORG_KPP", typeof(string));
+                Column("ORG_NAME", typeof(string)).MaxLength = 150;
+                Column("ORG_FULLNAME", typeof(string)).MaxLength = 150;
+                Column("ORG_FORM", typeof(string)).MaxLength = 60;
+                Column("ORG_OGRN", typeof(string)).MaxLength = 15;
+                Column("ORG_INN", typeof(string)).MaxLength = 12;
+                Column("ORG_KPP", typeof(string)).MaxLength = 9;
                 Column("ORG_IP", typeof(bool));
-                Column("ORG_OKVED", typeof(string));
-                Column("ORG_OKPO", typeof(string));
+                Column("ORG_OKVED", typeof(string)).MaxLength = 60;
+                Column("ORG_OKPO", typeof(string)).MaxLength = 10;
                 Column("ORG_LEGAL_ADDR", typeof(int));
                 Column("ORG_POST_ADDR", typeof(int));
-                Column("ORG_PAYMENT_REQUISITES", typeof(string));
-                Column("ORG_AUTHOR", typeof(string));
+                Column("ORG_PAYMENT_REQUISITES", typeof(string)).MaxLength = 1000;
+                Column("ORG_AUTHOR", typeof(string)).MaxLength = 100;
                 Column("ORG_INPUT_DATE", typeof(DateTime));
             }
             public ORGANIZATIONRow NewORGANIZATIONRow() { return (ORGANIZATIONRow)NewRow(); }
@@ -95,15 +95,15 @@ namespace NorbeZa.Clinic
             public ADDRESSDataTable() : base("ADDRESS")
             {
                 Key("ADDR_ID", typeof(int));
-                Column("ADDR_INDEX", typeof(string));
-                Column("ADDR_REGION", typeof(string));
-                Column("ADDR_AREA", typeof(string));
-                Column("ADDR_TOWN", typeof(string));
-                Column("ADDR_STREET", typeof(string));
-                Column("ADDR_HOUSE", typeof(string));
-                Column("ADDR_CORPS", typeof(string));
-                Column("ADDR_FLAT", typeof(string));
-                Column("ADDR_PHONE", typeof(string));
+                Column("ADDR_INDEX", typeof(string)).MaxLength = 6;
+                Column("ADDR_REGION", typeof(string)).MaxLength = 100;
+                Column("ADDR_AREA", typeof(string)).MaxLength = 100;
+                Column("ADDR_TOWN", typeof(string)).MaxLength = 100;
+                Column("ADDR_STREET", typeof(string)).MaxLength = 100;
+                Column("ADDR_HOUSE", typeof(string)).MaxLength = 10;
+                Column("ADDR_CORPS", typeof(string)).MaxLength = 10;
+                Column("ADDR_FLAT", typeof(string)).MaxLength = 10;
+                Column("ADDR_PHONE", typeof(string)).MaxLength = 20;
                 // Адрес одной строкой для показа на форме; в БД не пишется
                 Columns.Add("ADDR_TEXT", typeof(string), "ISNULL(ADDR_INDEX + ', ', '') + ISNULL(ADDR_REGION + ', ', '') + ISNULL(ADDR_AREA + ', ', '')"
                     + " + ISNULL(ADDR_TOWN + ', ', '') + ISNULL(ADDR_STREET, '') + ISNULL(', д. ' + ADDR_HOUSE, '') + ISNULL(', корп. ' + ADDR_CORPS, '')"
@@ -135,7 +135,7 @@ namespace NorbeZa.Clinic
                 Key("CONT_ID", typeof(int));
                 Column("ORG_ID", typeof(int));
                 Column("MEDORG_ID", typeof(int));
-                Column("CONT_NAME", typeof(string));
+                Column("CONT_NAME", typeof(string)).MaxLength = 200;
                 Column("CONT_DATE_BEGIN", typeof(DateTime));
                 Column("CONT_DATE_END", typeof(DateTime));
                 Column("MI_TYPE_ID", typeof(int));
@@ -168,8 +168,8 @@ namespace NorbeZa.Clinic
             {
                 Key("INSORG_ID", typeof(int), true);
                 Column("ORG_ID", typeof(int));
-                Column("INSORG_NAME", typeof(string));
-                Column("INSORG_CONTRACT_NUMBER", typeof(string));
+                Column("INSORG_NAME", typeof(string)).MaxLength = 150;
+                Column("INSORG_CONTRACT_NUMBER", typeof(string)).MaxLength = 50;
                 Column("INSORG_CONTRACT_DATE", typeof(DateTime));
             }
             public INSURANCEORGANIZATIONRow NewINSURANCEORGANIZATIONRow() { return (INSURANCEORGANIZATIONRow)NewRow(); }
@@ -230,7 +230,7 @@ namespace NorbeZa.Clinic
         }
 
         /// <summary>
-        /// Список мед. организаций (строку MEDORG_ID = 0 "все мед. организации" добавляет модуль Organizations)
+        /// Список мед. организаций
         /// </summary>
         public class MEDICALORGANIZATIONSDataTable : ClinicDataTable<MEDICALORGANIZATIONSRow>
         {

@@ -117,35 +117,35 @@ namespace NorbeZa.Clinic
             {
                 Key("PER_ID", typeof(int));
                 Column("PER_TYPE_ID", typeof(int));
-                Column("PER_SURNAME", typeof(string));
-                Column("PER_NAME", typeof(string));
-                Column("PER_PATRONIMIC", typeof(string));
-                Column("PER_SEX", typeof(string));
+                Column("PER_SURNAME", typeof(string)).MaxLength = 40;
+                Column("PER_NAME", typeof(string)).MaxLength = 40;
+                Column("PER_PATRONIMIC", typeof(string)).MaxLength = 40;
+                Column("PER_SEX", typeof(string)).MaxLength = 3;
                 Column("PER_BORN_DATE", typeof(DateTime));
                 Column("PER_LIVE_ADDR", typeof(int));
                 Column("PER_REG_ADDR", typeof(int));
                 Column("POST_ID", typeof(int));
-                Column("PER_PROFESSION", typeof(string));
+                Column("PER_PROFESSION", typeof(string)).MaxLength = 60;
                 Column("PERSON_DOC_TYPE_ID", typeof(int));
-                Column("PER_PAS_SERIAL", typeof(string));
-                Column("PER_PAS_NUMBER", typeof(string));
+                Column("PER_PAS_SERIAL", typeof(string)).MaxLength = 5;
+                Column("PER_PAS_NUMBER", typeof(string)).MaxLength = 6;
                 Column("PER_PAS_DATE", typeof(DateTime));
-                Column("PER_PAS_ORG", typeof(string));
-                Column("PER_DOC_SERIAL", typeof(string));
-                Column("PER_DOC_NUMBER", typeof(string));
+                Column("PER_PAS_ORG", typeof(string)).MaxLength = 200;
+                Column("PER_DOC_SERIAL", typeof(string)).MaxLength = 10;
+                Column("PER_DOC_NUMBER", typeof(string)).MaxLength = 10;
                 Column("PER_DOC_DATE", typeof(DateTime));
-                Column("PER_DOC_ORG", typeof(string));
-                Column("PER_SNILS", typeof(string));
-                Column("PER_OMS_NUMBER", typeof(string));
-                Column("PER_OMS_ORG", typeof(string));
+                Column("PER_DOC_ORG", typeof(string)).MaxLength = 200;
+                Column("PER_SNILS", typeof(string)).MaxLength = 14;
+                Column("PER_OMS_NUMBER", typeof(string)).MaxLength = 30;
+                Column("PER_OMS_ORG", typeof(string)).MaxLength = 100;
                 Column("BGROUP_ID", typeof(int));
                 Column("BEN_ID", typeof(int));
-                Column("PER_BENEFIT_DOC", typeof(string));
+                Column("PER_BENEFIT_DOC", typeof(string)).MaxLength = 100;
                 Column("DIS_ID", typeof(int));
                 Column("CIT_ID", typeof(int));
                 Column("PER_DEPENDENT", typeof(bool));
                 Column("PER_AMB_NUMBER", typeof(int));
-                Column("PER_AUTHOR", typeof(string));
+                Column("PER_AUTHOR", typeof(string)).MaxLength = 100;
                 Column("PER_INPUT_DATE", typeof(DateTime));
             }
             public PERSONRow NewPERSONRow() { return (PERSONRow)NewRow(); }
@@ -174,15 +174,15 @@ namespace NorbeZa.Clinic
             public ADDRESSDataTable() : base("ADDRESS")
             {
                 Key("ADDR_ID", typeof(int));
-                Column("ADDR_INDEX", typeof(string));
-                Column("ADDR_REGION", typeof(string));
-                Column("ADDR_AREA", typeof(string));
-                Column("ADDR_TOWN", typeof(string));
-                Column("ADDR_STREET", typeof(string));
-                Column("ADDR_HOUSE", typeof(string));
-                Column("ADDR_CORPS", typeof(string));
-                Column("ADDR_FLAT", typeof(string));
-                Column("ADDR_PHONE", typeof(string));
+                Column("ADDR_INDEX", typeof(string)).MaxLength = 6;
+                Column("ADDR_REGION", typeof(string)).MaxLength = 100;
+                Column("ADDR_AREA", typeof(string)).MaxLength = 100;
+                Column("ADDR_TOWN", typeof(string)).MaxLength = 100;
+                Column("ADDR_STREET", typeof(string)).MaxLength = 100;
+                Column("ADDR_HOUSE", typeof(string)).MaxLength = 10;
+                Column("ADDR_CORPS", typeof(string)).MaxLength = 10;
+                Column("ADDR_FLAT", typeof(string)).MaxLength = 10;
+                Column("ADDR_PHONE", typeof(string)).MaxLength = 20;
             }
             public ADDRESSRow NewADDRESSRow() { return (ADDRESSRow)NewRow(); }
             public void AddADDRESSRow(ADDRESSRow _Row) { Rows.Add(_Row); }
@@ -204,9 +204,9 @@ namespace NorbeZa.Clinic
             {
                 Key("POST_ID", typeof(int), true);
                 Column("ORG_ID", typeof(int));
-                Column("POST_NAME", typeof(string));
-                Column("POST_DEPARTMENT", typeof(string));
-                Column("POST_PHONE", typeof(string));
+                Column("POST_NAME", typeof(string)).MaxLength = 200;
+                Column("POST_DEPARTMENT", typeof(string)).MaxLength = 200;
+                Column("POST_PHONE", typeof(string)).MaxLength = 20;
             }
             public POSTRow NewPOSTRow() { return (POSTRow)NewRow(); }
             public void AddPOSTRow(POSTRow _Row) { Rows.Add(_Row); }
@@ -799,6 +799,59 @@ namespace NorbeZa.Clinic.dtsPersonsTableAdapters
             FillTable(table, false, "SELECT RS.REC_REC_ID, SV.SERV_NAME FROM RECEPTION_RECORD_SERVICES RS INNER JOIN SERVICE SV ON SV.SERV_ID = RS.SERV_ID "
                 + "WHERE RS.REC_REC_ID IN (SELECT REC_REC_ID FROM RECEPTION_RECORD WHERE PER_ID = @PER_ID) ORDER BY RS.REC_REC_SERV_ID", "@PER_ID", _Per_ID);
             return table;
+        }
+    }
+
+    /// <summary>
+    /// Хранимые функции лиц, как текстовые запросы с параметрами
+    /// </summary>
+    public class StoredFunctionTableAdapter : ClinicTableAdapter
+    {
+        /// <summary>
+        /// Ищет лицо: по СНИЛС; если не найдено - по документу (паспорт РФ, тип 21, - серия и номер
+        /// паспорта, иначе тип, серия и номер документа; дата выдачи сверяется, если задана у обоих);
+        /// если не найдено - по фамилии, имени, отчеству, дате рождения и полу. _Result - код лица
+        /// (при нескольких - последнего введенного) или null
+        /// </summary>
+        public int FindPerson(string _SNILS, int _DocType, string _DocSerial, string _DocNumber, DateTime? _DocDate,
+            string _Surname, string _Name, string _Patronimic, DateTime _BornDate, string _Sex, ref int? _Result)
+        {
+            object result = null;
+            if (!string.IsNullOrEmpty(_SNILS))
+                result = ExecuteScalar("SELECT MAX(PER_ID) FROM PERSON WHERE PER_SNILS = @SNILS", "@SNILS", _SNILS);
+            if (result == null && !string.IsNullOrEmpty(_DocNumber))
+            {
+                if (_DocType == 21)
+                    result = ExecuteScalar("SELECT MAX(PER_ID) FROM PERSON WHERE PERSON_DOC_TYPE_ID = 21 AND ISNULL(PER_PAS_SERIAL, '') = @SERIAL "
+                        + "AND PER_PAS_NUMBER = @NUMBER AND (@DOC_DATE IS NULL OR PER_PAS_DATE IS NULL OR PER_PAS_DATE = @DOC_DATE)",
+                        "@SERIAL", _DocSerial ?? "", "@NUMBER", _DocNumber, "@DOC_DATE", _DocDate);
+                else
+                    result = ExecuteScalar("SELECT MAX(PER_ID) FROM PERSON WHERE PERSON_DOC_TYPE_ID = @DOC_TYPE AND ISNULL(PER_DOC_SERIAL, '') = @SERIAL "
+                        + "AND PER_DOC_NUMBER = @NUMBER AND (@DOC_DATE IS NULL OR PER_DOC_DATE IS NULL OR PER_DOC_DATE = @DOC_DATE)",
+                        "@DOC_TYPE", _DocType, "@SERIAL", _DocSerial ?? "", "@NUMBER", _DocNumber, "@DOC_DATE", _DocDate);
+            }
+            if (result == null)
+                result = ExecuteScalar("SELECT MAX(PER_ID) FROM PERSON WHERE PER_SURNAME = @SURNAME AND PER_NAME = @NAME "
+                    + "AND ISNULL(PER_PATRONIMIC, '') = @PATRONIMIC AND PER_BORN_DATE = @BORN_DATE AND PER_SEX = @SEX",
+                    "@SURNAME", _Surname, "@NAME", _Name, "@PATRONIMIC", _Patronimic ?? "", "@BORN_DATE", _BornDate.Date, "@SEX", _Sex);
+            _Result = result == null ? (int?)null : Convert.ToInt32(result);
+            return 0;
+        }
+
+        /// <summary>
+        /// Вредности должности через "; ": при _HazardNamesMode = 1 - краткие наименования, иначе полные
+        /// </summary>
+        public int GetHazardsForPostWrapper(int _Post_ID, int _HazardNamesMode, ref string _Result)
+        {
+            DataTable table = new DataTable();
+            FillTable(table, false, "SELECT CASE WHEN @MODE = 1 THEN ISNULL(H.HAZ_SHORT_NAME, H.HAZ_NAME) ELSE H.HAZ_NAME END AS HAZ_TEXT "
+                + "FROM POST_HAZARDS PH INNER JOIN HAZARD H ON H.HAZ_ID = PH.HAZ_ID WHERE PH.POST_ID = @POST_ID ORDER BY H.HAZTYPE_ID, H.HAZ_ID",
+                "@MODE", _HazardNamesMode, "@POST_ID", _Post_ID);
+            string[] names = new string[table.Rows.Count];
+            for (int i = 0; i < names.Length; i++)
+                names[i] = table.Rows[i]["HAZ_TEXT"].ToString();
+            _Result = string.Join("; ", names);
+            return 0;
         }
     }
 }

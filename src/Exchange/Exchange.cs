@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using NorbeZa.Clinic.DataModel;
 
 namespace NorbeZa.Exchange
 {
@@ -119,5 +120,6 @@ namespace NorbeZa.Exchange
     {
         public int Id { get; set; }
         public string Name { get; set; }
+        public InspectionType Type { get; set; }
     }
 }
