@@ -514,7 +514,8 @@ namespace NorbeZa.Clinic.dtsPersonsTableAdapters
     public class PERSONSTableAdapter : ClinicTableAdapter<dtsPersons.PERSONSDataTable>
     {
         private const string Select = "SELECT P.PER_ID, P.PER_SURNAME, P.PER_NAME, P.PER_PATRONIMIC, "
-            + "CONCAT(P.PER_SURNAME, ' ', P.PER_NAME, ' ', ISNULL(P.PER_PATRONIMIC, '')) AS PER_FIO, P.PER_BORN_DATE, P.PER_SEX, P.PER_TYPE_ID, P.DIS_ID, "
+            + "CASE WHEN ISNULL(P.PER_PATRONIMIC, '') = '' THEN CONCAT(P.PER_SURNAME, ' ', P.PER_NAME) "
+            + "ELSE CONCAT(P.PER_SURNAME, ' ', P.PER_NAME, ' ', P.PER_PATRONIMIC) END AS PER_FIO, P.PER_BORN_DATE, P.PER_SEX, P.PER_TYPE_ID, P.DIS_ID, "
             + "P.POST_ID, PO.POST_NAME, PO.POST_DEPARTMENT, PO.ORG_ID, O.ORG_NAME "
             + "FROM PERSON P LEFT JOIN POST PO ON PO.POST_ID = P.POST_ID LEFT JOIN ORGANIZATION O ON O.ORG_ID = PO.ORG_ID";
 
@@ -730,7 +731,8 @@ namespace NorbeZa.Clinic.dtsPersonsTableAdapters
 
     public class PERSONS_REPRESENTATIVESTableAdapter : ClinicTableAdapter<dtsPersons.PERSONS_REPRESENTATIVESDataTable>
     {
-        private const string Select = "SELECT L.LEGAL_REP_ID, L.LEGAL_REP_NAME, CONCAT(P.PER_SURNAME, ' ', P.PER_NAME, ' ', ISNULL(P.PER_PATRONIMIC, '')) AS PER_FIO "
+        private const string Select = "SELECT L.LEGAL_REP_ID, L.LEGAL_REP_NAME, CASE WHEN ISNULL(P.PER_PATRONIMIC, '') = '' THEN CONCAT(P.PER_SURNAME, ' ', P.PER_NAME) "
+            + "ELSE CONCAT(P.PER_SURNAME, ' ', P.PER_NAME, ' ', P.PER_PATRONIMIC) END AS PER_FIO "
             + "FROM LEGAL_REPRESENTATIVE L INNER JOIN PERSON P ON P.PER_ID = L.PER_ID";
 
         public PERSONS_REPRESENTATIVESTableAdapter() : base(Select) { }
@@ -778,7 +780,8 @@ namespace NorbeZa.Clinic.dtsPersonsTableAdapters
     public class RECEPTION_RECORDSTableAdapter : ClinicTableAdapter<dtsPersons.RECEPTION_RECORDSDataTable>
     {
         private const string Select = "SELECT R.REC_REC_ID, R.PER_ID, R.REC_REC_DATE, R.REC_REC_TIME, R.REC_REC_STATE_ID, S.REC_REC_STATE_NAME, D.DOCT_NAME, "
-            + "CONCAT(W.WORK_SURNAME, ' ', W.WORK_NAME, ' ', ISNULL(W.WORK_PATRONIMIC, '')) AS WORK_FIO, R.REC_REC_PHONE, R.REC_REC_AUTHOR "
+            + "CASE WHEN ISNULL(W.WORK_PATRONIMIC, '') = '' THEN CONCAT(W.WORK_SURNAME, ' ', W.WORK_NAME) "
+            + "ELSE CONCAT(W.WORK_SURNAME, ' ', W.WORK_NAME, ' ', W.WORK_PATRONIMIC) END AS WORK_FIO, R.REC_REC_PHONE, R.REC_REC_AUTHOR "
             + "FROM RECEPTION_RECORD R LEFT JOIN RECEPTION_RECORD_STATE S ON S.REC_REC_STATE_ID = R.REC_REC_STATE_ID "
             + "LEFT JOIN DOCTOR D ON D.DOCT_ID = R.DOCT_ID LEFT JOIN WORKER W ON W.WORK_ID = R.WORK_ID";
 

@@ -48,6 +48,17 @@ namespace NorbeZa.Clinic.DataModel
         public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
         public Hazards Hazards { get { return m_Hazards; } }
 
+        // Организации, физические лица, работники, списки автозаполнения
+        private Organizations m_Organizations = new Organizations(new dtsOrganization());
+        private Persons m_Persons = new Persons(new dtsPersons());
+        private Workers m_Workers = new Workers();
+        private DBAutoComplete m_DBAutoComplete = new DBAutoComplete(new dtsAutoComplete());
+
+        public Organizations Organizations { get { return m_Organizations; } }
+        public Persons Persons { get { return m_Persons; } }
+        public Workers Workers { get { return m_Workers; } }
+        public DBAutoComplete DBAutoComplete { get { return m_DBAutoComplete; } }
+
         public Exception LastException
         {
             get { return m_LastException; }
@@ -94,6 +105,18 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
                 || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException) || !Loaded(m_Hazards.Load(), m_Hazards.LastException))
                 return false;
+
+            // Организации и лица
+            if (!m_Organizations.Load())
+            {
+                m_LastException = m_Organizations.LastException;
+                return false;
+            }
+            if (!m_Persons.Load(true))
+            {
+                m_LastException = m_Persons.LastException;
+                return false;
+            }
             return true;
         }
 

@@ -587,7 +587,7 @@ namespace NorbeZa.Clinic.DataModel
                     contract = new Contract(this, subcontractFirst,
                         GetRowViewForContract(subcontractFirst));
                 }
-                else
+                else if (subcontractSecond != null)
                 {
                     contract = new Contract(this, subcontractSecond,
                         GetRowViewForContract(subcontractSecond));

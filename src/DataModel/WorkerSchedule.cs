@@ -294,9 +294,9 @@ namespace NorbeZa.Clinic.DataModel
         {
             try
             {
-                // Loads all branches for the period so each worker's old rows are present to be
-                // deleted before the new ones are written.
-                if (!Load(_BeginDate, _EndDate))
+                // Loads all branches for the whole weeks that FillWorkerSchedule regenerates, so each
+                // worker's old rows are present to be deleted before the new ones are written.
+                if (!Load(Week.FirstDateOfWeek(_BeginDate), Week.LastDateOfWeek(_EndDate)))
                     return false;
                 
                 foreach (Worker w in _Workers)

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using NorbeZa.Clinic.Utils;
-using NorbeZa.Common;
 using NorbeZa.Clinic.Security;
 using NorbeZa.Clinic.DataModel;
 

@@ -1265,8 +1265,8 @@ namespace NorbeZa.Clinic.GUI
             //
             // bsPersonsDiscountCardsDataRelation
             //
-            this.bsPersonsDiscountCardsDataRelation.DataMember = "FK_DISCOUNT_PERSON_DI_PERSON";
             this.bsPersonsDiscountCardsDataRelation.DataSource = this.bsPerson;
+            this.bsPersonsDiscountCardsDataRelation.DataMember = "FK_DISCOUNT_PERSON_DI_PERSON";
             //
             // tpgDMSPolicy
             //
@@ -1368,8 +1368,8 @@ namespace NorbeZa.Clinic.GUI
             //
             // bsPersonDMSPolicyDataRelation
             //
-            this.bsPersonDMSPolicyDataRelation.DataMember = "FK_DMS_POLI_PER_ID5_PERSON";
             this.bsPersonDMSPolicyDataRelation.DataSource = this.bsPerson;
+            this.bsPersonDMSPolicyDataRelation.DataMember = "FK_DMS_POLI_PER_ID5_PERSON";
             //
             // txtBornDate
             //

@@ -78,10 +78,12 @@ namespace NorbeZa.Clinic.GUI
         /// </summary>
         private void LoadAutoCompleteDataSources()
         {
-            // The task body is empty. The views are built in the continuation below, once the form
-            // is showing.
+            // The task fills the shared lists; the views are built in the continuation below, once
+            // the form is showing.
             Action taskAction = () =>
             {
+                ProgramStart.ClinicApp.CurrentDB.DBAutoComplete.FillLegalPersonAutoCompleteSources();
+                ProgramStart.ClinicApp.CurrentDB.DBAutoComplete.FillAddressAutoCompleteSources();
             };
             System.Threading.Tasks.Task task = new System.Threading.Tasks.Task(taskAction);
             task.Start();

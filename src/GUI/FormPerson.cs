@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using System.Windows.Forms.Calendar;
-using CustomControls;
-using NorbeZa.Clinic.Entities.Medical;
-using NorbeZa.Clinic.Entities;
+using NorbeZa.Clinic.GUI.CustomControls;
 using NorbeZa.Clinic.DataModel;
 
 namespace NorbeZa.Clinic.GUI

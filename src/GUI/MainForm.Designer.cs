@@ -20,6 +20,13 @@ namespace NorbeZa.Clinic.GUI
             this.mnuMain = new System.Windows.Forms.MenuStrip();
             this.miFile = new System.Windows.Forms.ToolStripMenuItem();
             this.miExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.miDirectories = new System.Windows.Forms.ToolStripMenuItem();
+            this.miInsOrganizations = new System.Windows.Forms.ToolStripMenuItem();
+            this.miAddInsOrganization = new System.Windows.Forms.ToolStripMenuItem();
+            this.miEditInsOrganization = new System.Windows.Forms.ToolStripMenuItem();
+            this.miLegalReps = new System.Windows.Forms.ToolStripMenuItem();
+            this.miAddLegalRep = new System.Windows.Forms.ToolStripMenuItem();
+            this.miEditLegalRep = new System.Windows.Forms.ToolStripMenuItem();
             this.stsMain = new System.Windows.Forms.StatusStrip();
             this.lblActionName = new System.Windows.Forms.ToolStripStatusLabel();
             this.prgAction = new System.Windows.Forms.ToolStripProgressBar();
@@ -30,7 +37,8 @@ namespace NorbeZa.Clinic.GUI
             // mnuMain
             // 
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.miFile});
+            this.miFile,
+            this.miDirectories});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
             this.mnuMain.Size = new System.Drawing.Size(800, 24);
@@ -48,6 +56,54 @@ namespace NorbeZa.Clinic.GUI
             this.miExit.Name = "miExit";
             this.miExit.Text = "Выход";
             this.miExit.Click += new System.EventHandler(this.miExit_Click);
+            // 
+            // miDirectories
+            // 
+            this.miDirectories.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miInsOrganizations,
+            this.miLegalReps});
+            this.miDirectories.Name = "miDirectories";
+            this.miDirectories.Text = "Справочники";
+            // 
+            // miInsOrganizations
+            // 
+            this.miInsOrganizations.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miAddInsOrganization,
+            this.miEditInsOrganization});
+            this.miInsOrganizations.Name = "miInsOrganizations";
+            this.miInsOrganizations.Text = "Страховые организации";
+            // 
+            // miAddInsOrganization
+            // 
+            this.miAddInsOrganization.Name = "miAddInsOrganization";
+            this.miAddInsOrganization.Text = "Добавить...";
+            this.miAddInsOrganization.Click += new System.EventHandler(this.miAddInsOrganization_Click);
+            // 
+            // miEditInsOrganization
+            // 
+            this.miEditInsOrganization.Name = "miEditInsOrganization";
+            this.miEditInsOrganization.Text = "Изменить...";
+            this.miEditInsOrganization.Click += new System.EventHandler(this.miEditInsOrganization_Click);
+            // 
+            // miLegalReps
+            // 
+            this.miLegalReps.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miAddLegalRep,
+            this.miEditLegalRep});
+            this.miLegalReps.Name = "miLegalReps";
+            this.miLegalReps.Text = "Законные представители пациентов";
+            // 
+            // miAddLegalRep
+            // 
+            this.miAddLegalRep.Name = "miAddLegalRep";
+            this.miAddLegalRep.Text = "Добавить...";
+            this.miAddLegalRep.Click += new System.EventHandler(this.miAddLegalRep_Click);
+            // 
+            // miEditLegalRep
+            // 
+            this.miEditLegalRep.Name = "miEditLegalRep";
+            this.miEditLegalRep.Text = "Изменить...";
+            this.miEditLegalRep.Click += new System.EventHandler(this.miEditLegalRep_Click);
             // 
             // stsMain
             // 
@@ -94,6 +150,13 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.MenuStrip mnuMain;
         private System.Windows.Forms.ToolStripMenuItem miFile;
         private System.Windows.Forms.ToolStripMenuItem miExit;
+        private System.Windows.Forms.ToolStripMenuItem miDirectories;
+        private System.Windows.Forms.ToolStripMenuItem miInsOrganizations;
+        private System.Windows.Forms.ToolStripMenuItem miAddInsOrganization;
+        private System.Windows.Forms.ToolStripMenuItem miEditInsOrganization;
+        private System.Windows.Forms.ToolStripMenuItem miLegalReps;
+        private System.Windows.Forms.ToolStripMenuItem miAddLegalRep;
+        private System.Windows.Forms.ToolStripMenuItem miEditLegalRep;
         private System.Windows.Forms.StatusStrip stsMain;
         private System.Windows.Forms.ToolStripStatusLabel lblActionName;
         private System.Windows.Forms.ToolStripProgressBar prgAction;

@@ -208,14 +208,17 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     public class QueriesTableAdapter : ClinicTableAdapter
     {
         /// <summary>
-        /// Число ссылок на уровень цен: документы, расчеты заявок, цены услуг и позиций прейскуранта
+        /// Число ссылок на уровень цен: документы, расчеты заявок, цены услуг и позиций прейскуранта,
+        /// мед. организации и договоры
         /// </summary>
         public int? IsPriceTypeUsing(int? _PRICE_TYPE_ID)
         {
             return ToInt(ExecuteScalar("SELECT (SELECT COUNT(*) FROM DOCUMENT WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
                 "+ (SELECT COUNT(*) FROM CALCULATION WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
                 "+ (SELECT COUNT(*) FROM PRICE_SERVICE WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
-                "+ (SELECT COUNT(*) FROM PRICE_VALUE WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID)", "@PRICE_TYPE_ID", _PRICE_TYPE_ID));
+                "+ (SELECT COUNT(*) FROM PRICE_VALUE WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM MEDICALORGANIZATION WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM CONTRACT WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID)", "@PRICE_TYPE_ID", _PRICE_TYPE_ID));
         }
 
         /// <summary>

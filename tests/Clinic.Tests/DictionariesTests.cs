@@ -330,7 +330,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("Производственный шум", loaded.GetHazardByCode("4.4", HazardType.Factor)["HAZ_SHORT_NAME"]);
         }
 
-        [Fact(Skip = "waits for the ADDRESS table of the organizations section")]
+        [Fact]
         public void NewBranchGetsNewAddressAndItsKeyOnCommit()
         {
             Branches branches = ProgramStart.ClinicApp.CurrentDB.Branches;
