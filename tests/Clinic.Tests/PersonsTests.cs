@@ -76,15 +76,32 @@ namespace NorbeZa.Clinic.Tests
             person.PersonInfo["PER_PAS_SERIAL"] = "4510";
             person.PersonInfo["PER_PAS_NUMBER"] = "123456";
             person.PersonInfo.PER_SNILS = "123-456-789 01";
+            foreach (int haz_ID in new int[] { 2, 1 })
+                person.dtsPersons.POST_HAZARDS.Rows.Add(null, person.PostInfo.POST_ID, haz_ID);
             Assert.True(person.Commit());
             int per_ID = person.PersonInfo.PER_ID;
             Assert.Equal(count + 1, Persons.GetTotalPersonsCount());
+            Assert.Equal("Аллергены; Шум", Persons.GetPersonsHazNames(per_ID, person.PostInfo.POST_ID, 1));
 
             Person found = Persons.GetPersonByPersonInfo("", 21, "4510", "123456", null, "", "", "", DateTime.Today, "");
             Assert.Equal(per_ID, found.PersonInfo.PER_ID);
             Assert.Equal("Документов Иван", found.FIO);
             Assert.Equal(found.PersonInfo.PER_LIVE_ADDR, found.PersonInfo.PER_REG_ADDR);
             Assert.True(found.bRegAddressEqualLive);
+
+            // Законного представителя другого лица удалить нельзя
+            Person child = AddPerson("Документов", "Петя", "", new DateTime(2020, 1, 1));
+            dtsPersons.LEGAL_REPRESENTATIVERow legalRep = child.dtsPersons.LEGAL_REPRESENTATIVE.NewLEGAL_REPRESENTATIVERow();
+            legalRep.PER_ID = child.PersonInfo.PER_ID;
+            legalRep.LEGAL_REP_PER_ID = per_ID;
+            legalRep.LEGAL_REP_NAME = "Отец";
+            child.dtsPersons.LEGAL_REPRESENTATIVE.AddLEGAL_REPRESENTATIVERow(legalRep);
+            Assert.True(child.Commit());
+            string information = "";
+            Assert.False(Persons.IsPersonCanBeDeleted(per_ID, ref information));
+            Assert.Equal(" - Законный представитель (Отец) для : Документов Петя\n", information);
+            Assert.True(Persons.IsPersonCanBeDeleted(child.PersonInfo.PER_ID, ref information));
+            Assert.True(Persons.DeletePerson(child.PersonInfo.PER_ID));
 
             Assert.True(Persons.DeletePerson(per_ID));
             Assert.Equal(count, Persons.GetTotalPersonsCount());
