@@ -76,12 +76,12 @@ namespace NorbeZa.Clinic.Tests
             person.PersonInfo["PER_PAS_SERIAL"] = "4510";
             person.PersonInfo["PER_PAS_NUMBER"] = "123456";
             person.PersonInfo.PER_SNILS = "123-456-789 01";
-            foreach (int haz_ID in new int[] { 2, 1 })
+            foreach (int haz_ID in new int[] { 4, 3 })
                 person.dtsPersons.POST_HAZARDS.Rows.Add(null, person.PostInfo.POST_ID, haz_ID);
             Assert.True(person.Commit());
             int per_ID = person.PersonInfo.PER_ID;
             Assert.Equal(count + 1, Persons.GetTotalPersonsCount());
-            Assert.Equal("Аллергены; Шум", Persons.GetPersonsHazNames(per_ID, person.PostInfo.POST_ID, 1));
+            Assert.Equal("Работы на высоте; Работы в медицинских организациях", Persons.GetPersonsHazNames(per_ID, person.PostInfo.POST_ID, 1));
 
             Person found = Persons.GetPersonByPersonInfo("", 21, "4510", "123456", null, "", "", "", DateTime.Today, "");
             Assert.Equal(per_ID, found.PersonInfo.PER_ID);
