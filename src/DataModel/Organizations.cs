@@ -220,7 +220,12 @@ namespace NorbeZa.Clinic.DataModel
                 ProgramStart.ClinicApp.SaveExceptionToLog(ex, GetType().Name, "");
                 return false;
             }
-            return Load();
+            if (!Load())
+            {
+                _Exception = m_LastException;
+                return false;
+            }
+            return true;
         }
 
         /// <summary>
