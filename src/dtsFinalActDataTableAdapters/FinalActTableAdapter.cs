@@ -174,6 +174,16 @@ namespace NorbeZa.Clinic.dtsFinalActDataTableAdapters
         }
 
         /// <summary>
+        /// Последний (по дате) акт с номером _Number или 0
+        /// </summary>
+        public int GetLastActByNumber(int _Number)
+        {
+            object result = ExecuteScalar("SELECT TOP 1 Act_ID FROM FINAL_ACT WHERE Act_Number = @NUMBER ORDER BY Act_Date DESC, Act_ID DESC",
+                "@NUMBER", _Number);
+            return result == null ? 0 : Convert.ToInt32(result);
+        }
+
+        /// <summary>
         /// Первая мед. организация (0, если их нет)
         /// </summary>
         public int GetFirstMedOrganization()
@@ -239,7 +249,8 @@ namespace NorbeZa.Clinic.dtsFinalActDataTableAdapters
             parameters.Add("@MI_DIAG_TYPE_ID");
             parameters.Add(_bProf ? 2 : 1);
             // класс заболеваний - глава МКБ-10 (родитель блока кода), для кода без блока - сам код
-            const string IllClass = "ISNULL(CONCAT(ISNULL(P.MKB_CLASS_CODE, C.MKB_CLASS_CODE), ' ', ISNULL(P.MKB_CLASS_NAME, C.MKB_CLASS_NAME)), MD.MKB_ID)";
+            const string IllClass = "CASE WHEN C.MKB_CLASS_CODE IS NULL THEN MD.MKB_ID " +
+                "ELSE CONCAT(ISNULL(P.MKB_CLASS_CODE, C.MKB_CLASS_CODE), ' ', ISNULL(P.MKB_CLASS_NAME, C.MKB_CLASS_NAME)) END";
             FillTable(table, true, "SELECT " + IllClass + " AS ILL_CLASS, COUNT(DISTINCT D.PER_ID) AS PERSON_COUNT " +
                 "FROM MED_INSPECTION_DIAGNOSIS MD INNER JOIN MED_INSPECTION MI ON MI.MED_INSP_ID = MD.MED_INSP_ID " +
                 "INNER JOIN DOCUMENT D ON D.DOC_ID = MI.DOC_ID LEFT JOIN MKB10 M ON M.MKB_ID = MD.MKB_ID " +
