@@ -335,6 +335,7 @@ namespace NorbeZa.Clinic
 				m_dtsFinalActTemplate.P12Structure.DefaultView.Sort = "NUMBER";
 				if (m_dtsFinalActTemplate.Version.Rows.Count > 0)
 					VersionRow = (dtsFinalActTemplate.VersionRow)m_dtsFinalActTemplate.Version.Rows[0];
+				m_dtsFinalActTemplate.P17_Signatories.DefaultView.Sort = "NUMBER";
 				m_dtsFinalActTemplate.P18_Signatories.DefaultView.Sort = "NUMBER";
 				m_dtsFinalActTemplate.Commission.DefaultView.Sort = "NUMBER";
 
