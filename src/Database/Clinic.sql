@@ -432,3 +432,42 @@ INSERT INTO PROMOTION_FORMULA (PROMO_FORM_ID, PROMO_FORM_NAME) VALUES (1, N'Ск
 INSERT INTO PROMOTION_FORMULA (PROMO_FORM_ID, PROMO_FORM_NAME) VALUES (2, N'Скидка суммой')
 INSERT INTO PROMOTION_FORMULA (PROMO_FORM_ID, PROMO_FORM_NAME) VALUES (3, N'Фиксированная цена')
 GO
+
+-- ===== Отчеты (dtsReports): функции запросов договора (DogovorInfoTableAdapter) и отчета о медосмотре =====
+
+-- Адрес строкой: регион, район, город, улица, дом, корпус, квартира (@MODE 1 - адрес лица) или офис (@MODE 2 -
+-- адрес организации); @POST 1 - почтовый адрес, с индексом в начале. Пустые части пропускаются; NULL - адреса нет
+CREATE FUNCTION dbo.ADDRESS_NAME(@ADDR_ID INT, @MODE INT, @POST INT) RETURNS VARCHAR(150) AS
+BEGIN
+    RETURN (SELECT SUBSTRING(CONCAT(
+        CASE WHEN @POST = 1 AND ISNULL(A.ADDR_INDEX, '') <> '' THEN CONCAT(', ', A.ADDR_INDEX) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_REGION, '') <> '' THEN CONCAT(', ', A.ADDR_REGION) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_AREA, '') <> '' THEN CONCAT(', ', A.ADDR_AREA) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_TOWN, '') <> '' THEN CONCAT(', ', A.ADDR_TOWN) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_STREET, '') <> '' THEN CONCAT(', ', A.ADDR_STREET) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_HOUSE, '') <> '' THEN CONCAT(N', д. ', A.ADDR_HOUSE) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_CORPS, '') <> '' THEN CONCAT(N', корп. ', A.ADDR_CORPS) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_FLAT, '') = '' THEN '' WHEN @MODE = 1 THEN CONCAT(N', кв. ', A.ADDR_FLAT) ELSE CONCAT(N', оф. ', A.ADDR_FLAT) END
+        ), 3, 150) FROM ADDRESS A WHERE A.ADDR_ID = @ADDR_ID)
+END
+GO
+
+-- Услуга документа (первая из услуг приема); NULL - услуг нет
+CREATE FUNCTION dbo.GetServiceName(@DOC_ID INT) RETURNS NVARCHAR(MAX) AS
+BEGIN
+    RETURN (SELECT TOP 1 S.SERV_NAME FROM RECEPTION_DOCUMENT RD
+        INNER JOIN RECEPTION_DOCUMENT_CONTEXT RDC ON RDC.REC_DOC_ID = RD.REC_DOC_ID
+        INNER JOIN SERVICE S ON S.SERV_ID = RDC.SERV_ID
+        WHERE RD.DOC_ID = @DOC_ID ORDER BY RDC.REC_DOC_CONT_ID)
+END
+GO
+
+-- Все услуги документа через "; " в порядке их добавления; NULL - услуг нет
+CREATE FUNCTION dbo.GetServiceListForDocument(@DOC_ID INT) RETURNS NVARCHAR(MAX) AS
+BEGIN
+    RETURN (SELECT STRING_AGG(X.SERV_NAME, '; ') FROM (SELECT TOP 1000 S.SERV_NAME FROM RECEPTION_DOCUMENT RD
+        INNER JOIN RECEPTION_DOCUMENT_CONTEXT RDC ON RDC.REC_DOC_ID = RD.REC_DOC_ID
+        INNER JOIN SERVICE S ON S.SERV_ID = RDC.SERV_ID
+        WHERE RD.DOC_ID = @DOC_ID ORDER BY RDC.REC_DOC_CONT_ID) X)
+END
+GO

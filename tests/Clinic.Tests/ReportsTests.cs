@@ -1,0 +1,167 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using NorbeZa.Clinic.GUI;
+using Xunit;
+
+namespace NorbeZa.Clinic.Tests
+{
+    /// <summary>
+    /// Отчеты (J21): отчет о медосмотре по заявке, данные договора. Строки, которые еще не создают классы программы
+    /// (лица, документы, заявки), вставляются здесь простым SQL с параметрами
+    /// </summary>
+    [Collection("Database")]
+    public class ReportsTests
+    {
+        private readonly DatabaseFixture m_Database;
+
+        public ReportsTests(DatabaseFixture _Database)
+        {
+            m_Database = _Database;
+        }
+
+        private object Sql(string _SQL, params object[] _Parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(_SQL, connection);
+                for (int i = 0; i < _Parameters.Length; i += 2)
+                    command.Parameters.AddWithValue((string)_Parameters[i], _Parameters[i + 1] ?? DBNull.Value);
+                return command.ExecuteScalar();
+            }
+        }
+
+        private int Identity(string _Insert, params object[] _Parameters)
+        {
+            return Convert.ToInt32(Sql(_Insert + "; SELECT SCOPE_IDENTITY()", _Parameters));
+        }
+
+        private int Address(string _Index, string _Town, string _Street, string _House, string _Flat, string _Phone = null)
+        {
+            int id = ProgramStart.ClinicApp.CurrentDB.GetNewID("Address");
+            Sql("INSERT INTO ADDRESS (ADDR_ID, ADDR_INDEX, ADDR_TOWN, ADDR_STREET, ADDR_HOUSE, ADDR_FLAT, ADDR_PHONE) " +
+                "VALUES (@ID, @INDEX, @TOWN, @STREET, @HOUSE, @FLAT, @PHONE)", "@ID", id, "@INDEX", _Index, "@TOWN", _Town,
+                "@STREET", _Street, "@HOUSE", _House, "@FLAT", _Flat, "@PHONE", _Phone);
+            return id;
+        }
+
+        private int Person(string _Surname, int _PostID, int _LiveAddrID, int _RegAddrID)
+        {
+            int id = ProgramStart.ClinicApp.CurrentDB.GetNewID("Person");
+            Sql("INSERT INTO PERSON (PER_ID, PER_SURNAME, PER_NAME, PER_SEX, PER_BORN_DATE, POST_ID, PER_LIVE_ADDR, PER_REG_ADDR, " +
+                "PERSON_DOC_TYPE_ID, PER_PAS_SERIAL, PER_PAS_NUMBER, PER_SNILS, PER_AMB_NUMBER, PER_INPUT_DATE) VALUES (@ID, @SURNAME, " +
+                "N'Иван', N'Муж', @BORN, @POST, @LIVE, @REG, 21, '4501', '123456', '123-456-789 01', @ID, GETDATE())",
+                "@ID", id, "@SURNAME", _Surname, "@BORN", new DateTime(1980, 5, 17), "@POST", _PostID, "@LIVE", _LiveAddrID, "@REG", _RegAddrID);
+            return id;
+        }
+
+        /// <summary>
+        /// Медицинская организация с поликлиникой: (MEDORG_ID, BRA_ID)
+        /// </summary>
+        private int[] MedOrganization()
+        {
+            int addr = Address("125009", "Москва", "Тверская", "1", "3");
+            int org = Identity("INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME, ORG_LEGAL_ADDR) VALUES (N'Клиника', N'ООО \"Клиника\"', @ADDR)", "@ADDR", addr);
+            int medorg = Identity("INSERT INTO MEDICALORGANIZATION (ORG_ID, MEDORG_NAME, MEDORG_LICENSE) VALUES (@ORG, N'Клиника', N'ЛО-77-01')", "@ORG", org);
+            int branch = Identity("INSERT INTO BRANCH (BRA_NAME, MEDORG_ID, ADDR_ID) VALUES (N'Поликлиника на Тверской', @MEDORG, @ADDR)",
+                "@MEDORG", medorg, "@ADDR", addr);
+            return new int[] { medorg, branch };
+        }
+
+        [Fact]
+        public void ReportWindowShowsTheMedicalExaminationOfARequest()
+        {
+            int[] medorg = MedOrganization();
+            int org = Identity("INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME) VALUES (N'Стройтрест', N'АО \"Стройтрест\"')");
+            int post = Identity("INSERT INTO POST (ORG_ID, POST_NAME, POST_DEPARTMENT) VALUES (@ORG, N'Сварщик', N'Цех 1')", "@ORG", org);
+            Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (9001, '4.4', N'4.4 (прил.1)', 1, N'Шум')");
+            Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, 9001)", "@POST", post);
+            int doctor = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Оториноларинголог', '12', 1)");
+            int audio = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Аудиометрия', '14', 3)");
+            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (9001, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (9001, @B)",
+                "@A", doctor, "@B", audio);
+            int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
+            int second = Person("Сидоров", post, 0, 0);
+            int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request");
+            Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
+                "VALUES (@ID, 17, @DATE, 2, @ORG, @MEDORG, @BRA)", "@ID", request, "@DATE", new DateTime(2024, 3, 1), "@ORG", org,
+                "@MEDORG", medorg[0], "@BRA", medorg[1]);
+            Sql("INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 2, @P2); " +
+                "INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 1, @P1)", "@ID", request, "@P1", first, "@P2", second);
+
+            using (RepForm form = new RepForm())
+            {
+                Assert.True(form.LoadRequest(request));
+                form.Show();
+                Application.DoEvents();
+                string text = form.Controls[0].Controls[0].Text;
+                Assert.DoesNotContain("error", text);
+                Assert.Contains("MedicalProfOsmotr", text);
+                Assert.Contains("Периодический", text);
+                Assert.Contains("ООО \"Клиника\"", text);
+                Assert.Contains("125009, Москва, Тверская, д. 1, оф. 3", text);
+                Assert.Contains("Москва, Ленина, д. 5, кв. 12", text);
+                Assert.True(text.IndexOf("Петров") < text.IndexOf("Сидоров"), "persons in their order in the request");
+                Assert.Contains("4.4 (прил.1)", text);
+                Assert.Contains("Оториноларинголог", text);
+                Assert.Contains("Аудиометрия", text);
+                Assert.Contains("(4)", text); // бегунок: два осмотра у двух лиц
+            }
+        }
+
+        [Fact]
+        public void ContractDataOfADocumentIsReadWithAddressesAndServices()
+        {
+            int[] medorg = MedOrganization();
+            int person = Person("Кузнецов", 0, Address("101000", "Москва", "Арбат", "10", "7"), Address("101000", "Тула", "Мира", "2", null));
+            int rep = Person("Кузнецова", 0, 0, 0);
+            int legal = Identity("INSERT INTO LEGAL_REPRESENTATIVE (PER_ID, LEGAL_REP_PER_ID, LEGAL_REP_NAME) VALUES (@P, @R, N'Мать')", "@P", person, "@R", rep);
+            int doc = Identity("INSERT INTO DOCUMENT (DOCTYPE_ID, PER_ID, LEGAL_REP_ID, MEDORG_ID, BRA_ID, DOC_NUMBER, DOC_DATE, DOC_SUM, DOC_SUM_DISCOUNT, " +
+                "DOC_CONT_NUMBER, DOC_CONT_DATE, DOC_CONT_DATE_END) VALUES (1, @P, @L, @M, @B, 5, @D, 1500, 1350, 42, @D, @E)", "@P", person, "@L", legal,
+                "@M", medorg[0], "@B", medorg[1], "@D", new DateTime(2024, 2, 1), "@E", new DateTime(2024, 3, 2));
+            int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
+            foreach (string service in new string[] { "Прием терапевта", "Анализ крови" })
+            {
+                int serv = Identity("INSERT INTO SERVICE (SERV_NAME) VALUES (@N)", "@N", service);
+                Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", serv);
+            }
+
+            dtsReports.DogovorInfoDataTable table = new dtsReports.DogovorInfoDataTable();
+            Assert.Equal(1, new dtsReportsTableAdapters.DogovorInfoTableAdapter().Fill(table, person, medorg[0], medorg[1], doc));
+            System.Data.DataRow row = table.Rows[0];
+            Assert.Equal("Москва, Арбат, д. 10, кв. 7", row["PERSON_LIVE_ADDR"]);
+            Assert.Equal("Тула, Мира, д. 2", row["PERSON_REG_ADDR"]);
+            Assert.Equal("125009, Москва, Тверская, д. 1, оф. 3", row["BRA_POST_ADDR"]);
+            Assert.Equal("Москва, Тверская, д. 1, оф. 3", row["MEDORG_LEGAL_ADDR"]);
+            Assert.Equal("Кузнецова", row["LEG_PER_SURNAME"]);
+            Assert.Equal("Прием терапевта", row["SERVICE_NAME"]);
+            Assert.Equal("Прием терапевта; Анализ крови", row["SERVICE_LIST"]);
+            Assert.Equal("42", row["DOC_CONT_NUMBER"]);
+            Assert.Equal("01.02.2024", row["DOC_CONT_DATE"]);
+            Assert.Equal("30", row["DOC_CONT_PERIOD"]);
+            Assert.Equal(150.0, (double)row["DOC_DISCOUNT"]);
+        }
+
+        [Fact]
+        public void AddressAndServiceListFunctions()
+        {
+            int full = Address("101000", "Москва", "Арбат", "10", "7");
+            Sql("UPDATE ADDRESS SET ADDR_REGION = N'Московская обл.', ADDR_CORPS = '2' WHERE ADDR_ID = @ID", "@ID", full);
+            int bare = Address("", "", null, null, null);
+            Func<string, object> scalar = delegate(string _Expression) { return Sql("SELECT " + _Expression, "@F", full, "@B", bare); };
+            Assert.Equal("Московская обл., Москва, Арбат, д. 10, корп. 2, кв. 7", scalar("dbo.ADDRESS_NAME(@F, 1, 0)"));
+            Assert.Equal("101000, Московская обл., Москва, Арбат, д. 10, корп. 2, оф. 7", scalar("dbo.ADDRESS_NAME(@F, 2, 1)"));
+            Assert.Equal("", scalar("dbo.ADDRESS_NAME(@B, 2, 1)"));
+            Assert.Equal(DBNull.Value, scalar("dbo.ADDRESS_NAME(NULL, 1, 0)"));
+
+            int doc = Identity("INSERT INTO DOCUMENT (DOCTYPE_ID) VALUES (1)");
+            Assert.Equal(DBNull.Value, Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
+            int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
+            int serv = Identity("INSERT INTO SERVICE (SERV_NAME) VALUES (N'ЭКГ')");
+            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", serv);
+            Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
+            Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
+        }
+    }
+}
