@@ -4,6 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
+bash .ci/printer.sh || echo "start.sh: the PDF printer (.ci/printer.sh) is not set up; printing without a dialog needs it" >&2
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 dotnet build src/Clinic.csproj -nologo -v q
 

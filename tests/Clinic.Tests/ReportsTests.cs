@@ -1,6 +1,10 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing.Printing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using NorbeZa.Clinic.GUI;
 using Xunit;
 
@@ -69,27 +73,36 @@ namespace NorbeZa.Clinic.Tests
             return new int[] { medorg, branch };
         }
 
-        [Fact]
-        public void ReportWindowShowsTheMedicalExaminationOfARequest()
+        /// <summary>
+        /// Заявка на медосмотр двух лиц (Петров - первый, Сидоров - второй) одной должности с вредностью 4.4,
+        /// по которой назначены осмотр врача и обследование
+        /// </summary>
+        private int Request()
         {
             int[] medorg = MedOrganization();
             int org = Identity("INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME) VALUES (N'Стройтрест', N'АО \"Стройтрест\"')");
             int post = Identity("INSERT INTO POST (ORG_ID, POST_NAME, POST_DEPARTMENT) VALUES (@ORG, N'Сварщик', N'Цех 1')", "@ORG", org);
-            Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (9001, '4.4', N'4.4 (прил.1)', 1, N'Шум')");
-            Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, 9001)", "@POST", post);
+            int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request"), hazard = 9000 + request;
+            Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (@H, '4.4', N'4.4 (прил.1)', 1, N'Шум')", "@H", hazard);
+            Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, @H)", "@POST", post, "@H", hazard);
             int doctor = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Оториноларинголог', '12', 1)");
             int audio = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Аудиометрия', '14', 3)");
-            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (9001, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (9001, @B)",
-                "@A", doctor, "@B", audio);
+            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @B)",
+                "@H", hazard, "@A", doctor, "@B", audio);
             int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
             int second = Person("Сидоров", post, 0, 0);
-            int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request");
             Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
                 "VALUES (@ID, 17, @DATE, 2, @ORG, @MEDORG, @BRA)", "@ID", request, "@DATE", new DateTime(2024, 3, 1), "@ORG", org,
                 "@MEDORG", medorg[0], "@BRA", medorg[1]);
             Sql("INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 2, @P2); " +
                 "INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 1, @P1)", "@ID", request, "@P1", first, "@P2", second);
+            return request;
+        }
 
+        [Fact]
+        public void ReportWindowShowsTheMedicalExaminationOfARequest()
+        {
+            int request = Request();
             using (RepForm form = new RepForm())
             {
                 Assert.True(form.LoadRequest(request));
@@ -108,6 +121,35 @@ namespace NorbeZa.Clinic.Tests
                 Assert.Contains("Аудиометрия", text);
                 Assert.Contains("(4)", text); // бегунок: два осмотра у двух лиц
             }
+        }
+
+        [Fact]
+        public void ReportIsPrintedWithoutADialog()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            DateTime start = DateTime.Now.AddSeconds(-2);
+            using (RepForm form = new RepForm())
+            {
+                Assert.True(form.LoadRequest(Request()));
+                form.Show();
+                PrinterSettings settings = new PrinterSettings();
+                settings.PrinterName = "PDF";
+                ((ReportViewer)form.Controls[0]).SilentPrint(settings);
+            }
+            // cups-pdf пишет файл задания чуть позже
+            for (int i = 0; i < 120 && !PrintedSince(folder, start); i++)
+                Thread.Sleep(500);
+            Assert.True(PrintedSince(folder, start), "no PDF printed in " + folder);
+        }
+
+        private static bool PrintedSince(string _Folder, DateTime _Start)
+        {
+            if (!Directory.Exists(_Folder))
+                return false;
+            foreach (FileInfo file in new DirectoryInfo(_Folder).GetFiles("*.pdf"))
+                if (file.LastWriteTime >= _Start && file.Length > 0)
+                    return true;
+            return false;
         }
 
         [Fact]
