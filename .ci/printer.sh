@@ -23,5 +23,9 @@ if ! lpstat -r 2>/dev/null | grep -q "scheduler is running"; then
         sleep 0.5
     done
 fi
-lpstat -p PDF >/dev/null 2>&1 || $sudo lpadmin -p PDF -v cups-pdf:/ -E -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd
+# The printer description is CUPS's generic PostScript one (cups-pdf turns PostScript into PDF): unlike cups-pdf's
+# own, it lists paper sources (InputSlot), which CReportsSettings needs to keep the chosen paper and duplex.
+if ! lpoptions -p PDF -l 2>/dev/null | grep -q "^InputSlot"; then
+    $sudo lpadmin -p PDF -v cups-pdf:/ -E -m drv:///sample.drv/generic.ppd -o PageSize=A4 2>/dev/null
+fi
 lpstat -d 2>/dev/null | grep -q ": PDF$" || $sudo lpadmin -d PDF
