@@ -613,6 +613,7 @@ namespace NorbeZa.Clinic
                 {
                     rs.PrinterName = _PrinterName;
                     rs.SourceName = _SourceName;
+                    rs.Duplex = _Duplex;
                     // The alternative form name is cleared whenever the format name is empty.
                     rs.Format = rs.PrintForm.GetFormat(_FormatName);    
                     if (_FormatName != "")

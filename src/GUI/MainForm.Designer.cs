@@ -20,6 +20,8 @@ namespace NorbeZa.Clinic.GUI
             this.mnuMain = new System.Windows.Forms.MenuStrip();
             this.miFile = new System.Windows.Forms.ToolStripMenuItem();
             this.miExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.miReports = new System.Windows.Forms.ToolStripMenuItem();
+            this.miReportMedInspection = new System.Windows.Forms.ToolStripMenuItem();
             this.stsMain = new System.Windows.Forms.StatusStrip();
             this.lblActionName = new System.Windows.Forms.ToolStripStatusLabel();
             this.prgAction = new System.Windows.Forms.ToolStripProgressBar();
@@ -30,7 +32,8 @@ namespace NorbeZa.Clinic.GUI
             // mnuMain
             // 
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.miFile});
+            this.miFile,
+            this.miReports});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
             this.mnuMain.Size = new System.Drawing.Size(800, 24);
@@ -48,6 +51,19 @@ namespace NorbeZa.Clinic.GUI
             this.miExit.Name = "miExit";
             this.miExit.Text = "Выход";
             this.miExit.Click += new System.EventHandler(this.miExit_Click);
+            // 
+            // miReports
+            // 
+            this.miReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miReportMedInspection});
+            this.miReports.Name = "miReports";
+            this.miReports.Text = "Отчёты";
+            // 
+            // miReportMedInspection
+            // 
+            this.miReportMedInspection.Name = "miReportMedInspection";
+            this.miReportMedInspection.Text = "Медосмотр...";
+            this.miReportMedInspection.Click += new System.EventHandler(this.miReportMedInspection_Click);
             // 
             // stsMain
             // 
@@ -94,6 +110,8 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.MenuStrip mnuMain;
         private System.Windows.Forms.ToolStripMenuItem miFile;
         private System.Windows.Forms.ToolStripMenuItem miExit;
+        private System.Windows.Forms.ToolStripMenuItem miReports;
+        private System.Windows.Forms.ToolStripMenuItem miReportMedInspection;
         private System.Windows.Forms.StatusStrip stsMain;
         private System.Windows.Forms.ToolStripStatusLabel lblActionName;
         private System.Windows.Forms.ToolStripProgressBar prgAction;

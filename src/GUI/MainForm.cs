@@ -19,6 +19,29 @@ namespace NorbeZa.Clinic.GUI
             Close();
         }
 
+        /// <summary>
+        /// Отчет о медосмотре по заявке; окна выбора заявки нет, поэтому вводится ее код (MI_REQ_ID)
+        /// </summary>
+        private void miReportMedInspection_Click(object sender, EventArgs e)
+        {
+            using (FormInputInt formRequest = new FormInputInt(1, "Код заявки на медосмотр", 1, int.MaxValue))
+            {
+                if (formRequest.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                using (RepForm formReport = new RepForm())
+                {
+                    if (!formReport.LoadRequest((int)formRequest.updValue.Value))
+                    {
+                        MessageBox.Show(this, "Не удалось прочитать данные заявки", "Отчет о медосмотре", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    formReport.ShowDialog(this);
+                }
+            }
+        }
+
         #region Лицензия и ход длительных действий (CClinicApp)
         private void MainForm_Load(object sender, EventArgs e)
         {

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Microsoft.Reporting.WinForms;
 using NorbeZa.Clinic.GUI;
 using Xunit;
@@ -103,43 +105,85 @@ namespace NorbeZa.Clinic.Tests
         public void ReportWindowShowsTheMedicalExaminationOfARequest()
         {
             int request = Request();
-            using (RepForm form = new RepForm())
+            string text = null;
+            // Отчеты -> Медосмотр... главного окна: код заявки вводится в FormInputInt, затем показывается RepForm.
+            // Оба окна модальные, с ними работает таймер
+            using (MainForm main = new MainForm())
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
-                Assert.True(form.LoadRequest(request));
-                form.Show();
-                Application.DoEvents();
-                string text = form.Controls[0].Controls[0].Text;
-                Assert.DoesNotContain("error", text);
-                Assert.Contains("MedicalProfOsmotr", text);
-                Assert.Contains("Периодический", text);
-                Assert.Contains("ООО \"Клиника\"", text);
-                Assert.Contains("125009, Москва, Тверская, д. 1, оф. 3", text);
-                Assert.Contains("Москва, Ленина, д. 5, кв. 12", text);
-                Assert.True(text.IndexOf("Петров") < text.IndexOf("Сидоров"), "persons in their order in the request");
-                Assert.Contains("4.4 (прил.1)", text);
-                Assert.Contains("Оториноларинголог", text);
-                Assert.Contains("Аудиометрия", text);
-                Assert.Contains("(4)", text); // бегунок: два осмотра у двух лиц
+                int ticks = 0;
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open is FormInputInt && open.Visible)
+                        {
+                            ((FormInputInt)open).updValue.Value = request;
+                            open.DialogResult = DialogResult.OK;
+                            return;
+                        }
+                        if ((open is RepForm && open.Visible) || (open != main && ++ticks > 300))
+                        {
+                            text = open.Controls[0].Controls[0].Text;
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                main.Show();
+                timer.Start();
+                ToolStripMenuItem reports = (ToolStripMenuItem)((MenuStrip)main.Controls["mnuMain"]).Items["miReports"];
+                reports.DropDownItems["miReportMedInspection"].PerformClick();
             }
+            Assert.DoesNotContain("error", text);
+            Assert.Contains("MedicalProfOsmotr", text);
+            Assert.Contains("Периодический", text);
+            Assert.Contains("ООО \"Клиника\"", text);
+            Assert.Contains("125009, Москва, Тверская, д. 1, оф. 3", text);
+            Assert.Contains("Москва, Ленина, д. 5, кв. 12", text);
+            Assert.True(text.IndexOf("Петров") < text.IndexOf("Сидоров"), "persons in their order in the request");
+            Assert.Contains("4.4 (прил.1)", text);
+            Assert.Contains("Оториноларинголог", text);
+            Assert.Contains("Аудиометрия", text);
+            Assert.Contains("(4)", text); // бегунок: два осмотра у двух лиц
         }
 
         [Fact]
         public void ReportIsPrintedWithoutADialog()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            string folder = PdfFolder();
             DateTime start = DateTime.Now.AddSeconds(-2);
             using (RepForm form = new RepForm())
             {
                 Assert.True(form.LoadRequest(Request()));
                 form.Show();
-                PrinterSettings settings = new PrinterSettings();
-                settings.PrinterName = "PDF";
+                CReportsSettings reports = new CReportsSettings(PrintForms());
+                reports.SetReportSettings(ClinicReportType.MedicalProfOsmotr, 1, "PDF", "", "A4", false, "");
+                string formName = "";
+                PrinterSettings settings = null;
+                Assert.True(reports.GetPrinterSettings(ClinicReportType.MedicalProfOsmotr, 1, ref formName, ref settings));
+                Assert.Equal("NorbeZa.Clinic.Reports.MedicalProfOsmotr.rdlc", formName);
                 ((ReportViewer)form.Controls[0]).SilentPrint(settings);
             }
             // cups-pdf пишет файл задания чуть позже
             for (int i = 0; i < 120 && !PrintedSince(folder, start); i++)
                 Thread.Sleep(500);
             Assert.True(PrintedSince(folder, start), "no PDF printed in " + folder);
+        }
+
+        /// <summary>
+        /// cups-pdf пишет в ~/PDF пользователя задания: домашний каталог из /etc/passwd, а не $HOME тестов
+        /// </summary>
+        private static string PdfFolder()
+        {
+            foreach (string line in File.ReadAllLines("/etc/passwd"))
+            {
+                string[] fields = line.Split(':');
+                if (fields.Length > 5 && fields[0] == Environment.UserName)
+                    return Path.Combine(fields[5], "PDF");
+            }
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
         }
 
         private static bool PrintedSince(string _Folder, DateTime _Start)
@@ -204,6 +248,131 @@ namespace NorbeZa.Clinic.Tests
             Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", serv);
             Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
             Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
+        }
+
+        /// <summary>
+        /// Печатные формы: медосмотр (A4 книжный, или две формы A5 на листе), договор (Letter альбомный или Legal
+        /// другой формой)
+        /// </summary>
+        private static List<CPrintForm> PrintForms()
+        {
+            const string report = "NorbeZa.Clinic.Reports.MedicalProfOsmotr.rdlc";
+            return new List<CPrintForm>(new CPrintForm[] {
+                new CPrintForm(ClinicReportType.MedicalProfOsmotr, 1, "Медосмотр", new CPrintFormFormat("A4", report, LayoutType.Portrait, true),
+                    new CPrintFormFormat("A5", report, LayoutType.Portrait, false, "MedicalProfOsmotrA5")),
+                new CPrintForm(ClinicReportType.Dogovor, 7, "Договор", new CPrintFormFormat("Letter", "Dogovor", LayoutType.Landscape, true),
+                    new CPrintFormFormat("Legal", "DogovorLegal", LayoutType.Portrait, false)) });
+        }
+
+        private static XmlDocument Settings()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<settings/>");
+            return doc;
+        }
+
+        [Fact]
+        public void PrintSettingsAreSavedReadBackAndTurnedIntoPrinterSettings()
+        {
+            CReportsSettings settings = new CReportsSettings(PrintForms());
+            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "Manual Feed", "Legal", false, "");
+            XmlDocument doc = Settings();
+            Assert.True(settings.SaveSettings(doc));
+
+            CReportsSettings loaded = new CReportsSettings(PrintForms());
+            Assert.True(loaded.LoadSettings(doc));
+            Assert.True(loaded.Equals(settings));
+            string formName = "";
+            PrinterSettings printer = null;
+            Assert.False(loaded.GetPrinterSettings(ClinicReportType.Dogovor, 7, ref formName, ref printer)); // не основной формат
+            Assert.Equal("DogovorLegal", formName);
+            Assert.Equal("PDF", printer.PrinterName);
+            Assert.Equal(PaperKind.Legal, printer.DefaultPageSettings.PaperSize.Kind);
+            Assert.Equal("Manual Feed", printer.DefaultPageSettings.PaperSource.SourceName);
+            Assert.Equal(Duplex.Default, printer.Duplex);
+        }
+
+        [Fact]
+        public void SmartButtonsAreSavedAndLoaded()
+        {
+            List<CPrintForm> forms = PrintForms();
+            CSmartButtons buttons = new CSmartButtons(forms);
+            CSmartButton button = new CSmartButton();
+            button.FormType = EnumClinicFormType.Reception;
+            button.Name = "Договор и медосмотр";
+            button.Reports.Add(new CSmartButtonPrintForm(forms[1], 1, 2));
+            button.Reports.Add(new CSmartButtonPrintForm(forms[0], 2, 1));
+            buttons.Buttons.Add(button);
+            XmlDocument doc = Settings();
+            Assert.True(buttons.SaveSettings(doc));
+
+            CSmartButtons loaded = new CSmartButtons(forms);
+            Assert.True(loaded.LoadSettings(doc));
+            Assert.True(loaded.Equals(buttons));
+            Assert.Equal(2, loaded.Buttons[0].Reports[0].Count);
+            Assert.True(new CSmartButtons(loaded).Equals(buttons));
+        }
+
+        [Fact]
+        public void PaperFormatAndDuplexFollowTheChosenFormatAndTheOption()
+        {
+            CReportsSettings settings = new CReportsSettings(PrintForms());
+            string formName = "";
+            PrinterSettings printer = null;
+            // без сохраненных настроек - основной формат формы
+            Assert.True(settings.GetPrinterSettings(ClinicReportType.Dogovor, 0, ref formName, ref printer));
+            Assert.Equal("Dogovor", formName);
+            Assert.Equal(PaperKind.Letter, printer.DefaultPageSettings.PaperSize.Kind);
+
+            Options.CReportOptions options = ProgramStart.ClinicApp.Options.ReportOptions;
+            options.PrinterDuplexType = PrinterDuplexType.FromReport;
+            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "", "Letter", false, "");
+            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "", "Letter", true, "");
+            Assert.True(settings.GetPrinterSettings(ClinicReportType.Dogovor, 7, ref formName, ref printer));
+            Assert.Equal(Duplex.Horizontal, printer.Duplex); // альбомный формат
+            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "", "Legal", true, "");
+            settings.GetPrinterSettings(ClinicReportType.Dogovor, 7, ref formName, ref printer);
+            Assert.Equal(Duplex.Vertical, printer.Duplex); // книжный формат
+            options.PrinterDuplexType = PrinterDuplexType.Horizontal;
+            settings.GetPrinterSettings(ClinicReportType.Dogovor, 7, ref formName, ref printer);
+            Assert.Equal(Duplex.Horizontal, printer.Duplex);
+            options.PrinterDuplexType = PrinterDuplexType.FromReport;
+
+            // форма A4 на формате A5 - две формы на листе: лист повернут, печатается одна страница, поля 0,18"
+            settings.SetReportSettings(ClinicReportType.MedicalProfOsmotr, 1, "PDF", "", "A5", false, "MedicalProfOsmotrA5");
+            Assert.False(settings.GetPrinterSettings(ClinicReportType.MedicalProfOsmotr, 1, ref formName, ref printer));
+            Assert.Equal("MedicalProfOsmotrA5", formName);
+            Assert.True(printer.DefaultPageSettings.Landscape);
+            Assert.Equal(PrintRange.SomePages, printer.PrintRange);
+            Assert.Equal(1, printer.FromPage);
+            Assert.Equal(1, printer.ToPage);
+            Assert.Equal(18, printer.DefaultPageSettings.Margins.Left);
+            // замена формы, которой нет среди замен формата, не сохраняется
+            settings = new CReportsSettings(PrintForms());
+            settings.SetReportSettings(ClinicReportType.MedicalProfOsmotr, 1, "PDF", "", "A5", false, "Другая");
+            settings.GetPrinterSettings(ClinicReportType.MedicalProfOsmotr, 1, ref formName, ref printer);
+            Assert.Equal("NorbeZa.Clinic.Reports.MedicalProfOsmotr.rdlc", formName);
+        }
+
+        [Fact]
+        public void SmartButtonReportWithoutANameIsLeftOutAndNotCounted()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<settings><smartbuttonssettings><smartbutton><FormType>Reception</FormType><ButtonName>Печать</ButtonName><Reports>" +
+                "<Report><ReportId>Dogovor</ReportId><PrintFormId>7</PrintFormId></Report>" +
+                "<Report><ReportId>MedicalProfOsmotr</ReportId><ReportName>Медосмотр</ReportName><PrintFormId>1</PrintFormId><Number>5</Number></Report>" +
+                "<Report><ReportId>Dogovor</ReportId><ReportName>Нет такой формы</ReportName><PrintFormId>99</PrintFormId></Report>" +
+                "<Report><ReportId>Dogovor</ReportId><ReportName>Договор</ReportName><PrintFormId>7</PrintFormId><Count>3</Count></Report>" +
+                "</Reports></smartbutton></smartbuttonssettings></settings>");
+            CSmartButtons buttons = new CSmartButtons(PrintForms());
+            Assert.True(buttons.LoadSettings(doc));
+            List<CSmartButtonPrintForm> reports = buttons.Buttons[0].Reports;
+            Assert.Equal(2, reports.Count);
+            Assert.Equal(ClinicReportType.MedicalProfOsmotr, reports[0].PrintForm.ReportType);
+            Assert.Equal(1, reports[0].Number);
+            Assert.Equal(ClinicReportType.Dogovor, reports[1].PrintForm.ReportType);
+            Assert.Equal(3, reports[1].Number);
+            Assert.Equal(3, reports[1].Count);
         }
     }
 }
