@@ -87,14 +87,16 @@ namespace NorbeZa.Clinic.Tests
             int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request"), hazard = 9000 + request;
             Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (@H, '4.4', N'4.4 (прил.1)', 1, N'Шум')", "@H", hazard);
             Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, @H)", "@POST", post, "@H", hazard);
-            int doctor = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Оториноларинголог', '12', 1)");
-            int audio = Identity("INSERT INTO INSPECTION (INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (N'Аудиометрия', '14', 3)");
-            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @B)",
-                "@H", hazard, "@A", doctor, "@B", audio);
+            // осмотры - в двух прейскурантах, в бегунке - по разу
+            foreach (int price in new int[] { 1, 2 })
+                Sql("INSERT INTO INSPECTION (INSP_ID, SERV_ID, PRICE_TYPE_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@A, 1, @P, N'Оториноларинголог', '12', 1); " +
+                    "INSERT INTO INSPECTION (INSP_ID, SERV_ID, PRICE_TYPE_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@B, 2, @P, N'Аудиометрия', '14', 3)",
+                    "@A", hazard, "@B", hazard + 1, "@P", price);
+            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @H); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @H + 1)", "@H", hazard);
             int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
             int second = Person("Сидоров", post, 0, 0);
-            Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
-                "VALUES (@ID, 17, @DATE, 2, @ORG, @MEDORG, @BRA)", "@ID", request, "@DATE", new DateTime(2024, 3, 1), "@ORG", org,
+            Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, POSTDOC_ID, MI_REQ_TYPE_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
+                "VALUES (@ID, 0, 1, '17', @DATE, 2, @ORG, @MEDORG, @BRA)", "@ID", request, "@DATE", new DateTime(2024, 3, 1), "@ORG", org,
                 "@MEDORG", medorg[0], "@BRA", medorg[1]);
             Sql("INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 2, @P2); " +
                 "INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 1, @P1)", "@ID", request, "@P1", first, "@P2", second);
@@ -203,8 +205,9 @@ namespace NorbeZa.Clinic.Tests
             int person = Person("Кузнецов", 0, Address("101000", "Москва", "Арбат", "10", "7"), Address("101000", "Тула", "Мира", "2", null));
             int rep = Person("Кузнецова", 0, 0, 0);
             int legal = Identity("INSERT INTO LEGAL_REPRESENTATIVE (PER_ID, LEGAL_REP_PER_ID, LEGAL_REP_NAME) VALUES (@P, @R, N'Мать')", "@P", person, "@R", rep);
-            int doc = Identity("INSERT INTO DOCUMENT (DOCTYPE_ID, PER_ID, LEGAL_REP_ID, MEDORG_ID, BRA_ID, DOC_NUMBER, DOC_DATE, DOC_SUM, DOC_SUM_DISCOUNT, " +
-                "DOC_CONT_NUMBER, DOC_CONT_DATE, DOC_CONT_DATE_END) VALUES (1, @P, @L, @M, @B, 5, @D, 1500, 1350, 42, @D, @E)", "@P", person, "@L", legal,
+            int doc = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
+            Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, PER_ID, LEGAL_REP_ID, MEDORG_ID, BRA_ID, DOC_NUMBER, DOC_DATE, DOC_SUM, DOC_SUM_DISCOUNT, " +
+                "DOC_CONT_NUMBER, DOC_CONT_DATE, DOC_CONT_DATE_END) VALUES (@ID, 1, @P, @L, @M, @B, 5, @D, 1500, 1350, 42, @D, @E)", "@ID", doc, "@P", person, "@L", legal,
                 "@M", medorg[0], "@B", medorg[1], "@D", new DateTime(2024, 2, 1), "@E", new DateTime(2024, 3, 2));
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
             foreach (string service in new string[] { "Прием терапевта", "Анализ крови" })
@@ -241,7 +244,8 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("", scalar("dbo.ADDRESS_NAME(@B, 2, 1)"));
             Assert.Equal(DBNull.Value, scalar("dbo.ADDRESS_NAME(NULL, 1, 0)"));
 
-            int doc = Identity("INSERT INTO DOCUMENT (DOCTYPE_ID) VALUES (1)");
+            int doc = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
+            Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_DATE) VALUES (@D, 1, GETDATE())", "@D", doc);
             Assert.Equal(DBNull.Value, Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
             int serv = Identity("INSERT INTO SERVICE (SERV_NAME) VALUES (N'ЭКГ')");
