@@ -62,6 +62,12 @@ namespace NorbeZa.Clinic.Tests
             return id;
         }
 
+        private int Service(string _Name)
+        {
+            int doctor = Identity("INSERT INTO DOCTOR (DOCT_NAME) VALUES (N'Терапевт')");
+            return Identity("INSERT INTO SERVICE (SERV_NAME, SERV_TYPE_ID, DOCT_ID) VALUES (@N, 1, @D)", "@N", _Name, "@D", doctor);
+        }
+
         /// <summary>
         /// Медицинская организация с поликлиникой: (MEDORG_ID, BRA_ID)
         /// </summary>
@@ -87,12 +93,11 @@ namespace NorbeZa.Clinic.Tests
             int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request"), hazard = 9000 + request;
             Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (@H, '4.4', N'4.4 (прил.1)', 1, N'Шум')", "@H", hazard);
             Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, @H)", "@POST", post, "@H", hazard);
-            // осмотры - в двух прейскурантах, в бегунке - по разу
-            foreach (int price in new int[] { 1, 2 })
-                Sql("INSERT INTO INSPECTION (INSP_ID, SERV_ID, PRICE_TYPE_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@A, 1, @P, N'Оториноларинголог', '12', 1); " +
-                    "INSERT INTO INSPECTION (INSP_ID, SERV_ID, PRICE_TYPE_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@B, 2, @P, N'Аудиометрия', '14', 3)",
-                    "@A", hazard, "@B", hazard + 1, "@P", price);
-            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @H); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @H + 1)", "@H", hazard);
+            int serv = Service("Профосмотр");
+            int doctor = Identity("INSERT INTO INSPECTION (SERV_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@S, N'Оториноларинголог', '12', 1)", "@S", serv);
+            int audio = Identity("INSERT INTO INSPECTION (SERV_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@S, N'Аудиометрия', '14', 3)", "@S", serv);
+            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @B)",
+                "@H", hazard, "@A", doctor, "@B", audio);
             int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
             int second = Person("Сидоров", post, 0, 0);
             Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, POSTDOC_ID, MI_REQ_TYPE_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
@@ -212,8 +217,7 @@ namespace NorbeZa.Clinic.Tests
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
             foreach (string service in new string[] { "Прием терапевта", "Анализ крови" })
             {
-                int serv = Identity("INSERT INTO SERVICE (SERV_NAME) VALUES (@N)", "@N", service);
-                Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", serv);
+                Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service(service));
             }
 
             dtsReports.DogovorInfoDataTable table = new dtsReports.DogovorInfoDataTable();
@@ -248,8 +252,7 @@ namespace NorbeZa.Clinic.Tests
             Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_DATE) VALUES (@D, 1, GETDATE())", "@D", doc);
             Assert.Equal(DBNull.Value, Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
-            int serv = Identity("INSERT INTO SERVICE (SERV_NAME) VALUES (N'ЭКГ')");
-            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", serv);
+            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service("ЭКГ"));
             Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
             Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
         }
