@@ -11,6 +11,9 @@ namespace NorbeZa.Clinic.DataModel
     {
         private Exception m_LastException = null;
 
+        // Справочники-кодификаторы
+        private Codificators m_Codificators = new Codificators(new dtsCodificators());
+
         // Справочники (общий набор данных dtsDictionaries)
         private dtsDictionaries m_dtsDictionaries = new dtsDictionaries();
         private Branches m_Branches;
@@ -45,6 +48,11 @@ namespace NorbeZa.Clinic.DataModel
             get { return m_LastException; }
         }
 
+        public Codificators Codificators
+        {
+            get { return m_Codificators; }
+        }
+
         /// <summary>
         /// Проверка соединения с БД
         /// </summary>
@@ -74,6 +82,11 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
                 || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
                 return false;
+            if (!m_Codificators.Load())
+            {
+                m_LastException = m_Codificators.LastException;
+                return false;
+            }
             return true;
         }
 
