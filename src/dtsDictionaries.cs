@@ -363,7 +363,7 @@ namespace NorbeZa.Clinic
         // Должности персонала
         public class WORKER_POSTDataTable : ClinicDataTable<WORKER_POSTRow>
         {
-            public WORKER_POSTDataTable() : base("WORKER_POST") { Key("WORK_POST_ID", typeof(int), true); Column("WORK_POST_NAME", typeof(string)); Column("WORKER_POST_TYPE_ID", typeof(int)); }
+            public WORKER_POSTDataTable() : base("WORKER_POST") { Key("WORK_POST_ID", typeof(int), true); Column("WORK_POST_NAME", typeof(string)); Column("WORK_POST_TYPE_ID", typeof(int)); }
         }
         public class WORKER_POSTRow : ClinicDataRow { internal WORKER_POSTRow(DataRowBuilder _Builder) : base(_Builder) { } }
 
@@ -410,7 +410,7 @@ namespace NorbeZa.Clinic
             public bool PRICE_TYPE_OBSOLETE { get { return Get<bool>("PRICE_TYPE_OBSOLETE"); } set { this["PRICE_TYPE_OBSOLETE"] = value; } }
         }
 
-        // Уровни цен для фильтров: особые пункты (порядок ниже) и уровни цен
+        // Уровни цен для фильтров: особые пункты (порядок ниже PriceTypeFilterType.OnlyPriceTypes) и уровни цен
         public class PRICE_TYPE_FOR_FILTERDataTable : ClinicDataTable<PRICE_TYPE_FOR_FILTERRow>
         {
             public PRICE_TYPE_FOR_FILTERDataTable() : base("PRICE_TYPE_FOR_FILTER")

@@ -124,7 +124,7 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
 
     public class WORKER_POSTTableAdapter : ClinicTableAdapter<dtsDictionaries.WORKER_POSTDataTable>
     {
-        public WORKER_POSTTableAdapter() : base("SELECT WORK_POST_ID, WORK_POST_NAME, WORKER_POST_TYPE_ID FROM WORKER_POST ORDER BY WORK_POST_NAME", "WORKER_POST", "WORK_POST_ID", true, "WORK_POST_NAME", "WORKER_POST_TYPE_ID") { }
+        public WORKER_POSTTableAdapter() : base("SELECT WORK_POST_ID, WORK_POST_NAME, WORK_POST_TYPE_ID FROM WORKER_POST ORDER BY WORK_POST_NAME", "WORKER_POST", "WORK_POST_ID", true, "WORK_POST_NAME", "WORK_POST_TYPE_ID") { }
     }
 
     public class SALARY_CALCULATION_TYPETableAdapter : ClinicTableAdapter<dtsDictionaries.SALARY_CALCULATION_TYPEDataTable>
@@ -146,7 +146,7 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     }
 
     /// <summary>
-    /// Особый пункт фильтра "Все уровни цен" (PRICE_TYPE_ID = 0, порядок 0) и уровни цен (порядок 1)
+    /// Особый пункт фильтра "Все уровни цен" (PRICE_TYPE_ID = 0, порядок ниже OnlyPriceTypes) и уровни цен (порядок OnlyPriceTypes)
     /// </summary>
     public class PRICE_TYPE_FOR_FILTERTableAdapter : ClinicTableAdapter<dtsDictionaries.PRICE_TYPE_FOR_FILTERDataTable>
     {
@@ -156,7 +156,7 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
         {
             return FillBy(_Table, "SELECT 0 AS PRICE_TYPE_ID, @ALL_NAME AS PRICE_TYPE_NAME, 0 AS PRICE_TYPE_OBSOLETE, @ALL_ORDER AS PRICE_TYPE_ORDER " +
                 "UNION ALL SELECT PRICE_TYPE_ID, PRICE_TYPE_NAME, PRICE_TYPE_OBSOLETE, @ORDER AS PRICE_TYPE_ORDER FROM PRICE_TYPE ORDER BY PRICE_TYPE_ORDER, PRICE_TYPE_ID",
-                "@ALL_NAME", "<Все уровни цен>", "@ALL_ORDER", 0, "@ORDER", 1);
+                "@ALL_NAME", "<Все уровни цен>", "@ALL_ORDER", (int)DataModel.PriceTypeFilterType.OnlyPriceTypes - 1, "@ORDER", (int)DataModel.PriceTypeFilterType.OnlyPriceTypes);
         }
     }
 
