@@ -56,12 +56,22 @@ namespace NorbeZa.Clinic
                     }
                     DataViewRowState first = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.Added : DataViewRowState.ModifiedCurrent;
                     DataViewRowState second = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.ModifiedCurrent : DataViewRowState.Added;
+                    // Строки выбираются до записи: вставленная строка, получив ключ из БД, может стать измененной
+                    DataRow[][] firstRows = new DataRow[_Tables.Length][];
+                    DataRow[][] secondRows = new DataRow[_Tables.Length][];
+                    DataRow[][] deletedRows = new DataRow[_Tables.Length][];
                     foreach (int i in used)
-                        result += UpdateRows(_Adapters[i], _Tables[i], first, changedRows);
+                    {
+                        firstRows[i] = _Tables[i].Select(null, null, first);
+                        secondRows[i] = _Tables[i].Select(null, null, second);
+                        deletedRows[i] = _Tables[i].Select(null, null, DataViewRowState.Deleted);
+                    }
                     foreach (int i in used)
-                        result += UpdateRows(_Adapters[i], _Tables[i], second, changedRows);
+                        result += UpdateRows(_Adapters[i], firstRows[i], changedRows);
+                    foreach (int i in used)
+                        result += UpdateRows(_Adapters[i], secondRows[i], changedRows);
                     for (int k = used.Count - 1; k >= 0; k--)
-                        result += UpdateRows(_Adapters[used[k]], _Tables[used[k]], DataViewRowState.Deleted, changedRows);
+                        result += UpdateRows(_Adapters[used[k]], deletedRows[used[k]], changedRows);
                     transaction.Commit();
                 }
                 catch
@@ -85,13 +95,12 @@ namespace NorbeZa.Clinic
             return result;
         }
 
-        private static int UpdateRows(ClinicTableAdapter _Adapter, DataTable _Table, DataViewRowState _State, List<DataRow> _ChangedRows)
+        private static int UpdateRows(ClinicTableAdapter _Adapter, DataRow[] _Rows, List<DataRow> _ChangedRows)
         {
-            DataRow[] rows = _Table.Select(null, null, _State);
-            if (rows.Length == 0)
+            if (_Rows.Length == 0)
                 return 0;
-            _ChangedRows.AddRange(rows);
-            return _Adapter.UpdateRows(rows);
+            _ChangedRows.AddRange(_Rows);
+            return _Adapter.UpdateRows(_Rows);
         }
     }
 }

@@ -81,6 +81,7 @@ namespace NorbeZa.Clinic
             tableBRANCHES = Add(new BRANCHESDataTable());
             tableBRANCH = Add(new BRANCHDataTable());
             tableBRANCH_ADDRESS = Add(new BRANCH_ADDRESSDataTable());
+            AddServicesTables();
 
             // Подчиненные строки рабочих мест и акций сохраняются вместе с родительскими
             // (TableAdapterManager): ограничение переносит на них ключ, выданный БД
@@ -89,6 +90,7 @@ namespace NorbeZa.Clinic
             relationFK_PROMOTIO_PROMO_ID3_PROMOTIO = Relate("FK_PROMOTIO_PROMO_ID3_PROMOTIO", tablePROMOTION, tablePROMOTION_MATERIALS, "PROMO_ID", true);
             relationFK_BRANCH_ADDR_ID_ADDRESS1 = Relate("FK_BRANCH_ADDR_ID_ADDRESS1", tableBRANCH_ADDRESS, tableBRANCH, "ADDR_ID", false);
             relationFK_DISCOUNT_CARD_TYPE_DISCOUNT = Relate("FK_DISCOUNT_CARD_TYPE_DISCOUNT", tableDISCOUNT, tableDISCOUNT_CARD_TYPE, "DISC_ID", false);
+            InitVars(true);
         }
 
         private T Add<T>(T _Table) where T : DataTable

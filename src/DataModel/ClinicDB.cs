@@ -24,6 +24,9 @@ namespace NorbeZa.Clinic.DataModel
         private Discounts m_Discounts;
         private DiscountCardTypes m_DiscountCardTypes;
         private DispensaryGroups m_DispensaryGroups;
+        private ServicesManagementModule m_Services;
+        private Doctors m_Doctors;
+        private Materials m_Materials;
 
         public ClinicDB()
         {
@@ -35,6 +38,9 @@ namespace NorbeZa.Clinic.DataModel
             m_Discounts = new Discounts(m_dtsDictionaries.DISCOUNT);
             m_DiscountCardTypes = new DiscountCardTypes(m_dtsDictionaries.DISCOUNT_CARD_TYPE);
             m_DispensaryGroups = new DispensaryGroups(m_dtsDictionaries.DISPENSARYGROUP);
+            m_Services = new ServicesManagementModule(m_dtsDictionaries);
+            m_Doctors = new Doctors(m_Services, m_dtsDictionaries.DOCTOR, m_dtsDictionaries.SERVICE, m_dtsDictionaries.MATERIAL_NORMS);
+            m_Materials = new Materials(m_dtsDictionaries.MATERIAL);
         }
 
         public Branches Branches { get { return m_Branches; } }
@@ -45,6 +51,9 @@ namespace NorbeZa.Clinic.DataModel
         public Discounts Discounts { get { return m_Discounts; } }
         public DiscountCardTypes DiscountCardTypes { get { return m_DiscountCardTypes; } }
         public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
+        public ServicesManagementModule Services { get { return m_Services; } }
+        public Doctors Doctors { get { return m_Doctors; } }
+        public Materials Materials { get { return m_Materials; } }
 
         public Exception LastException
         {
@@ -91,6 +100,10 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
                 || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
+                return false;
+
+            // Врачи, услуги, нормы материалов и осмотры; материалы
+            if (!Loaded(m_Doctors.Load(), m_Doctors.LastException) || !Loaded(m_Materials.Load(), m_Materials.LastException))
                 return false;
             return true;
         }

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using NorbeZa.Clinic;
-using NorbeZa.Clinic.Utility;
-using NorbeZa.Clinic.ClassLibrary;
 
 namespace NorbeZa.Clinic.DataModel
 {
-    internal class ServicesManagementModule
+    internal partial class ServicesManagementModule
     {
         private dtsDictionaries m_dtsDictionares;
 

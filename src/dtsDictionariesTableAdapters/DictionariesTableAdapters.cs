@@ -205,7 +205,7 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     /// <summary>
     /// Запросы справочников к БД
     /// </summary>
-    public class QueriesTableAdapter : ClinicTableAdapter
+    public partial class QueriesTableAdapter : ClinicTableAdapter
     {
         /// <summary>
         /// Число ссылок на уровень цен
@@ -255,12 +255,22 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     /// </summary>
     public class TableAdapterManager : ClinicTableAdapterManager
     {
+        private DOCTORTableAdapter m_DOCTORTableAdapter;
+        private SERVICETableAdapter m_SERVICETableAdapter;
+        private MATERIAL_NORMSTableAdapter m_MATERIAL_NORMSTableAdapter;
+        private PRICE_SERVICE_SIMPLETableAdapter m_PRICE_SERVICE_SIMPLETableAdapter;
+        private PRICE_SERVICETableAdapter m_PRICE_SERVICETableAdapter;
         private PAY_WORKPLACETableAdapter m_PAY_WORKPLACETableAdapter;
         private PAY_WORKPLACE_TERMINALTableAdapter m_PAY_WORKPLACE_TERMINALTableAdapter;
         private PROMOTIONTableAdapter m_PROMOTIONTableAdapter;
         private PROMOTION_CONTEXTTableAdapter m_PROMOTION_CONTEXTTableAdapter;
         private PROMOTION_MATERIALSTableAdapter m_PROMOTION_MATERIALSTableAdapter;
 
+        public DOCTORTableAdapter DOCTORTableAdapter { get { return m_DOCTORTableAdapter; } set { m_DOCTORTableAdapter = value; } }
+        public SERVICETableAdapter SERVICETableAdapter { get { return m_SERVICETableAdapter; } set { m_SERVICETableAdapter = value; } }
+        public MATERIAL_NORMSTableAdapter MATERIAL_NORMSTableAdapter { get { return m_MATERIAL_NORMSTableAdapter; } set { m_MATERIAL_NORMSTableAdapter = value; } }
+        public PRICE_SERVICE_SIMPLETableAdapter PRICE_SERVICE_SIMPLETableAdapter { get { return m_PRICE_SERVICE_SIMPLETableAdapter; } set { m_PRICE_SERVICE_SIMPLETableAdapter = value; } }
+        public PRICE_SERVICETableAdapter PRICE_SERVICETableAdapter { get { return m_PRICE_SERVICETableAdapter; } set { m_PRICE_SERVICETableAdapter = value; } }
         public PAY_WORKPLACETableAdapter PAY_WORKPLACETableAdapter { get { return m_PAY_WORKPLACETableAdapter; } set { m_PAY_WORKPLACETableAdapter = value; } }
         public PAY_WORKPLACE_TERMINALTableAdapter PAY_WORKPLACE_TERMINALTableAdapter { get { return m_PAY_WORKPLACE_TERMINALTableAdapter; } set { m_PAY_WORKPLACE_TERMINALTableAdapter = value; } }
         public PROMOTIONTableAdapter PROMOTIONTableAdapter { get { return m_PROMOTIONTableAdapter; } set { m_PROMOTIONTableAdapter = value; } }
@@ -273,8 +283,10 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
         public int UpdateAll(dtsDictionaries _DataSet)
         {
             return UpdateAll(
-                new ClinicTableAdapter[] { m_PAY_WORKPLACETableAdapter, m_PAY_WORKPLACE_TERMINALTableAdapter, m_PROMOTIONTableAdapter, m_PROMOTION_CONTEXTTableAdapter, m_PROMOTION_MATERIALSTableAdapter },
-                new DataTable[] { _DataSet.PAY_WORKPLACE, _DataSet.PAY_WORKPLACE_TERMINAL, _DataSet.PROMOTION, _DataSet.PROMOTION_CONTEXT, _DataSet.PROMOTION_MATERIALS });
+                new ClinicTableAdapter[] { m_DOCTORTableAdapter, m_SERVICETableAdapter, m_MATERIAL_NORMSTableAdapter, m_PRICE_SERVICE_SIMPLETableAdapter, m_PRICE_SERVICETableAdapter,
+                    m_PAY_WORKPLACETableAdapter, m_PAY_WORKPLACE_TERMINALTableAdapter, m_PROMOTIONTableAdapter, m_PROMOTION_CONTEXTTableAdapter, m_PROMOTION_MATERIALSTableAdapter },
+                new DataTable[] { _DataSet.DOCTOR, _DataSet.SERVICE, _DataSet.MATERIAL_NORMS, _DataSet.PRICE_SERVICE_SIMPLE, _DataSet.PRICE_SERVICE,
+                    _DataSet.PAY_WORKPLACE, _DataSet.PAY_WORKPLACE_TERMINAL, _DataSet.PROMOTION, _DataSet.PROMOTION_CONTEXT, _DataSet.PROMOTION_MATERIALS });
         }
     }
 }
