@@ -42,6 +42,7 @@ namespace NorbeZa.Clinic
                 return 0;
 
             List<DataRow> changedRows = new List<DataRow>();
+            List<DataRow> addedRows = new List<DataRow>();
             int result = 0;
             using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.clinicConnectionString))
             {
@@ -54,30 +55,28 @@ namespace NorbeZa.Clinic
                         _Adapters[i].Transaction = transaction;
                         _Adapters[i].AcceptChangesDuringUpdate = false;
                     }
+                    foreach (int i in used)
+                        addedRows.AddRange(_Tables[i].Select(null, null, DataViewRowState.Added));
                     DataViewRowState first = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.Added : DataViewRowState.ModifiedCurrent;
                     DataViewRowState second = m_UpdateOrder == UpdateOrderOption.InsertUpdateDelete ? DataViewRowState.ModifiedCurrent : DataViewRowState.Added;
-                    // Строки выбираются до записи: вставленная строка, получив ключ из БД, может стать измененной
-                    DataRow[][] firstRows = new DataRow[_Tables.Length][];
-                    DataRow[][] secondRows = new DataRow[_Tables.Length][];
-                    DataRow[][] deletedRows = new DataRow[_Tables.Length][];
                     foreach (int i in used)
-                    {
-                        firstRows[i] = _Tables[i].Select(null, null, first);
-                        secondRows[i] = _Tables[i].Select(null, null, second);
-                        deletedRows[i] = _Tables[i].Select(null, null, DataViewRowState.Deleted);
-                    }
+                        result += UpdateRows(_Adapters[i], _Tables[i], first, changedRows);
                     foreach (int i in used)
-                        result += UpdateRows(_Adapters[i], firstRows[i], changedRows);
-                    foreach (int i in used)
-                        result += UpdateRows(_Adapters[i], secondRows[i], changedRows);
+                        result += UpdateRows(_Adapters[i], _Tables[i], second, changedRows);
                     for (int k = used.Count - 1; k >= 0; k--)
-                        result += UpdateRows(_Adapters[used[k]], deletedRows[used[k]], changedRows);
+                        result += UpdateRows(_Adapters[used[k]], _Tables[used[k]], DataViewRowState.Deleted, changedRows);
                     transaction.Commit();
                 }
                 catch
                 {
-                    // Строки остаются с несохраненными изменениями
+                    // Строки остаются с несохраненными изменениями; вставленные снова становятся новыми
                     transaction.Rollback();
+                    foreach (DataRow row in addedRows)
+                        if (row.RowState != DataRowState.Added && row.RowState != DataRowState.Detached)
+                        {
+                            row.AcceptChanges();
+                            row.SetAdded();
+                        }
                     throw;
                 }
                 finally
@@ -95,12 +94,14 @@ namespace NorbeZa.Clinic
             return result;
         }
 
-        private static int UpdateRows(ClinicTableAdapter _Adapter, DataRow[] _Rows, List<DataRow> _ChangedRows)
+        private static int UpdateRows(ClinicTableAdapter _Adapter, DataTable _Table, DataViewRowState _State, List<DataRow> _ChangedRows)
         {
-            if (_Rows.Length == 0)
+            // Вставленная строка, получив ключ из БД, становится измененной: повторно ее не пишем
+            DataRow[] rows = Array.FindAll(_Table.Select(null, null, _State), r => !_ChangedRows.Contains(r));
+            if (rows.Length == 0)
                 return 0;
-            _ChangedRows.AddRange(_Rows);
-            return _Adapter.UpdateRows(_Rows);
+            _ChangedRows.AddRange(rows);
+            return _Adapter.UpdateRows(rows);
         }
     }
 }

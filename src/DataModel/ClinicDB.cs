@@ -24,6 +24,7 @@ namespace NorbeZa.Clinic.DataModel
         private Discounts m_Discounts;
         private DiscountCardTypes m_DiscountCardTypes;
         private DispensaryGroups m_DispensaryGroups;
+        private Hazards m_Hazards = new Hazards(new dtsHazards());
         private ServicesManagementModule m_Services;
         private Doctors m_Doctors;
         private Materials m_Materials;
@@ -51,6 +52,7 @@ namespace NorbeZa.Clinic.DataModel
         public Discounts Discounts { get { return m_Discounts; } }
         public DiscountCardTypes DiscountCardTypes { get { return m_DiscountCardTypes; } }
         public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
+        public Hazards Hazards { get { return m_Hazards; } }
         public ServicesManagementModule Services { get { return m_Services; } }
         public Doctors Doctors { get { return m_Doctors; } }
         public Materials Materials { get { return m_Materials; } }
@@ -99,7 +101,7 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_PayCashes.Load(), m_PayCashes.LastException)
                 || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
-                || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException))
+                || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException) || !Loaded(m_Hazards.Load(), m_Hazards.LastException))
                 return false;
 
             // Врачи, услуги, нормы материалов и осмотры; материалы
