@@ -1,6 +1,7 @@
 using System.Data;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.dtsDictionariesTableAdapters;
+using NorbeZa.Clinic.Options;
 using Xunit;
 
 namespace NorbeZa.Clinic.Tests
@@ -52,6 +53,16 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(doctors.Reload(true));
             Assert.Null(doctors.FindByID(saved.DOCT_ID));
             Assert.Equal("Медосмотр (приказ 302н)", doctors.FindByID(ProgramStart.ClinicApp.CurrentDB.Services.GetServiceByID(9).DOCT_ID).DOCT_NAME);
+        }
+
+        [Theory]
+        [InlineData(DiscountRoundType.None, 904.5)]
+        [InlineData(DiscountRoundType.Kopecks, 904.5)]
+        [InlineData(DiscountRoundType.Rubles, 905)]
+        [InlineData(DiscountRoundType.TenRubles, 900)]
+        public void DiscountOfTenPercentIsRoundedAsTheOptionSays(DiscountRoundType _RoundType, double _Expected)
+        {
+            Assert.Equal(_Expected, CClinicApp.Round(1005 * (1 + -0.1), _RoundType));
         }
 
         [Fact]
