@@ -21,12 +21,11 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     }
 
     /// <summary>
-    /// Материалы; отображаемое название - с единицей измерения
+    /// Материалы; без отображаемого названия показывается название
     /// </summary>
     public class MATERIALTableAdapter : ClinicTableAdapter<dtsDictionaries.MATERIALDataTable>
     {
-        public MATERIALTableAdapter() : base("SELECT M.MAT_ID, M.MAT_NAME, CASE WHEN E.MEAS_NAME IS NULL THEN M.MAT_NAME ELSE CONCAT(M.MAT_NAME, N', ', E.MEAS_NAME) END AS MAT_DISPLAY_NAME, " +
-            "M.MAT_COST, M.MEAS_ID, M.MAT_GROUP_ID FROM MATERIAL M LEFT JOIN MEASURE E ON E.MEAS_ID = M.MEAS_ID ORDER BY M.MAT_NAME") { }
+        public MATERIALTableAdapter() : base("SELECT MAT_ID, MAT_NAME, ISNULL(MAT_DISPLAY_NAME, MAT_NAME) AS MAT_DISPLAY_NAME, MAT_COST, MEAS_ID, MAT_GROUP_ID FROM MATERIAL ORDER BY MAT_NAME") { }
     }
 
     public class PRICE_SERVICETableAdapter : ClinicTableAdapter<dtsDictionaries.PRICE_SERVICEDataTable>

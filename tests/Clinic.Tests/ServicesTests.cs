@@ -15,7 +15,8 @@ namespace NorbeZa.Clinic.Tests
             Doctors doctors = ProgramStart.ClinicApp.CurrentDB.Doctors;
             Assert.Equal("Терапевт", doctors.FindByID(1).DOCT_NAME);
             Assert.Equal("Осмотр терапевта", ProgramStart.ClinicApp.CurrentDB.Services.GetServiceByID(5).SERV_NAME);
-            Assert.Equal("Пробирка вакуумная, шт.", ProgramStart.ClinicApp.CurrentDB.Materials.GetMaterialByID(1).MAT_DISPLAY_NAME);
+            Assert.Equal("Пробирка вакуумная с ЭДТА, 4 мл", ProgramStart.ClinicApp.CurrentDB.Materials.GetMaterialByID(1).MAT_DISPLAY_NAME);
+            Assert.Equal("Перчатки смотровые", ProgramStart.ClinicApp.CurrentDB.Materials.GetMaterialByID(2).MAT_DISPLAY_NAME);
 
             Assert.True(doctors.CreateNewDoctor("Кардиолог"));
             dtsDictionaries.DOCTORRow doctor = doctors.FindByName("Кардиолог", true)[0];
