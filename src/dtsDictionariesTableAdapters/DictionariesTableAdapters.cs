@@ -208,20 +208,23 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
     public partial class QueriesTableAdapter : ClinicTableAdapter
     {
         /// <summary>
-        /// Число ссылок на уровень цен
+        /// Число ссылок на уровень цен: документы, расчеты заявок, цены услуг и позиций прейскуранта
         /// </summary>
         public int? IsPriceTypeUsing(int? _PRICE_TYPE_ID)
         {
-            return ToInt(ExecuteScalar("SELECT (SELECT COUNT(*) FROM MEDICALORGANIZATION WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
-                "+ (SELECT COUNT(*) FROM CONTRACT WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID)", "@PRICE_TYPE_ID", _PRICE_TYPE_ID));
+            return ToInt(ExecuteScalar("SELECT (SELECT COUNT(*) FROM DOCUMENT WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM CALCULATION WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM PRICE_SERVICE WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM PRICE_VALUE WHERE PRICE_TYPE_ID = @PRICE_TYPE_ID)", "@PRICE_TYPE_ID", _PRICE_TYPE_ID));
         }
 
         /// <summary>
-        /// Число ссылок на подтип документа
+        /// Число ссылок на подтип документа: документы и позиции прейскуранта
         /// </summary>
         public int? IsSubDocTypeUsing(int? _SUBDOCTYPE_ID)
         {
-            return ToInt(ExecuteScalar("SELECT COUNT(*) FROM DOCUMENT WHERE SUBDOCTYPE_ID = @SUBDOCTYPE_ID", "@SUBDOCTYPE_ID", _SUBDOCTYPE_ID));
+            return ToInt(ExecuteScalar("SELECT (SELECT COUNT(*) FROM DOCUMENT WHERE SUBDOCTYPE_ID = @SUBDOCTYPE_ID) " +
+                "+ (SELECT COUNT(*) FROM PRICE WHERE SUBDOCTYPE_ID = @SUBDOCTYPE_ID)", "@SUBDOCTYPE_ID", _SUBDOCTYPE_ID));
         }
 
         /// <summary>
