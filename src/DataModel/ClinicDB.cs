@@ -57,6 +57,17 @@ namespace NorbeZa.Clinic.DataModel
         public Doctors Doctors { get { return m_Doctors; } }
         public Materials Materials { get { return m_Materials; } }
 
+        // Организации, физические лица, работники, списки автозаполнения
+        private Organizations m_Organizations = new Organizations(new dtsOrganization());
+        private Persons m_Persons = new Persons(new dtsPersons());
+        private Workers m_Workers = new Workers();
+        private DBAutoComplete m_DBAutoComplete = new DBAutoComplete(new dtsAutoComplete());
+
+        public Organizations Organizations { get { return m_Organizations; } }
+        public Persons Persons { get { return m_Persons; } }
+        public Workers Workers { get { return m_Workers; } }
+        public DBAutoComplete DBAutoComplete { get { return m_DBAutoComplete; } }
+
         public Exception LastException
         {
             get { return m_LastException; }
@@ -107,6 +118,18 @@ namespace NorbeZa.Clinic.DataModel
             // Врачи, услуги, нормы материалов и осмотры; материалы
             if (!Loaded(m_Doctors.Load(), m_Doctors.LastException) || !Loaded(m_Materials.Load(), m_Materials.LastException))
                 return false;
+
+            // Организации и лица
+            if (!m_Organizations.Load())
+            {
+                m_LastException = m_Organizations.LastException;
+                return false;
+            }
+            if (!m_Persons.Load(true))
+            {
+                m_LastException = m_Persons.LastException;
+                return false;
+            }
             return true;
         }
 
