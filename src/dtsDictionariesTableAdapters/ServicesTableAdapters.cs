@@ -201,14 +201,22 @@ namespace NorbeZa.Clinic.dtsDictionariesTableAdapters
         }
 
         /// <summary>
-        /// Число ссылок на услуги врача: осмотры приказа 302н, услуги акций, параметры зарплаты
+        /// Число ссылок на врача (специальности работников, приемы) и на его услуги (осмотры, документы, заявки,
+        /// расписания, акции, зарплата)
         /// </summary>
         public int? IsDoctorUsing(int? _DOCT_ID)
         {
-            return ToInt(ExecuteScalar("SELECT (SELECT COUNT(*) FROM INSPECTION I INNER JOIN SERVICE S ON S.SERV_ID = I.SERV_ID WHERE S.DOCT_ID = @DOCT_ID) " +
-                "+ (SELECT COUNT(*) FROM PROMOTION_CONTEXT C INNER JOIN SERVICE S ON S.SERV_ID = C.SERV_ID WHERE S.DOCT_ID = @DOCT_ID) " +
-                "+ (SELECT COUNT(*) FROM SalaryParameter R INNER JOIN SERVICE S ON S.SERV_ID = R.SERV_ID WHERE S.DOCT_ID = @DOCT_ID)", "@DOCT_ID", _DOCT_ID));
+            string sql = "SELECT (SELECT COUNT(*) FROM WORKER_DOCTOR WHERE DOCT_ID = @DOCT_ID) + (SELECT COUNT(*) FROM RECEPTION_DOCUMENT WHERE DOCT_ID = @DOCT_ID)";
+            foreach (string table in DoctorServicesUsers)
+                sql += " + (SELECT COUNT(*) FROM " + table + " WHERE SERV_ID IN (SELECT SERV_ID FROM SERVICE WHERE DOCT_ID = @DOCT_ID))";
+            return ToInt(ExecuteScalar(sql, "@DOCT_ID", _DOCT_ID));
         }
+
+        /// <summary>
+        /// Таблицы, ссылающиеся на услуги
+        /// </summary>
+        private static readonly string[] DoctorServicesUsers = { "INSPECTION", "PRICE_INSPECTION", "DOCUMENT_MATERIAL", "MED_INSPECTION_CONTEXT", "RECEPTION_DOCUMENT_CONTEXT",
+            "MI_PREREQUEST_INSPECTIONS", "SHEDULED_INSPECTION", "WORKER_SCHEDULE", "WORKER_SCHEDULE_TEMPLATE_CONTEXT", "PROMOTION_CONTEXT", "SalaryParameter" };
 
         /// <summary>
         /// Пол "женский" (PER_SEX)

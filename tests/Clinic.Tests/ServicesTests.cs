@@ -56,6 +56,40 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("Медосмотр (приказ 302н)", doctors.FindByID(ProgramStart.ClinicApp.CurrentDB.Services.GetServiceByID(9).DOCT_ID).DOCT_NAME);
         }
 
+        [Fact]
+        public void PriceListIsFilledFromAnotherWithMarginAndRounding()
+        {
+            PriceType corporate = ProgramStart.ClinicApp.CurrentDB.PriceTypes.CreatePriceType();
+            corporate.PriceTypeInfo.PRICE_TYPE_NAME = "Корпоративный";
+            Assert.True(corporate.Commit());
+            Assert.True(ProgramStart.ClinicApp.CurrentDB.PriceTypes.Reload(true));
+            int priceType = corporate.PriceTypeInfo.PRICE_TYPE_ID;
+
+            dtsDictionaries dts = new dtsDictionaries();
+            PriceService prices = new PriceService(new ServicesManagementModule(dts), dts.PRICE_SERVICE, dts.PRICE_SERVICE_SIMPLE);
+            Assert.True(prices.Load());
+            Assert.True(prices.FillPrice(priceType, 1, 0.1, DiscountRoundType.TenRubles, PriceService.FillingType.ServiceAndInspection));
+            Assert.True(prices.Save());
+
+            // 1200 + 10% = 1320; 650 + 10% = 715 -> 720; мужская цена осмотра гинеколога 0
+            Assert.Equal(1320, prices.GetPriceForService(1, priceType, null, "Муж"));
+            Assert.Equal(720, prices.GetPriceForService(10, priceType, null, "Жен"));
+            Assert.Equal(0, prices.GetPriceForService(10, priceType, null, "Муж"));
+            Assert.Equal(1200, prices.GetPriceForService(1, 1, null, "Жен"));
+
+            // Повторное заполнение меняет сохраненные цены, а не добавляет новые
+            Assert.True(prices.FillPrice(priceType, 1, 0.2, DiscountRoundType.Rubles, PriceService.FillingType.Service));
+            Assert.True(prices.Save());
+            Assert.Equal(1440, prices.GetPriceForService(1, priceType, null, "Муж"));
+            Assert.Equal(720, prices.GetPriceForService(10, priceType, null, "Жен"));
+            double doctorOfSciences = 0;
+            new QueriesTableAdapter().GetPriceForService(1, priceType, (int)Degree.DoctorOfSciences, "Муж", ref doctorOfSciences);
+            Assert.Equal(3000, doctorOfSciences);
+            dtsDictionaries loaded = new dtsDictionaries();
+            Assert.True(new ServicesManagementModule(loaded).Load(true));
+            Assert.Equal(16, loaded.PRICE_SERVICE.Select("PRICE_TYPE_ID = " + priceType).Length);
+        }
+
         [Theory]
         [InlineData(DiscountRoundType.None, 904.5)]
         [InlineData(DiscountRoundType.Kopecks, 904.5)]
