@@ -62,10 +62,12 @@ namespace NorbeZa.Clinic.Tests
             return id;
         }
 
+        /// <summary>
+        /// Услуга из справочника услуг Clinic.sql
+        /// </summary>
         private int Service(string _Name)
         {
-            int doctor = Identity("INSERT INTO DOCTOR (DOCT_NAME) VALUES (N'Терапевт')");
-            return Identity("INSERT INTO SERVICE (SERV_NAME, SERV_TYPE_ID, DOCT_ID) VALUES (@N, 1, @D)", "@N", _Name, "@D", doctor);
+            return Convert.ToInt32(Sql("SELECT SERV_ID FROM SERVICE WHERE SERV_NAME = @N", "@N", _Name));
         }
 
         /// <summary>
@@ -93,11 +95,8 @@ namespace NorbeZa.Clinic.Tests
             int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request"), hazard = 9000 + request;
             Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (@H, '4.4', N'4.4 (прил.1)', 1, N'Шум')", "@H", hazard);
             Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, @H)", "@POST", post, "@H", hazard);
-            int serv = Service("Профосмотр");
-            int doctor = Identity("INSERT INTO INSPECTION (SERV_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@S, N'Оториноларинголог', '12', 1)", "@S", serv);
-            int audio = Identity("INSERT INTO INSPECTION (SERV_ID, INSP_NAME, INSP_OFFICE, INSPTYPE_ID) VALUES (@S, N'Аудиометрия', '14', 3)", "@S", serv);
-            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @A); INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) VALUES (@H, @B)",
-                "@H", hazard, "@A", doctor, "@B", audio);
+            Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) SELECT @H, INSP_ID FROM INSPECTION WHERE INSP_NAME IN (N'Оториноларинголог', N'Электрокардиография')",
+                "@H", hazard);
             int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
             int second = Person("Сидоров", post, 0, 0);
             Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, POSTDOC_ID, MI_REQ_TYPE_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
@@ -152,7 +151,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(text.IndexOf("Петров") < text.IndexOf("Сидоров"), "persons in their order in the request");
             Assert.Contains("4.4 (прил.1)", text);
             Assert.Contains("Оториноларинголог", text);
-            Assert.Contains("Аудиометрия", text);
+            Assert.Contains("Электрокардиография", text);
             Assert.Contains("(4)", text); // бегунок: два осмотра у двух лиц
         }
 
@@ -215,7 +214,7 @@ namespace NorbeZa.Clinic.Tests
                 "DOC_CONT_NUMBER, DOC_CONT_DATE, DOC_CONT_DATE_END) VALUES (@ID, 1, @P, @L, @M, @B, 5, @D, 1500, 1350, 42, @D, @E)", "@ID", doc, "@P", person, "@L", legal,
                 "@M", medorg[0], "@B", medorg[1], "@D", new DateTime(2024, 2, 1), "@E", new DateTime(2024, 3, 2));
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
-            foreach (string service in new string[] { "Прием терапевта", "Анализ крови" })
+            foreach (string service in new string[] { "Прием терапевта первичный", "Клинический анализ крови" })
             {
                 Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service(service));
             }
@@ -228,8 +227,8 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("125009, Москва, Тверская, д. 1, оф. 3", row["BRA_POST_ADDR"]);
             Assert.Equal("Москва, Тверская, д. 1, оф. 3", row["MEDORG_LEGAL_ADDR"]);
             Assert.Equal("Кузнецова", row["LEG_PER_SURNAME"]);
-            Assert.Equal("Прием терапевта", row["SERVICE_NAME"]);
-            Assert.Equal("Прием терапевта; Анализ крови", row["SERVICE_LIST"]);
+            Assert.Equal("Прием терапевта первичный", row["SERVICE_NAME"]);
+            Assert.Equal("Прием терапевта первичный; Клинический анализ крови", row["SERVICE_LIST"]);
             Assert.Equal("42", row["DOC_CONT_NUMBER"]);
             Assert.Equal("01.02.2024", row["DOC_CONT_DATE"]);
             Assert.Equal("30", row["DOC_CONT_PERIOD"]);
@@ -252,9 +251,9 @@ namespace NorbeZa.Clinic.Tests
             Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_DATE) VALUES (@D, 1, GETDATE())", "@D", doc);
             Assert.Equal(DBNull.Value, Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
             int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
-            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service("ЭКГ"));
-            Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
-            Assert.Equal("ЭКГ", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
+            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service("Электрокардиография"));
+            Assert.Equal("Электрокардиография", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
+            Assert.Equal("Электрокардиография", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
         }
 
         /// <summary>
