@@ -20,6 +20,8 @@ namespace NorbeZa.Clinic.DataModel
         // Типы документов, которые нумеруют нумераторы медицинских документов (имя нумератора задает класс документа)
         private static readonly Dictionary<string, DocType> m_NumeratorDocTypes = new Dictionary<string, DocType>
         {
+            { "DocReception", DocType.Reception },
+            { "DocMedInspection", DocType.MedInspection },
             { "DocMedRefCommission", DocType.CommissionRef },
             { "DocMedRefDrive", DocType.DriveRef },
             { "DocMedRefGovernment", DocType.GovernmentRef },

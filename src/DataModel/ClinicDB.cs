@@ -28,6 +28,8 @@ namespace NorbeZa.Clinic.DataModel
         private ServicesManagementModule m_Services;
         private Doctors m_Doctors;
         private Materials m_Materials;
+        private Price m_Price;
+        private Inspections m_Inspections;
 
         public ClinicDB()
         {
@@ -42,6 +44,8 @@ namespace NorbeZa.Clinic.DataModel
             m_Services = new ServicesManagementModule(m_dtsDictionaries);
             m_Doctors = new Doctors(m_Services, m_dtsDictionaries.DOCTOR, m_dtsDictionaries.SERVICE, m_dtsDictionaries.MATERIAL_NORMS);
             m_Materials = new Materials(m_dtsDictionaries.MATERIAL);
+            m_Price = new Price(m_dtsDictionaries.PRICE, m_dtsDictionaries.PRICE_INSPECTION);
+            m_Inspections = new Inspections(m_Services, m_dtsDictionaries.INSPECTION, m_dtsDictionaries.INSPECTION_FOR_FILTER);
         }
 
         public Branches Branches { get { return m_Branches; } }
@@ -56,6 +60,15 @@ namespace NorbeZa.Clinic.DataModel
         public ServicesManagementModule Services { get { return m_Services; } }
         public Doctors Doctors { get { return m_Doctors; } }
         public Materials Materials { get { return m_Materials; } }
+        public Price Price { get { return m_Price; } }
+        public Inspections Inspections { get { return m_Inspections; } }
+
+        // Документы и заявки на медосмотр: каждый документ и каждая заявка - в собственном наборе данных
+        private Documents m_Documents = new Documents();
+        private Requests m_Requests = new Requests();
+
+        public Documents Documents { get { return m_Documents; } }
+        public Requests Requests { get { return m_Requests; } }
 
         // Организации, физические лица, работники, списки автозаполнения
         private Organizations m_Organizations = new Organizations(new dtsOrganization());
@@ -116,7 +129,8 @@ namespace NorbeZa.Clinic.DataModel
                 return false;
 
             // Врачи, услуги, нормы материалов и осмотры; материалы
-            if (!Loaded(m_Doctors.Load(), m_Doctors.LastException) || !Loaded(m_Materials.Load(), m_Materials.LastException))
+            if (!Loaded(m_Doctors.Load(), m_Doctors.LastException) || !Loaded(m_Materials.Load(), m_Materials.LastException)
+                || !Loaded(m_Price.Load(), m_Price.LastException))
                 return false;
 
             // Организации и лица

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Data;
 using NorbeZa.Clinic.dtsDictionariesTableAdapters;
-using NorbeZaEx.Functions;
 
 namespace NorbeZa.Clinic.DataModel
 {

@@ -242,4 +242,21 @@ namespace NorbeZa.Clinic.dtsDocumentsTableAdapters
             return FillBy(_Table, Select + " WHERE R.DOC_ID = @DOC_ID ORDER BY M.REC_DOC_MAT_ID", "@DOC_ID", _DOC_ID);
         }
     }
+
+    /// <summary>
+    /// Запросы документов: тип документа по коду, наименование подтипа документа
+    /// </summary>
+    public class QueriesTableAdapter : ClinicTableAdapter
+    {
+        public int? GetDocumentType(int _DOC_ID)
+        {
+            object result = ExecuteScalar("SELECT DOCTYPE_ID FROM DOCUMENT WHERE DOC_ID = @DOC_ID", "@DOC_ID", _DOC_ID);
+            return result == null ? (int?)null : System.Convert.ToInt32(result);
+        }
+
+        public string GetSubDocTypeName(int _SUBDOCTYPE_ID)
+        {
+            return (string)ExecuteScalar("SELECT SUBDOCTYPE_NAME FROM SUBDOCTYPE WHERE SUBDOCTYPE_ID = @SUBDOCTYPE_ID", "@SUBDOCTYPE_ID", _SUBDOCTYPE_ID);
+        }
+    }
 }

@@ -307,6 +307,24 @@ namespace NorbeZa.Clinic.dtsRequestsTableAdapters
         }
 
         /// <summary>
+        /// Удаляет заявку: расчет и график с их строками и сопроводительными документами, списки заявки, заявку
+        /// и ее сопроводительный документ
+        /// </summary>
+        public int DeleteRequest(int _MI_REQ_ID)
+        {
+            const string Calculations = "(SELECT CALC_ID FROM CALCULATION WHERE MI_REQ_ID = @MI_REQ_ID)";
+            return ExecuteBatch("DELETE FROM CALCULATION_CONTEXT WHERE CALC_ID IN " + Calculations + "; "
+                + "DELETE FROM SHEDULED_INSPECTION WHERE CALC_ID IN " + Calculations + "; "
+                + "DELETE FROM POSTDOCUMENT WHERE POSTDOC_ID IN " + Calculations + " OR POSTDOC_ID IN (SELECT SHED_ID FROM SHEDULE WHERE MI_REQ_ID = @MI_REQ_ID) "
+                + "OR POSTDOC_ID IN (SELECT POSTDOC_ID FROM MEDINSPECTION_REQUEST WHERE MI_REQ_ID = @MI_REQ_ID); "
+                + "DELETE FROM CALCULATION WHERE MI_REQ_ID = @MI_REQ_ID; DELETE FROM SHEDULE WHERE MI_REQ_ID = @MI_REQ_ID; "
+                + "DELETE FROM MI_PREREQUEST_HAZARDS WHERE MI_PREREQ_CONT_ID IN (SELECT MI_PREREQ_CONT_ID FROM MEDINSPECTION_PREREQ_CONTEXT WHERE MI_REQ_ID = @MI_REQ_ID); "
+                + "DELETE FROM MEDINSPECTION_PREREQ_CONTEXT WHERE MI_REQ_ID = @MI_REQ_ID; DELETE FROM MI_PREREQUEST_INSPECTIONS WHERE MI_REQ_ID = @MI_REQ_ID; "
+                + "DELETE FROM MEDINSPECTION_REQ_CONTEXT WHERE MI_REQ_ID = @MI_REQ_ID; DELETE FROM MEDINSPECTION_REQUEST WHERE MI_REQ_ID = @MI_REQ_ID",
+                30, "@MI_REQ_ID", _MI_REQ_ID);
+        }
+
+        /// <summary>
         /// Создает документы медосмотра лицам поименной заявки, у которых их еще нет
         /// </summary>
         public int CreateMedInspectionDocumentsForNominalRequest(int _MI_REQ_ID, DateTime _Date, string _Author, int _ResultType)

@@ -99,7 +99,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(numerators.Save());
             Numerators reloaded = Restart().Numerators;
             Assert.True(reloaded.Load());
-            Assert.Equal(12, reloaded.DefaultDataView.Count);
+            Assert.Equal(14, reloaded.DefaultDataView.Count);
             DataView saved = reloaded.CreateNumeratorDataView();
             saved.RowFilter = "NUM_NAME = 'DocMedRefDrive'";
             Assert.Equal("Справки на права", saved[0]["NUM_CAPTION"]);
