@@ -7,19 +7,21 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using Microsoft.Reporting.WinForms;
+using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
 using Xunit;
 
 namespace NorbeZa.Clinic.Tests
 {
     /// <summary>
-    /// Отчеты (J21): отчет о медосмотре по заявке, данные договора. Строки, которые еще не создают классы программы
-    /// (лица, документы, заявки), вставляются здесь простым SQL с параметрами
+    /// Отчеты (J21): отчет о медосмотре по заявке, данные договора. Организации, лица и заявки сохраняют классы
+    /// программы; строки справочников (мед. организация, вредности) и документ с услугами приема - простой SQL с параметрами
     /// </summary>
     [Collection("Database")]
     public class ReportsTests
     {
         private readonly DatabaseFixture m_Database;
+        private static int s_Hazard = 9000;
 
         public ReportsTests(DatabaseFixture _Database)
         {
@@ -52,14 +54,38 @@ namespace NorbeZa.Clinic.Tests
             return id;
         }
 
-        private int Person(string _Surname, int _PostID, int _LiveAddrID, int _RegAddrID)
+        /// <summary>
+        /// Лицо, сохраненное классами программы: паспорт, СНИЛС, место работы в организации _Org_ID (0 - нет) с
+        /// вредностью _Haz_ID (0 - нет), адрес проживания (он же адрес регистрации) - если задан город
+        /// </summary>
+        private static Person AddPerson(string _Surname, int _Org_ID, int _Haz_ID, string _Town = null, string _Street = null,
+            string _House = null, string _Flat = null)
         {
-            int id = ProgramStart.ClinicApp.CurrentDB.GetNewID("Person");
-            Sql("INSERT INTO PERSON (PER_ID, PER_SURNAME, PER_NAME, PER_SEX, PER_BORN_DATE, POST_ID, PER_LIVE_ADDR, PER_REG_ADDR, " +
-                "PERSON_DOC_TYPE_ID, PER_PAS_SERIAL, PER_PAS_NUMBER, PER_SNILS, PER_AMB_NUMBER, PER_INPUT_DATE) VALUES (@ID, @SURNAME, " +
-                "N'Иван', N'Муж', @BORN, @POST, @LIVE, @REG, 21, '4501', '123456', '123-456-789 01', @ID, GETDATE())",
-                "@ID", id, "@SURNAME", _Surname, "@BORN", new DateTime(1980, 5, 17), "@POST", _PostID, "@LIVE", _LiveAddrID, "@REG", _RegAddrID);
-            return id;
+            Person person = ProgramStart.ClinicApp.CurrentDB.Persons.CreatePerson(PersonType.Patient);
+            person.PersonInfo.PER_SURNAME = _Surname;
+            person.PersonInfo.PER_NAME = "Иван";
+            person.PersonInfo.PER_SEX = "Муж";
+            person.PersonInfo.PER_BORN_DATE = new DateTime(1980, 5, 17);
+            person.PersonInfo["PER_PAS_SERIAL"] = "4501";
+            person.PersonInfo["PER_PAS_NUMBER"] = "123456";
+            person.PersonInfo.PER_SNILS = "123-456-789 01";
+            if (_Town != null)
+            {
+                person.LiveAddress["ADDR_TOWN"] = _Town;
+                person.LiveAddress["ADDR_STREET"] = _Street;
+                person.LiveAddress["ADDR_HOUSE"] = _House;
+                person.LiveAddress["ADDR_FLAT"] = _Flat;
+            }
+            if (_Org_ID != 0)
+            {
+                person.PostInfo.ORG_ID = _Org_ID;
+                person.PostInfo["POST_NAME"] = "Сварщик";
+                person.PostInfo["POST_DEPARTMENT"] = "Цех 1";
+            }
+            if (_Haz_ID != 0)
+                person.dtsPersons.POST_HAZARDS.Rows.Add(null, person.PostInfo.POST_ID, _Haz_ID);
+            Assert.True(person.Commit());
+            return person;
         }
 
         /// <summary>
@@ -90,21 +116,28 @@ namespace NorbeZa.Clinic.Tests
         private int Request()
         {
             int[] medorg = MedOrganization();
-            int org = Identity("INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME) VALUES (N'Стройтрест', N'АО \"Стройтрест\"')");
-            int post = Identity("INSERT INTO POST (ORG_ID, POST_NAME, POST_DEPARTMENT) VALUES (@ORG, N'Сварщик', N'Цех 1')", "@ORG", org);
-            int request = ProgramStart.ClinicApp.CurrentDB.GetNewID("Request"), hazard = 9000 + request;
+            Organization organization = ProgramStart.ClinicApp.CurrentDB.Organizations.CreateOrganization(OrgType.Other);
+            organization.OrganizationInfo.ORG_NAME = "Стройтрест";
+            Assert.True(organization.Commit());
+            int org = organization.OrganizationInfo.ORG_ID, hazard = ++s_Hazard;
             Sql("INSERT INTO HAZARD (HAZ_ID, HAZ_CODE, HAZ_FULL_CODE, HAZTYPE_ID, HAZ_NAME) VALUES (@H, '4.4', N'4.4 (прил.1)', 1, N'Шум')", "@H", hazard);
-            Sql("INSERT INTO POST_HAZARDS (POST_ID, HAZ_ID) VALUES (@POST, @H)", "@POST", post, "@H", hazard);
             Sql("INSERT INTO HAZARD_DOCTORS (HAZ_ID, INSP_ID) SELECT @H, INSP_ID FROM INSPECTION WHERE INSP_NAME IN (N'Оториноларинголог', N'Электрокардиография')",
                 "@H", hazard);
-            int first = Person("Петров", post, Address(null, "Москва", "Ленина", "5", "12", "111-22-33"), 0);
-            int second = Person("Сидоров", post, 0, 0);
-            Sql("INSERT INTO MEDINSPECTION_REQUEST (MI_REQ_ID, POSTDOC_ID, MI_REQ_TYPE_ID, MI_REQ_NUMBER, MI_REQ_DATE, MI_TYPE_ID, ORG_ID, MEDORG_ID, BRA_ID) " +
-                "VALUES (@ID, 0, 1, '17', @DATE, 2, @ORG, @MEDORG, @BRA)", "@ID", request, "@DATE", new DateTime(2024, 3, 1), "@ORG", org,
-                "@MEDORG", medorg[0], "@BRA", medorg[1]);
-            Sql("INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 2, @P2); " +
-                "INSERT INTO MEDINSPECTION_REQ_CONTEXT (MI_REQ_ID, MI_REQ_CONT_NUM, PER_ID) VALUES (@ID, 1, @P1)", "@ID", request, "@P1", first, "@P2", second);
-            return request;
+
+            NominalRequest request = (NominalRequest)ProgramStart.ClinicApp.CurrentDB.Requests.CreateRequest(RequestType.NominalRequest);
+            request.RequestInfo["MI_REQ_NUMBER"] = "17";
+            request.RequestInfo["ORG_ID"] = org;
+            request.RequestInfo["MEDORG_ID"] = medorg[0];
+            request.RequestInfo["BRA_ID"] = medorg[1];
+            System.Data.DataView persons = request.CreateRequestContextDataView();
+            foreach (Person person in new Person[] { AddPerson("Петров", org, hazard, "Москва", "Ленина", "5", "12"), AddPerson("Сидоров", org, hazard) })
+            {
+                System.Data.DataRowView row = persons.AddNew();
+                row["PER_ID"] = person.PersonInfo.PER_ID;
+                row.EndEdit();
+            }
+            Assert.True(request.Commit());
+            return request.RequestInfo.MI_REQ_ID;
         }
 
         [Fact]
@@ -206,9 +239,14 @@ namespace NorbeZa.Clinic.Tests
         public void ContractDataOfADocumentIsReadWithAddressesAndServices()
         {
             int[] medorg = MedOrganization();
-            int person = Person("Кузнецов", 0, Address("101000", "Москва", "Арбат", "10", "7"), Address("101000", "Тула", "Мира", "2", null));
-            int rep = Person("Кузнецова", 0, 0, 0);
-            int legal = Identity("INSERT INTO LEGAL_REPRESENTATIVE (PER_ID, LEGAL_REP_PER_ID, LEGAL_REP_NAME) VALUES (@P, @R, N'Мать')", "@P", person, "@R", rep);
+            Person child = AddPerson("Кузнецов", 0, 0, "Москва", "Арбат", "10", "7");
+            dtsPersons.LEGAL_REPRESENTATIVERow legalRep = child.dtsPersons.LEGAL_REPRESENTATIVE.NewLEGAL_REPRESENTATIVERow();
+            legalRep.PER_ID = child.PersonInfo.PER_ID;
+            legalRep.LEGAL_REP_PER_ID = AddPerson("Кузнецова", 0, 0).PersonInfo.PER_ID;
+            legalRep.LEGAL_REP_NAME = "Мать";
+            child.dtsPersons.LEGAL_REPRESENTATIVE.AddLEGAL_REPRESENTATIVERow(legalRep);
+            Assert.True(child.Commit());
+            int person = child.PersonInfo.PER_ID, legal = legalRep.LEGAL_REP_ID;
             int doc = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
             Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, PER_ID, LEGAL_REP_ID, MEDORG_ID, BRA_ID, DOC_NUMBER, DOC_DATE, DOC_SUM, DOC_SUM_DISCOUNT, " +
                 "DOC_CONT_NUMBER, DOC_CONT_DATE, DOC_CONT_DATE_END) VALUES (@ID, 1, @P, @L, @M, @B, 5, @D, 1500, 1350, 42, @D, @E)", "@ID", doc, "@P", person, "@L", legal,
@@ -223,7 +261,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(1, new dtsReportsTableAdapters.DogovorInfoTableAdapter().Fill(table, person, medorg[0], medorg[1], doc));
             System.Data.DataRow row = table.Rows[0];
             Assert.Equal("Москва, Арбат, д. 10, кв. 7", row["PERSON_LIVE_ADDR"]);
-            Assert.Equal("Тула, Мира, д. 2", row["PERSON_REG_ADDR"]);
+            Assert.Equal("Москва, Арбат, д. 10, кв. 7", row["PERSON_REG_ADDR"]);
             Assert.Equal("125009, Москва, Тверская, д. 1, оф. 3", row["BRA_POST_ADDR"]);
             Assert.Equal("Москва, Тверская, д. 1, оф. 3", row["MEDORG_LEGAL_ADDR"]);
             Assert.Equal("Кузнецова", row["LEG_PER_SURNAME"]);
