@@ -197,7 +197,7 @@ namespace NorbeZa.Clinic
 
         /// <summary>
         /// Позиции расчета с ценами прейскуранта: ORDER_TYPE 1 - цена документа медосмотра (SERV_ID - PRICE_ID,
-        /// INSP_ID - подтип документа) на всех лиц заявки, 2 - планируемые осмотры (цены осмотров прейскуранта)
+        /// INSP_ID - подтип, DOCT_ID - тип документа) на всех лиц заявки, 2 - планируемые осмотры (цены осмотров прейскуранта)
         /// </summary>
         public class CalculationInspectionsDataTable : ClinicDataTable<CalculationInspectionsRow>
         {

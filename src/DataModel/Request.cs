@@ -380,7 +380,7 @@ namespace NorbeZa.Clinic.DataModel
 
                 // Throws when ORG_ID is DBNull, because Organization is then null; the catch below
                 // turns that into a false result.
-                Contract Contract_ = this.Organization.GetContractByID(m_RequestRow.CONT_ID);
+                Contract Contract_ = m_RequestRow.IsNull("CONT_ID") ? null : this.Organization.GetContractByID(m_RequestRow.CONT_ID);
                 if (Contract_ != null) PriceType_ID = Contract_.ContractInfo.PRICE_TYPE_ID;
 
                 RequestInfoTA.Fill(m_dtsCalculation.RequestInfo, MI_REQ_ID);

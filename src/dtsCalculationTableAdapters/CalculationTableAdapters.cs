@@ -104,12 +104,12 @@ namespace NorbeZa.Clinic.dtsCalculationTableAdapters
 
     /// <summary>
     /// Позиции расчета заявки с ценами прейскуранта @PRICE_TYPE_ID: цена документа медосмотра подтипа заявки на всех
-    /// ее лиц (ORDER_TYPE 1) и планируемые осмотры с ценами их услуг (ORDER_TYPE 2); без цены в прейскуранте - с пустой ценой
+    /// ее лиц (ORDER_TYPE 1; DOCT_ID - тип документа позиции, его переносит в прейскурант Price.FillPrice) и планируемые осмотры с ценами их услуг (ORDER_TYPE 2); без цены в прейскуранте - с пустой ценой
     /// </summary>
     public class CalculationInspectionsTableAdapter : ClinicTableAdapter<dtsCalculation.CalculationInspectionsDataTable>
     {
         private const string Select = "SELECT 1 AS ORDER_TYPE, PR.PRICE_ID AS SERV_ID, PR.SUBDOCTYPE_ID AS INSP_ID, PR.PRICE_NAME AS INSP_NAME, NULL AS INSP_OFFICE, "
-            + "NULL AS INSPTYPE_ID, NULL AS DOCT_ID, V.PRICE_VALUE_MAN, V.PRICE_VALUE_WOMAN, " + RequestsSql.CountMan + " AS MAN_COUNT, "
+            + "NULL AS INSPTYPE_ID, PR.DOCTYPE_ID AS DOCT_ID, V.PRICE_VALUE_MAN, V.PRICE_VALUE_WOMAN, " + RequestsSql.CountMan + " AS MAN_COUNT, "
             + RequestsSql.CountWoman + " AS WOMAN_COUNT, " + RequestsSql.CountMan + " * ISNULL(V.PRICE_VALUE_MAN, 0.0) + "
             + RequestsSql.CountWoman + " * ISNULL(V.PRICE_VALUE_WOMAN, 0.0) AS TOTAL_SUM "
             + "FROM MEDINSPECTION_REQUEST R INNER JOIN PRICE PR ON PR.DOCTYPE_ID = 2 AND PR.SUBDOCTYPE_ID = 30 + R.MI_TYPE_ID "
