@@ -55,26 +55,6 @@ namespace NorbeZa.Clinic
             throw new NotSupportedException(GetType().Name);
         }
 
-        /// <summary>
-        /// Записывает изменения таблиц в одной транзакции, в порядке пар: адаптер, таблица
-        /// </summary>
-        internal static void UpdateInTransaction(params object[] _AdaptersAndTables)
-        {
-            using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.clinicConnectionString))
-            {
-                connection.Open();
-                SqlTransaction transaction = connection.BeginTransaction();
-                for (int i = 0; i + 1 < _AdaptersAndTables.Length; i += 2)
-                {
-                    ClinicTableAdapter adapter = (ClinicTableAdapter)_AdaptersAndTables[i];
-                    adapter.Transaction = transaction;
-                    adapter.UpdateRows(((DataTable)_AdaptersAndTables[i + 1]).Select(null, null,
-                        DataViewRowState.Added | DataViewRowState.ModifiedCurrent | DataViewRowState.Deleted));
-                }
-                transaction.Commit();
-            }
-        }
-
         protected SqlCommand CreateCommand(string _SQL, object[] _Parameters)
         {
             SqlCommand command = new SqlCommand(_SQL, Connection, Transaction);

@@ -94,6 +94,21 @@ namespace NorbeZa.Clinic
             return result;
         }
 
+        /// <summary>
+        /// Сохранение таблиц в одной транзакции по парам: адаптер, таблица (от родительских таблиц к подчиненным)
+        /// </summary>
+        internal static int UpdateInTransaction(params object[] _AdaptersAndTables)
+        {
+            ClinicTableAdapter[] adapters = new ClinicTableAdapter[_AdaptersAndTables.Length / 2];
+            DataTable[] tables = new DataTable[adapters.Length];
+            for (int i = 0; i < adapters.Length; i++)
+            {
+                adapters[i] = (ClinicTableAdapter)_AdaptersAndTables[2 * i];
+                tables[i] = (DataTable)_AdaptersAndTables[2 * i + 1];
+            }
+            return new ClinicTableAdapterManager().UpdateAll(adapters, tables);
+        }
+
         private static int UpdateRows(ClinicTableAdapter _Adapter, DataTable _Table, DataViewRowState _State, List<DataRow> _ChangedRows)
         {
             // Вставленная строка, получив ключ из БД, становится измененной: повторно ее не пишем

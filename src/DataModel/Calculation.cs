@@ -93,7 +93,7 @@ namespace NorbeZa.Clinic.DataModel
         {
             try
             {
-                ClinicTableAdapter.UpdateInTransaction(
+                ClinicTableAdapterManager.UpdateInTransaction(
                     new dtsCalculationTableAdapters.POSTDOCUMENTTableAdapter(), m_dtsCalculation.POSTDOCUMENT,
                     new dtsCalculationTableAdapters.CALCULATIONTableAdapter(), m_dtsCalculation.CALCULATION,
                     new dtsCalculationTableAdapters.CALCULATION_CONTEXTTableAdapter(), m_dtsCalculation.CALCULATION_CONTEXT,

@@ -184,7 +184,7 @@ namespace NorbeZa.Clinic.DataModel
             dtsDocuments dts = _Document.dtsDocuments;
             try
             {
-                ClinicTableAdapter.UpdateInTransaction(
+                ClinicTableAdapterManager.UpdateInTransaction(
                     new DOCUMENTTableAdapter(), dts.DOCUMENT,
                     new DOCUMENT_MATERIALTableAdapter(), dts.DOCUMENT_MATERIAL,
                     new DOCUMENT_DIAGNOSISTableAdapter(), dts.DOCUMENT_DIAGNOSIS,

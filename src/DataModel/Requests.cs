@@ -118,7 +118,7 @@ namespace NorbeZa.Clinic.DataModel
             dtsRequests dts = (dtsRequests)_Request.RequestInfo.Table.DataSet;
             try
             {
-                ClinicTableAdapter.UpdateInTransaction(
+                ClinicTableAdapterManager.UpdateInTransaction(
                     new POSTDOCUMENTTableAdapter(), dts.POSTDOCUMENT,
                     new MEDINSPECTION_REQUESTTableAdapter(), dts.MEDINSPECTION_REQUEST,
                     new MEDINSPECTION_REQ_CONTEXTTableAdapter(), dts.MEDINSPECTION_REQ_CONTEXT,

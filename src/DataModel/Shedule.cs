@@ -63,7 +63,7 @@ namespace NorbeZa.Clinic.DataModel
         {
             try
             {
-                ClinicTableAdapter.UpdateInTransaction(
+                ClinicTableAdapterManager.UpdateInTransaction(
                     new dtsSheduleTableAdapters.POSTDOCUMENTTableAdapter(), m_dtsShedule.POSTDOCUMENT,
                     new dtsSheduleTableAdapters.SHEDULETableAdapter(), m_dtsShedule.SHEDULE);
             }
