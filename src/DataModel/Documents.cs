@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.Common;
 using System.Data.SqlClient;
-using ReparentClasses;
 
 namespace NorbeZa.Clinic.DataModel
 {

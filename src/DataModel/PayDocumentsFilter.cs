@@ -1,5 +1,4 @@
 using System;
-using NorbeZaExchange;
 
 namespace NorbeZa.Clinic.DataModel
 {

@@ -690,16 +690,27 @@ CREATE TABLE RECEPTION_DOCUMENT_MATERIAL (
 )
 GO
 
--- Платежный документ: здесь только столбцы, по которым документ считает свои поступления (PAY_OPER_ID 1 - приход)
--- и выплаты (2 - расход); раздел платежных документов дополняет таблицу
+-- Платежный документ (dtsPayDocuments): документ считает по нему свои поступления (PAY_OPER_ID 1 - приход)
+-- и выплаты (2 - расход). PAY_DOCTYPE_ID - PayDocType, DOC_ID - документ-основание, PER_ID - лицо (владелец
+-- лицевого счета); PAY_DOC_NUMBER выдает нумератор вида платежа по году и медорганизации (MEDORG_ID);
+-- PAY_FF_ID - статья движения средств (PAY_FUNDS_FLOW)
 CREATE TABLE PAY_DOCUMENT (
     PAY_DOC_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PAY_DOCTYPE_ID INT NOT NULL,
     PAY_OPER_ID INT NOT NULL,
+    PAY_DOC_NUMBER INT NULL,
     PAY_DOC_DATE DATETIME NOT NULL,
+    MEDORG_ID INT NULL,
     PER_ID INT NULL,
     DOC_ID INT NULL,
-    PAY_DOC_SUMM FLOAT NOT NULL
+    PAY_DOC_SUMM FLOAT NOT NULL,
+    PAY_FF_ID INT NULL,
+    PAY_DOC_REASON NVARCHAR(200) NULL,
+    PAY_DOC_COMMENT NVARCHAR(400) NULL,
+    PAY_DOC_SOURCE NVARCHAR(200) NULL,
+    PAY_DOC_SOURCE_DOCUMENT NVARCHAR(200) NULL,
+    PAY_DOC_AUTHOR NVARCHAR(100) NULL,
+    PAY_DOC_INPUT_DATE DATETIME NULL
 )
 GO
 
@@ -890,5 +901,60 @@ CREATE TABLE PRICE_INSPECTION (
     LIM_AGE_TYPE INT NOT NULL DEFAULT 0,
     PRICE_INSP_AGE INT NOT NULL DEFAULT 0,
     CONSTRAINT FK_PRICE_IN_PRICE_INS_PRICE FOREIGN KEY (PRICE_ID) REFERENCES PRICE (PRICE_ID)
+)
+GO
+
+-- ===== Платежные документы (dtsPayDocuments): к строке PAY_DOCUMENT - одна строка ее вида; платеж по приему
+-- хранит оплату каждой услуги и материала приема =====
+
+-- Лицевой счет: остаток счета лица - приходы минус расходы и корректировки его документов этого вида
+CREATE TABLE PAY_DOC_ACCOUNT (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID)
+)
+GO
+
+-- Наличные: касса (PAY_CASH) и организация-плательщик (NULL - платит лицо)
+CREATE TABLE PAY_DOC_CASH (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    PAY_CASH_ID INT NULL,
+    ORG_ID INT NULL
+)
+GO
+
+-- Кредитная карта: терминал (PAY_TERMINAL)
+CREATE TABLE PAY_DOC_CREDITCARD (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    PAY_TERM_ID INT NULL
+)
+GO
+
+-- ДМС: полис лица (DMS_POLICY)
+CREATE TABLE PAY_DOC_DMS (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    DMS_POL_ID INT NULL
+)
+GO
+
+-- Работодатель: организация места работы лица
+CREATE TABLE PAY_DOC_ORGANIZATION (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    ORG_ID INT NULL
+)
+GO
+
+-- Оплата услуг (RECEPTION_DOCUMENT_CONTEXT) и материалов (RECEPTION_DOCUMENT_MATERIAL) приема платежом
+CREATE TABLE PAY_DOC_SERVICE (
+    PAY_DOC_SERV_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PAY_DOC_ID INT NOT NULL REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    REC_DOC_CONT_ID INT NOT NULL,
+    PAY_DOC_SERV_SUMM FLOAT NOT NULL
+)
+GO
+
+CREATE TABLE PAY_DOC_MATERIAL (
+    PAY_DOC_MAT_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PAY_DOC_ID INT NOT NULL REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    REC_DOC_MAT_ID INT NOT NULL,
+    PAY_DOC_MAT_SUMM FLOAT NOT NULL
 )
 GO
