@@ -15,7 +15,7 @@ namespace NorbeZa.Clinic.DataModel
         }
 
         /// <summary>
-        /// Остаток лицевого счета лица на дату _Date (приходы минус расходы) без платежного документа
+        /// Остаток лицевого счета лица на дату _Date (поступления на счет минус списания с него) без платежного документа
         /// _ExcludedPayDoc_ID (0 - без исключения)
         /// </summary>
         public double GetPersonAccountRest(int _Per_ID, DateTime _Date, int _ExcludedPayDoc_ID)

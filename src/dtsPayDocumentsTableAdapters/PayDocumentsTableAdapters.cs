@@ -155,16 +155,18 @@ namespace NorbeZa.Clinic.dtsPayDocumentsTableAdapters
     public class QueriesTableAdapter : ClinicTableAdapter
     {
         /// <summary>
-        /// Остаток лицевого счета лица на дату: приходы минус расходы и корректировки (сумма корректировки -
-        /// введенная поправка NEG_PAY_DOC_SUMM с обратным знаком) его документов вида "лицевой счет",
-        /// без документа _ExcludedPayDoc_ID
+        /// Остаток лицевого счета лица на дату: поступления на счет минус списания с него по документам вида "лицевой
+        /// счет", без документа _ExcludedPayDoc_ID. Операция документа - со стороны клиники, как у других платежей:
+        /// расход (например, переплата по документу, выплаченная на счет) пополняет счет, приход (оплата со счета)
+        /// списывает с него; корректировка остатка хранит введенную поправку NEG_PAY_DOC_SUMM с обратным знаком и
+        /// списывается, как приход
         /// </summary>
         public double GetPersonAccountRest(int _Per_ID, DateTime _Date, int _ExcludedPayDoc_ID)
         {
-            object result = ExecuteScalar("SELECT SUM(CASE WHEN PAY_OPER_ID = @INCOME THEN PAY_DOC_SUMM ELSE 0.0 - PAY_DOC_SUMM END) FROM PAY_DOCUMENT "
+            object result = ExecuteScalar("SELECT SUM(CASE WHEN PAY_OPER_ID = @DEBET THEN PAY_DOC_SUMM ELSE 0.0 - PAY_DOC_SUMM END) FROM PAY_DOCUMENT "
                 + "WHERE PAY_DOCTYPE_ID = @ACCOUNT AND PER_ID = @PER_ID AND PAY_DOC_DATE <= @DATE AND PAY_DOC_ID <> @PAY_DOC_ID",
                 "@PER_ID", _Per_ID, "@DATE", _Date, "@PAY_DOC_ID", _ExcludedPayDoc_ID,
-                "@ACCOUNT", (int)DataModel.PayDocType.Account, "@INCOME", (int)DataModel.PayOperation.Income);
+                "@ACCOUNT", (int)DataModel.PayDocType.Account, "@DEBET", (int)DataModel.PayOperation.Debet);
             return result == null ? 0.0 : Math.Round(Convert.ToDouble(result), 2);
         }
     }

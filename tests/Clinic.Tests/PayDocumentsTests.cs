@@ -11,21 +11,22 @@ namespace NorbeZa.Clinic.Tests
         {
         }
 
-        // rest of an account: income minus debit up to the date, one document left out
+        // rest of an account: what was paid onto it (an expense of the clinic) minus what was paid from it, up to the date,
+        // one document left out
         [Fact]
-        public void AccountRestCountsIncomeMinusDebitUpToTheDateWithoutTheExcludedDocument()
+        public void AccountRestCountsDepositsMinusPaymentsUpToTheDateWithoutTheExcludedDocument()
         {
             DateTime date = new DateTime(2033, 4, 10, 12, 0, 0);
-            int income = AddPayment(PayDocType.Account, PayOperation.Income, 501, date, 1000);
-            int debit = AddPayment(PayDocType.Account, PayOperation.Debet, 501, date.AddDays(1), 300);
-            AddPayment(PayDocType.Account, PayOperation.Income, 501, date.AddDays(5), 50);
-            AddPayment(PayDocType.Cash, PayOperation.Income, 501, date, 70);
-            AddPayment(PayDocType.Account, PayOperation.Income, 502, date, 90);
+            int deposit = AddPayment(PayDocType.Account, PayOperation.Debet, 501, date, 1000);
+            int payment = AddPayment(PayDocType.Account, PayOperation.Income, 501, date.AddDays(1), 300);
+            AddPayment(PayDocType.Account, PayOperation.Debet, 501, date.AddDays(5), 50);
+            AddPayment(PayDocType.Cash, PayOperation.Debet, 501, date, 70);
+            AddPayment(PayDocType.Account, PayOperation.Debet, 502, date, 90);
 
             PayDocuments pays = ProgramStart.ClinicApp.CurrentDB.PayDocuments;
             Assert.Equal(700, pays.GetPersonAccountRest(501, date.AddDays(2), 0));
-            Assert.Equal(1000, pays.GetPersonAccountRest(501, date.AddDays(2), debit));
-            Assert.Equal(-300, pays.GetPersonAccountRest(501, date.AddDays(2), income));
+            Assert.Equal(1000, pays.GetPersonAccountRest(501, date.AddDays(2), payment));
+            Assert.Equal(-300, pays.GetPersonAccountRest(501, date.AddDays(2), deposit));
             Assert.Equal(1000, pays.GetPersonAccountRest(501, date, 0));
             Assert.Equal(750, pays.GetPersonAccountRest(501, date.AddDays(5), 0));
         }
