@@ -242,9 +242,10 @@ namespace NorbeZa.Clinic.DataModel
 			{
 				_RestSum = ProgramStart.ClinicApp.CurrentDB.PayDocuments.GetPersonAccountRest(m_Person.PersonInfo.PER_ID, m_PayDocumentRow.PAY_DOC_DATE, m_PayDocumentRow.PAY_DOC_ID);
 
-				// Only debits are checked against the rest. _RestSum is still filled for every
+				// Only payments from the account (an income of the clinic, as the sum caps above
+				// take it) are checked against the rest. _RestSum is still filled for every
 				// operation and stays untouched when there is no person.
-				if (m_PayDocumentRow.PAY_OPER_ID == (int)PayOperation.Debet)
+				if (m_PayDocumentRow.PAY_OPER_ID == (int)PayOperation.Income)
 				{
 					if (_RestSum < m_PayDocumentRow.PAY_DOC_SUMM)
 					{
