@@ -428,7 +428,11 @@ namespace NorbeZa.Clinic
                 Key("BRA_ID", typeof(int)); Column("BRA_NAME", typeof(string)); Column("BRA_DISPLAY_NAME", typeof(string)); Column("MEDORG_ID", typeof(int));
             }
         }
-        public class BRANCHESRow : ClinicDataRow { internal BRANCHESRow(DataRowBuilder _Builder) : base(_Builder) { } }
+        public class BRANCHESRow : ClinicDataRow
+        {
+            internal BRANCHESRow(DataRowBuilder _Builder) : base(_Builder) { }
+            public int MEDORG_ID { get { return Get<int>("MEDORG_ID"); } }
+        }
 
         // Одна поликлиника и ее адрес
         public class BRANCHDataTable : ClinicDataTable<BRANCHRow>

@@ -1414,11 +1414,11 @@ namespace NorbeZa.Clinic.GUI
             // handed to the workplace edit dialog, so it must be built before step 2's grid can be
             // used.
             m_SelectedFields = new List<string>();
-            foreach (PredefinedImportSourceColumn column in m_ImportSource.PredefinedColumns)
+            foreach (PredefinedImportSourceColumn selectedColumn in m_ImportSource.PredefinedColumns)
             {
-                if (column.ImportSourceColumns.Count > 0)
+                if (selectedColumn.ImportSourceColumns.Count > 0)
                 {
-                    m_SelectedFields.Add(column.Name);
+                    m_SelectedFields.Add(selectedColumn.Name);
                 }
             }
 
