@@ -79,6 +79,36 @@ namespace NorbeZa.Exchange
         public string Number { get; set; }
         public DateTime Date { get; set; }
         public int MedicalExaminationKind { get; set; }
+        public WorkplaceCollection Workplaces { get; set; }
+
+        public class WorkplaceCollection : List<RequestWorkplace>
+        {
+        }
+    }
+
+    /// <summary>
+    /// Рабочее место в предварительной заявке: должность, подразделение, число мужчин и женщин, вредные факторы
+    /// </summary>
+    public class RequestWorkplace
+    {
+        public string PostName { get; set; }
+        public string Department { get; set; }
+        public int ManCount { get; set; }
+        public int WomanCount { get; set; }
+        public HazardCollection Hazards { get; set; }
+
+        public class HazardCollection : List<WorkplaceHazard>
+        {
+        }
+    }
+
+    /// <summary>
+    /// Вредный фактор рабочего места: код и приложение приказа 302н (HAZARD_TYPE: 1 - факторы, 2 - работы)
+    /// </summary>
+    public class WorkplaceHazard
+    {
+        public string Code { get; set; }
+        public int Type { get; set; }
     }
 
     /// <summary>
