@@ -454,8 +454,8 @@ namespace NorbeZa.Clinic.GUI
             this.btnDeleteHazard.Width = 25;
 
             this.bsWorkplacesHazardsDataRelation.AllowNew = true;
-            this.bsWorkplacesHazardsDataRelation.DataMember = "WORKPLACE_WORKPLACE_HAZARDS";
             this.bsWorkplacesHazardsDataRelation.DataSource = this.bsWorkplace;
+            this.bsWorkplacesHazardsDataRelation.DataMember = "WORKPLACE_WORKPLACE_HAZARDS";
 
             this.panel3.Controls.Add(this.btnRevalidateWorkplaces);
             this.panel3.Controls.Add(this.lblTotalInfo);
@@ -762,8 +762,8 @@ namespace NorbeZa.Clinic.GUI
             this.cmbContract.ValueMember = "CONT_ID";
             this.cmbContract.SelectionChangeCommitted += new System.EventHandler(this.cmbContract_SelectionChangeCommitted);
 
-            this.bsOrganizationContractDataRelation.DataMember = "FK_CONTRACT_ORGANIZAT_ORGANIZA";
             this.bsOrganizationContractDataRelation.DataSource = this.bsOrganization;
+            this.bsOrganizationContractDataRelation.DataMember = "FK_CONTRACT_ORGANIZAT_ORGANIZA";
 
             this.bsOrganization.DataMember = "ORGANIZATION";
             this.bsOrganization.DataSource = this.dtsOrganization;
