@@ -24,10 +24,13 @@ namespace NorbeZa.Clinic.Tests
             return source;
         }
 
-        [Fact]
-        public void ColumnsAreMappedByTheirHeadersAndRecordsBuiltFromTheMapping()
+        [Theory]
+        [InlineData("Workplaces.xlsx")]
+        [InlineData("Workplaces.xls")]
+        public void ColumnsAreMappedByTheirHeadersAndRecordsBuiltFromTheMapping(string _File)
         {
-            ImportSource source = OpenWorkbook();
+            ImportSource source = new ImportSource(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", _File), PrerequestImportValidator.CreatePredefinedColumns());
+            source.Parse();
 
             // The title above the table is skipped: headers on row 3, data from row 4
             Assert.Equal(4, source.FirstRowIndex);
