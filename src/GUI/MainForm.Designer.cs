@@ -27,6 +27,8 @@ namespace NorbeZa.Clinic.GUI
             this.miLegalReps = new System.Windows.Forms.ToolStripMenuItem();
             this.miAddLegalRep = new System.Windows.Forms.ToolStripMenuItem();
             this.miEditLegalRep = new System.Windows.Forms.ToolStripMenuItem();
+            this.miMedInspections = new System.Windows.Forms.ToolStripMenuItem();
+            this.miImportPrerequest = new System.Windows.Forms.ToolStripMenuItem();
             this.stsMain = new System.Windows.Forms.StatusStrip();
             this.lblActionName = new System.Windows.Forms.ToolStripStatusLabel();
             this.prgAction = new System.Windows.Forms.ToolStripProgressBar();
@@ -38,7 +40,8 @@ namespace NorbeZa.Clinic.GUI
             // 
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miFile,
-            this.miDirectories});
+            this.miDirectories,
+            this.miMedInspections});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
             this.mnuMain.Size = new System.Drawing.Size(800, 24);
@@ -104,6 +107,18 @@ namespace NorbeZa.Clinic.GUI
             this.miEditLegalRep.Name = "miEditLegalRep";
             this.miEditLegalRep.Text = "Изменить...";
             this.miEditLegalRep.Click += new System.EventHandler(this.miEditLegalRep_Click);
+            // miMedInspections
+            // 
+            this.miMedInspections.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miImportPrerequest});
+            this.miMedInspections.Name = "miMedInspections";
+            this.miMedInspections.Text = "Медосмотры";
+            // 
+            // miImportPrerequest
+            // 
+            this.miImportPrerequest.Name = "miImportPrerequest";
+            this.miImportPrerequest.Text = "Импорт предварительной заявки из Excel...";
+            this.miImportPrerequest.Click += new System.EventHandler(this.miImportPrerequest_Click);
             // 
             // stsMain
             // 
@@ -157,6 +172,8 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.ToolStripMenuItem miLegalReps;
         private System.Windows.Forms.ToolStripMenuItem miAddLegalRep;
         private System.Windows.Forms.ToolStripMenuItem miEditLegalRep;
+        private System.Windows.Forms.ToolStripMenuItem miMedInspections;
+        private System.Windows.Forms.ToolStripMenuItem miImportPrerequest;
         private System.Windows.Forms.StatusStrip stsMain;
         private System.Windows.Forms.ToolStripStatusLabel lblActionName;
         private System.Windows.Forms.ToolStripProgressBar prgAction;
