@@ -27,6 +27,8 @@ namespace NorbeZa.Clinic.GUI
             this.miLegalReps = new System.Windows.Forms.ToolStripMenuItem();
             this.miAddLegalRep = new System.Windows.Forms.ToolStripMenuItem();
             this.miEditLegalRep = new System.Windows.Forms.ToolStripMenuItem();
+            this.miMedInspections = new System.Windows.Forms.ToolStripMenuItem();
+            this.miImportPrerequest = new System.Windows.Forms.ToolStripMenuItem();
             this.miReports = new System.Windows.Forms.ToolStripMenuItem();
             this.miReportMedInspection = new System.Windows.Forms.ToolStripMenuItem();
             this.stsMain = new System.Windows.Forms.StatusStrip();
@@ -41,6 +43,7 @@ namespace NorbeZa.Clinic.GUI
             this.mnuMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.miFile,
             this.miDirectories,
+            this.miMedInspections,
             this.miReports});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
@@ -107,6 +110,19 @@ namespace NorbeZa.Clinic.GUI
             this.miEditLegalRep.Name = "miEditLegalRep";
             this.miEditLegalRep.Text = "Изменить...";
             this.miEditLegalRep.Click += new System.EventHandler(this.miEditLegalRep_Click);
+            // miMedInspections
+            // 
+            this.miMedInspections.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miImportPrerequest});
+            this.miMedInspections.Name = "miMedInspections";
+            this.miMedInspections.Text = "Медосмотры";
+            // 
+            // miImportPrerequest
+            // 
+            this.miImportPrerequest.Name = "miImportPrerequest";
+            this.miImportPrerequest.Text = "Импорт предварительной заявки из Excel...";
+            this.miImportPrerequest.Click += new System.EventHandler(this.miImportPrerequest_Click);
+            // 
             // miReports
             // 
             this.miReports.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -172,6 +188,8 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.ToolStripMenuItem miLegalReps;
         private System.Windows.Forms.ToolStripMenuItem miAddLegalRep;
         private System.Windows.Forms.ToolStripMenuItem miEditLegalRep;
+        private System.Windows.Forms.ToolStripMenuItem miMedInspections;
+        private System.Windows.Forms.ToolStripMenuItem miImportPrerequest;
         private System.Windows.Forms.ToolStripMenuItem miReports;
         private System.Windows.Forms.ToolStripMenuItem miReportMedInspection;
         private System.Windows.Forms.StatusStrip stsMain;
