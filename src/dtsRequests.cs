@@ -41,6 +41,8 @@ namespace NorbeZa.Clinic
             Tables.AddRange(new DataTable[] { tableMEDINSPECTION_REQUEST, tablePOSTDOCUMENT, tableREQUEST_CHILD_DOCUMENTS_INFO,
                 tableMEDINSPECTION_REQ_CONTEXT, tableREQUEST_ITEMS, tablePREREQUEST_ITEMS, tableMEDINSPECTION_PREREQ_CONTEXT,
                 tableMI_PREREQUEST_INSPECTIONS, tableMI_PREREQUEST_HAZARDS, tableREQUESTS_MEDINSPECTION_DOCUMENTS, tableMEDINSPECTION_RESULTS });
+            // отчет о медосмотре (RepForm): dtsRequests.ProfOsmotrs.cs
+            Tables.Add(new ProfOsmotrsDataTable());
 
             // Код новой строки предварительной заявки назначает БД: ограничение переносит его в вредности строки,
             // удаление строки удаляет и ее вредности

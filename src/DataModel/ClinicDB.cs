@@ -25,6 +25,11 @@ namespace NorbeZa.Clinic.DataModel
         private DiscountCardTypes m_DiscountCardTypes;
         private DispensaryGroups m_DispensaryGroups;
         private Hazards m_Hazards = new Hazards(new dtsHazards());
+        private ServicesManagementModule m_Services;
+        private Doctors m_Doctors;
+        private Materials m_Materials;
+        private Price m_Price;
+        private Inspections m_Inspections;
 
         public ClinicDB()
         {
@@ -36,6 +41,11 @@ namespace NorbeZa.Clinic.DataModel
             m_Discounts = new Discounts(m_dtsDictionaries.DISCOUNT);
             m_DiscountCardTypes = new DiscountCardTypes(m_dtsDictionaries.DISCOUNT_CARD_TYPE);
             m_DispensaryGroups = new DispensaryGroups(m_dtsDictionaries.DISPENSARYGROUP);
+            m_Services = new ServicesManagementModule(m_dtsDictionaries);
+            m_Doctors = new Doctors(m_Services, m_dtsDictionaries.DOCTOR, m_dtsDictionaries.SERVICE, m_dtsDictionaries.MATERIAL_NORMS);
+            m_Materials = new Materials(m_dtsDictionaries.MATERIAL);
+            m_Price = new Price(m_dtsDictionaries.PRICE, m_dtsDictionaries.PRICE_INSPECTION);
+            m_Inspections = new Inspections(m_Services, m_dtsDictionaries.INSPECTION, m_dtsDictionaries.INSPECTION_FOR_FILTER);
         }
 
         public Branches Branches { get { return m_Branches; } }
@@ -47,6 +57,18 @@ namespace NorbeZa.Clinic.DataModel
         public DiscountCardTypes DiscountCardTypes { get { return m_DiscountCardTypes; } }
         public DispensaryGroups DispensaryGroups { get { return m_DispensaryGroups; } }
         public Hazards Hazards { get { return m_Hazards; } }
+        public ServicesManagementModule Services { get { return m_Services; } }
+        public Doctors Doctors { get { return m_Doctors; } }
+        public Materials Materials { get { return m_Materials; } }
+        public Price Price { get { return m_Price; } }
+        public Inspections Inspections { get { return m_Inspections; } }
+
+        // Документы и заявки на медосмотр: каждый документ и каждая заявка - в собственном наборе данных
+        private Documents m_Documents = new Documents();
+        private Requests m_Requests = new Requests();
+
+        public Documents Documents { get { return m_Documents; } }
+        public Requests Requests { get { return m_Requests; } }
 
         // Организации, физические лица, работники, списки автозаполнения
         private Organizations m_Organizations = new Organizations(new dtsOrganization());
@@ -104,6 +126,11 @@ namespace NorbeZa.Clinic.DataModel
                 || !Loaded(m_PayTerminals.Load(), m_PayTerminals.LastException) || !Loaded(m_PayFundsFlows.Load(), m_PayFundsFlows.LastException)
                 || !Loaded(m_Discounts.Load(), m_Discounts.LastException) || !Loaded(m_DiscountCardTypes.Load(), m_DiscountCardTypes.LastException)
                 || !Loaded(m_DispensaryGroups.Load(), m_DispensaryGroups.LastException) || !Loaded(m_Hazards.Load(), m_Hazards.LastException))
+                return false;
+
+            // Врачи, услуги, нормы материалов и осмотры; материалы
+            if (!Loaded(m_Doctors.Load(), m_Doctors.LastException) || !Loaded(m_Materials.Load(), m_Materials.LastException)
+                || !Loaded(m_Price.Load(), m_Price.LastException))
                 return false;
 
             // Организации и лица
