@@ -832,29 +832,29 @@ namespace NorbeZa.Clinic.DataModel
         }
 
         /// <summary>
-        /// Лица, осмотренные по заявке акта или за его период (результаты медосмотров - выборки
-        /// MEDINSPECTION_RESULTS, как в MedInspectionResults), по одной строке на лицо (последний документ):
-        /// сведения о лице, результат, документ, заболевание и признак подозрения на профзаболевание
+        /// Лица, осмотренные по заявке акта или за его период (MedInspectionResults), по одной строке на лицо
+        /// (последний документ): сведения о лице, результат, документ, заболевание и признак подозрения на
+        /// профзаболевание
         /// </summary>
         private DataTable GetExaminedPersons(dtsFinalActDataTableAdapters.FinalActTableAdapter _Adapter)
         {
-            dtsRequests.MEDINSPECTION_RESULTSDataTable results = new dtsRequests().MEDINSPECTION_RESULTS;
-            dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter adapter = new dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter();
-            int nIllnessNameMode = ProgramStart.ClinicApp.Options.FinalActOptions.nIllnessNameMode;
+            MedInspectionResults results = new MedInspectionResults(new dtsRequests());
+            bool bResult;
             if (m_FinalActRow.IsMI_REQ_IDNull())
-                adapter.FillByPeriod(results, m_FinalActRow.Org_ID, m_FinalActRow.IsCont_IDNull() ? 0 : m_FinalActRow.Cont_ID,
-                    m_FinalActRow.Act_BeginPeriodDate, m_FinalActRow.Act_EndPeriodDate, (int)MedInspectionType.Periodic,
-                    m_FinalActRow.MedOrg_ID, m_FinalActRow.IsBRA_IDNull() ? 0 : m_FinalActRow.BRA_ID,
-                    ProgramStart.ClinicApp.Options.SheduleOptions.nUseRequestInfoForMedInspectionResults,
-                    (int)MedInspectionResultType.NotFinished, nIllnessNameMode);
+                bResult = results.FillByPeriod(m_FinalActRow.Org_ID, m_FinalActRow.IsCont_IDNull() ? 0 : m_FinalActRow.Cont_ID,
+                    m_FinalActRow.Act_BeginPeriodDate, m_FinalActRow.Act_EndPeriodDate, MedInspectionType.Periodic,
+                    m_FinalActRow.MedOrg_ID, m_FinalActRow.IsBRA_IDNull() ? 0 : m_FinalActRow.BRA_ID);
             else
-                adapter.FillByRequest(results, m_FinalActRow.MI_REQ_ID, (int)MedInspectionResultType.NotFinished, nIllnessNameMode);
+                bResult = results.FillByRequest(m_FinalActRow.MI_REQ_ID);
+            if (!bResult)
+                throw results.LastException;
 
             // последний документ каждого лица
             Dictionary<int, DataRow> lastResults = new Dictionary<int, DataRow>();
             List<int> perIDs = new List<int>();
             List<int> docIDs = new List<int>();
-            DataView dvResults = new DataView(results, "", "PER_ID, DOC_DATE", DataViewRowState.CurrentRows);
+            DataView dvResults = results.CreateDataView();
+            dvResults.Sort = "PER_ID, DOC_DATE";
             foreach (DataRowView drv in dvResults)
             {
                 int nPer_ID = Convert.ToInt32(drv["PER_ID"]);
@@ -933,8 +933,9 @@ namespace NorbeZa.Clinic.DataModel
         }
 
         /// <summary>
-        /// Строки списков без лица (и строки приложений без номера приложения) не сохраняются;
-        /// строки, добавленные в таблицы вручную, получают акт и очередной номер
+        /// Строки без содержания (список без лица, приложение без номера приложения, член комиссии, рекомендация
+        /// или заболевание без текста, строка таблицы без вида строки) не сохраняются; строки, добавленные в
+        /// таблицы вручную, получают акт и очередной номер
         /// </summary>
         private void PrepareRowsForCommit()
         {
@@ -943,11 +944,18 @@ namespace NorbeZa.Clinic.DataModel
             {
                 if (table == m_dtsFinalActData.FinalAct || !table.Columns.Contains("ACT_ID"))
                     continue;
+                List<string> required = new List<string>();
+                foreach (string column in new string[] { "PER_ID", "ANNEX_ID", "MEMBER", "RECOMMENDATION", "ILL_CLASS", "P12Row_ID", "P16Row_ID", "MI_RR_ID" })
+                    if (table.Columns.Contains(column) && !(column == "MI_RR_ID" && table.Columns.Contains("PER_ID")))
+                        required.Add(column);
                 int nMaxNumber = 0;
                 foreach (DataRow row in table.Select())
                 {
-                    if (table.Columns.Contains("PER_ID") && (row.IsNull("PER_ID") ||
-                        (table == m_dtsFinalActData.Annex && row.IsNull("ANNEX_ID"))))
+                    bool bEmpty = false;
+                    foreach (string column in required)
+                        if (row.IsNull(column) || row[column].ToString().Trim() == "")
+                            bEmpty = true;
+                    if (bEmpty)
                     {
                         row.Delete();
                         continue;

@@ -28,6 +28,8 @@ namespace NorbeZa.Clinic.GUI
             this.miAddLegalRep = new System.Windows.Forms.ToolStripMenuItem();
             this.miEditLegalRep = new System.Windows.Forms.ToolStripMenuItem();
             this.miMedInspections = new System.Windows.Forms.ToolStripMenuItem();
+            this.miNewFinalAct = new System.Windows.Forms.ToolStripMenuItem();
+            this.miOpenFinalAct = new System.Windows.Forms.ToolStripMenuItem();
             this.miImportPrerequest = new System.Windows.Forms.ToolStripMenuItem();
             this.miReports = new System.Windows.Forms.ToolStripMenuItem();
             this.miReportMedInspection = new System.Windows.Forms.ToolStripMenuItem();
@@ -113,7 +115,9 @@ namespace NorbeZa.Clinic.GUI
             // miMedInspections
             // 
             this.miMedInspections.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.miImportPrerequest});
+            this.miImportPrerequest,
+            this.miNewFinalAct,
+            this.miOpenFinalAct});
             this.miMedInspections.Name = "miMedInspections";
             this.miMedInspections.Text = "Медосмотры";
             // 
@@ -122,6 +126,18 @@ namespace NorbeZa.Clinic.GUI
             this.miImportPrerequest.Name = "miImportPrerequest";
             this.miImportPrerequest.Text = "Импорт предварительной заявки из Excel...";
             this.miImportPrerequest.Click += new System.EventHandler(this.miImportPrerequest_Click);
+            // 
+            // miNewFinalAct
+            // 
+            this.miNewFinalAct.Name = "miNewFinalAct";
+            this.miNewFinalAct.Text = "Новый заключительный акт...";
+            this.miNewFinalAct.Click += new System.EventHandler(this.miNewFinalAct_Click);
+            // 
+            // miOpenFinalAct
+            // 
+            this.miOpenFinalAct.Name = "miOpenFinalAct";
+            this.miOpenFinalAct.Text = "Открыть заключительный акт...";
+            this.miOpenFinalAct.Click += new System.EventHandler(this.miOpenFinalAct_Click);
             // 
             // miReports
             // 
@@ -189,6 +205,8 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.ToolStripMenuItem miAddLegalRep;
         private System.Windows.Forms.ToolStripMenuItem miEditLegalRep;
         private System.Windows.Forms.ToolStripMenuItem miMedInspections;
+        private System.Windows.Forms.ToolStripMenuItem miNewFinalAct;
+        private System.Windows.Forms.ToolStripMenuItem miOpenFinalAct;
         private System.Windows.Forms.ToolStripMenuItem miImportPrerequest;
         private System.Windows.Forms.ToolStripMenuItem miReports;
         private System.Windows.Forms.ToolStripMenuItem miReportMedInspection;

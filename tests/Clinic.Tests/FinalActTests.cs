@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
+using NorbeZa.Clinic.GUI;
 using Xunit;
 
 namespace NorbeZa.Clinic.Tests
@@ -30,6 +33,265 @@ namespace NorbeZa.Clinic.Tests
             }
         }
 
+        private int m_MedOrg_ID;
+
+        /// <summary>
+        /// Организация с работниками, прошедшими медосмотры в этом году (организации и лица - классами программы,
+        /// документы медосмотров и их результаты - строками SQL)
+        /// </summary>
+        private int CreateExaminedOrganization(out Dictionary<string, int> _Persons)
+        {
+            Organizations organizations = ProgramStart.ClinicApp.CurrentDB.Organizations;
+            if (m_MedOrg_ID == 0)
+            {
+                MedOrganization medical = (MedOrganization)organizations.CreateOrganization(OrgType.Medical);
+                medical.OrganizationInfo.ORG_NAME = "Клиника";
+                Assert.True(medical.Commit());
+                m_MedOrg_ID = (int)medical.MedOrganizationInfo["MEDORG_ID"];
+            }
+            Organization employer = organizations.CreateOrganization(OrgType.Other);
+            employer.OrganizationInfo.ORG_NAME = "ООО Завод";
+            Assert.True(employer.Commit());
+            int org = employer.OrganizationInfo.ORG_ID;
+
+            DateTime docDate = new DateTime(DateTime.Today.Year, 1, 10);
+            _Persons = new Dictionary<string, int>();
+            // фамилия, пол, дата рождения, инвалидность, результат (1-3 прошел, 4 не завершил, 5 не прошел), профзаболевание
+            object[][] people = new object[][]
+            {
+                new object[] { "Антонов", "Муж", new DateTime(1970, 5, 1), false, 1, false },
+                new object[] { "Белова", "Жен", docDate.AddYears(-20), true, 2, true },
+                new object[] { "Власов", "Муж", new DateTime(1985, 3, 3), false, 3, false },
+                new object[] { "Горина", "Жен", new DateTime(1990, 7, 7), false, 4, false },
+                new object[] { "Данилов", "Муж", new DateTime(1960, 9, 9), false, 5, false }
+            };
+            foreach (object[] man in people)
+            {
+                Person person = ProgramStart.ClinicApp.CurrentDB.Persons.CreatePerson(PersonType.Patient);
+                person.PersonInfo.PER_SURNAME = (string)man[0];
+                person.PersonInfo.PER_NAME = "Иван";
+                person.PersonInfo.PER_BORN_DATE = (DateTime)man[2];
+                person.PersonInfo["PER_SEX"] = man[1];
+                if ((bool)man[3])
+                    person.PersonInfo["DIS_ID"] = 1;
+                person.PostInfo.ORG_ID = org;
+                person.PostInfo["POST_NAME"] = "Слесарь";
+                person.PostInfo["POST_DEPARTMENT"] = "Цех 1";
+                Assert.True(person.Commit());
+                int per = person.PersonInfo.PER_ID;
+                int doc = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
+                Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, SUBDOCTYPE_ID, DOC_DATE, PER_ID, MEDORG_ID) VALUES (@D, 2, 32, @T, @P, @M)",
+                    "@D", doc, "@T", docDate, "@P", per, "@M", m_MedOrg_ID);
+                int insp = ProgramStart.ClinicApp.CurrentDB.GetNewID("MedInspection");
+                Sql("INSERT INTO MED_INSPECTION (MED_INSP_ID, DOC_ID, ORG_ID, MI_TYPE_ID, MI_RES_ID) VALUES (@I, @D, @O, 2, @R)",
+                    "@I", insp, "@D", doc, "@O", org, "@R", man[4]);
+                if ((bool)man[5])
+                    Sql("INSERT INTO MED_INSPECTION_DIAGNOSIS (MED_INSP_ID, MKB_ID, MI_DIAG_TYPE_ID, MED_INSP_DIAG_FIRST) VALUES (@I, @M, 2, 1)",
+                        "@I", insp, "@M", "I10");
+                _Persons[(string)man[0]] = per;
+            }
+            return org;
+        }
+
+        private static T Field<T>(object _Form, string _Name)
+        {
+            return (T)_Form.GetType().GetField(_Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_Form);
+        }
+
+        private static void Invoke(object _Form, string _Method, params object[] _Args)
+        {
+            _Form.GetType().GetMethod(_Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_Form, _Args);
+        }
+
+        private static List<int> Persons(DataView _View)
+        {
+            List<int> result = new List<int>();
+            foreach (DataRowView row in _View)
+                if (!row.Row.IsNull("PER_ID"))
+                    result.Add((int)row["PER_ID"]);
+            return result;
+        }
+
+        /// <summary>
+        /// Клик по кнопке действий с лицом (столбец 4) в строке _Row списка и пункт меню перемещения или копирования
+        /// </summary>
+        private static void PersonAction(FormFinalAct _Form, string _Grid, string _Source, string _Handler, int _Row, string _Menu, int _Item)
+        {
+            // страница с таблицей открыта, как у пользователя
+            DataGridView grid = Field<DataGridView>(_Form, _Grid);
+            for (Control page = grid.Parent; page != null; page = page.Parent)
+                if (page is TabPage)
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+            Application.DoEvents();
+            Field<BindingSource>(_Form, _Source).Position = _Row;
+            Invoke(_Form, _Handler, grid,
+                new DataGridViewCellMouseEventArgs(4, _Row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Field<ContextMenuStrip>(_Form, "ccmPersonActions").Close();
+            Field<ToolStripMenuItem>(_Form, _Menu).DropDownItems[_Item].PerformClick();
+        }
+
+        /// <summary>
+        /// Окна сообщений закрываются, их текст собирается в список
+        /// </summary>
+        private static Timer WatchMessageBoxes(List<string> _Messages)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                    if (open.GetType().Name.Contains("MessageBox"))
+                    {
+                        string text = open.Text;
+                        foreach (Control control in open.Controls)
+                            text += " | " + control.Text;
+                        _Messages.Add(text);
+                        open.Close();
+                        return;
+                    }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>
+        /// Работа с формой нового акта: заполнение, перенос и копии лиц, член комиссии, сохранение
+        /// </summary>
+        private void EditAct(FormFinalAct _Form, FinalAct _Act, Dictionary<string, int> _Persons, List<string> _Messages)
+        {
+            Assert.Equal("ООО Завод", _Act.Organization.OrganizationInfo.ORG_NAME);
+            Assert.Equal(m_MedOrg_ID, _Act.FinalActHeader.MedOrg_ID);
+            FormDriver.Find<Button>(_Form, "btnCalculate").PerformClick();
+            Assert.Empty(_Messages);
+            Assert.Equal(new List<int> { _Persons["Антонов"], _Persons["Белова"], _Persons["Власов"] }, Persons(_Act.MedInspectionFinishedDataView));
+            Assert.Equal(new List<int> { _Persons["Горина"] }, Persons(_Act.MedInspectionNotFinishedDataView));
+            Assert.Equal(new List<int> { _Persons["Данилов"] }, Persons(_Act.MedInspectionNotExistDataView));
+            Assert.Equal(new List<int> { _Persons["Белова"] }, Persons(_Act.WorkersWithProfIllnessDataView));
+            Assert.Equal(new List<int> { _Persons["Горина"] }, Persons(_Act.GetAnnexDataView(FinalAct.AnnexType.FirstAnnex)));
+            Assert.Equal("IX Болезни системы кровообращения", _Act.ProfIllnessDataView[0]["ILL_CLASS"]);
+            Assert.Equal("3", FormDriver.Find<TextBox>(_Form, "txtP5Total_Count").Text);
+
+            // Власов (3-я строка п. 7) - в не завершивших; Антонов - копия в приложение 5, оттуда - в приложение 7
+            PersonAction(_Form, "grdMedInspectionFinished", "bsMedInspectionFinished", "grdMedInspectionFinished_CellMouseClick", 2, "miPersonActionsMove", 1);
+            PersonAction(_Form, "grdMedInspectionFinished", "bsMedInspectionFinished", "grdMedInspectionFinished_CellMouseClick", 0, "miPersonActionsCopy", 5);
+            PersonAction(_Form, "grdAnnex5", "bsAnnex5", "grdAnnex1_CellMouseClick", 0, "miPersonActionsCopy", 7);
+            Assert.Equal(new List<int> { _Persons["Антонов"], _Persons["Белова"] }, Persons(_Act.MedInspectionFinishedDataView));
+            Assert.Equal(new List<int> { _Persons["Горина"], _Persons["Власов"] }, Persons(_Act.MedInspectionNotFinishedDataView));
+            Assert.Equal("2", FormDriver.Find<TextBox>(_Form, "txtP8Total_Count").Text);
+
+            // член комиссии - кнопкой в строке ввода таблицы и диалогом ввода текста
+            FormDriver.WhenShown<FormInputText>(f =>
+            {
+                FormDriver.Find<TextBox>(f, "txtData").Text = "Терапевт Смирнова А.А.";
+                FormDriver.Find<Button>(f, "btnOK").PerformClick();
+            });
+            FormDriver.SelectTab(_Form, "tbcFinalAct", "tpgCommission");
+            DataGridView grdCommission = FormDriver.Find<DataGridView>(_Form, "grdCommission");
+            System.Drawing.Rectangle cell = grdCommission.GetCellDisplayRectangle(2, grdCommission.RowCount - 1, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new string[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grdCommission, new object[] { click });
+            Assert.Single(_Act.dtsFinalActData.Commission.Select("MEMBER = 'Терапевт Смирнова А.А.'"));
+
+            FormDriver.Find<Button>(_Form, "btnOK").PerformClick();
+            Assert.Equal(DialogResult.OK, _Form.DialogResult);
+        }
+
+        [Fact]
+        public void FinalActIsCalculatedEditedSavedAndOpenedAgain()
+        {
+            List<string> messages = new List<string>();
+            Timer watch = WatchMessageBoxes(messages);
+            Dictionary<string, int> persons;
+            int org = CreateExaminedOrganization(out persons);
+
+            // главное окно: организация выбирается в списке, открывается форма нового акта этой организации
+            FinalAct act = null;
+            int medOrg = ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID;
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = m_MedOrg_ID;
+            try
+            {
+                using (MainForm main = new MainForm())
+                {
+                    main.Show();
+                    FormDriver.WhenShown<FormOrganizations>(f =>
+                    {
+                        FormDriver.SelectRow(FormDriver.Find<DataGridView>(f, "grdOrganizations"), "ORG_ID", org);
+                        FormDriver.Find<Button>(f, "btnOK").PerformClick();
+                    });
+                    FormDriver.WhenShown<FormFinalAct>(form =>
+                    {
+                        act = Field<FinalAct>(form, "m_FinalAct");
+                        FormDriver.Find<Button>(form, "btnCancel").PerformClick();
+                    });
+                    FormDriver.ClickMenu(main, "miNewFinalAct");
+                }
+            }
+            finally
+            {
+                ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg;
+            }
+            Assert.Equal(org, act.FinalActHeader.Org_ID);
+            Assert.False(act.IsCommited());
+
+            // новый акт, как его создает главное окно, - в форме
+            act = new FinalAct();
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = m_MedOrg_ID;
+            Assert.True(act.Create(org));
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg;
+            using (FormFinalAct form = new FormFinalAct(ActionType.Add, act))
+            {
+                form.Show();
+                EditAct(form, act, persons, messages);
+            }
+
+            FinalAct saved = new FinalAct();
+            Assert.True(saved.Load(act.FinalActHeader.Act_ID));
+            Assert.Equal(act.FinalActHeader.Act_Number, saved.FinalActHeader.Act_Number);
+            Assert.Equal(Persons(act.MedInspectionFinishedDataView), Persons(saved.MedInspectionFinishedDataView));
+            Assert.Equal(Persons(act.MedInspectionNotFinishedDataView), Persons(saved.MedInspectionNotFinishedDataView));
+            Assert.Equal(new List<int> { persons["Антонов"] }, Persons(saved.GetAnnexDataView(FinalAct.AnnexType.Annex5)));
+            Assert.Equal(new List<int> { persons["Антонов"] }, Persons(saved.GetAnnexDataView(FinalAct.AnnexType.Annex7)));
+            Assert.Equal(1, saved.CommissionDataView.Count);
+            Assert.Equal("Терапевт Смирнова А.А.", saved.CommissionDataView[0]["MEMBER"]);
+            Assert.Equal(2, (int)saved.P8Data[0]["TOTAL_COUNT"]);
+            using (FormFinalAct form = new FormFinalAct(ActionType.Edit, saved))
+            {
+                form.Show();
+                Assert.Equal(saved.FinalActHeader.Act_Number.ToString(), FormDriver.Find<TextBox>(form, "txtAct_Number").Text);
+                Assert.Equal("2", FormDriver.Find<TextBox>(form, "txtP8Total_Count").Text);
+            }
+
+            // шаблон: в БД и в файле
+            FinalActTemplate defaults = new FinalActTemplate();
+            Assert.True(defaults.FillDefaults());
+            FinalActTemplate template = new FinalActTemplate();
+            Assert.True(template.FillDefaults());
+            template.GeneralProperties.FinalActReceiverName = "Роспотребнадзор по области";
+            dtsFinalActTemplate.P17_SignatoriesRow signatory = template.dtsFinalActTemplate.P17_Signatories.NewP17_SignatoriesRow();
+            signatory.Number = 0;
+            signatory.Post = "Главный врач";
+            signatory.FIO = "Петров П.П.";
+            template.dtsFinalActTemplate.P17_Signatories.AddP17_SignatoriesRow(signatory);
+            string file = Path.Combine(m_Database.Folder, "FinalActTemplate.xml");
+            Assert.True(template.SaveToFile(file));
+            Assert.True(template.Save(file));
+            FinalActTemplate read = new FinalActTemplate();
+            Assert.True(read.Load(file, defaults));
+            Assert.Equal("Роспотребнадзор по области", read.GeneralProperties.FinalActReceiverName);
+            Assert.Equal(2, read.Version);
+            Assert.Equal(11, read.P12StructureDataView.Count);
+            Assert.Equal("Главный врач", read.P17SignatoriesDataView[0]["Post"]);
+            FinalActTemplate fromFile = new FinalActTemplate();
+            Assert.True(fromFile.LoadFromFile(file));
+            Assert.Equal("Председатель врачебной комиссии", fromFile.P17SignatoriesDataView[1]["Post"]);
+            FinalAct next = new FinalAct();
+            Assert.True(next.Create(org));
+            Assert.Equal("Роспотребнадзор по области", next.FinalActHeader["Act_Receiver"]);
+            watch.Stop();
+            Assert.Empty(messages);
+        }
+    
         private const int MedOrg_ID = 500;
 
         /// <summary>
@@ -191,28 +453,6 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(second.GenerateFinalActNumber());
             Assert.Equal(1, second.FinalActHeader.Act_Number);
             Assert.True(second.ValidateFinalActNumber(number));
-        }
-
-        [Fact]
-        public void TemplateIsSavedAndReadBack()
-        {
-            FinalActTemplate defaults = new FinalActTemplate();
-            Assert.True(defaults.FillDefaults());
-            FinalActTemplate template = new FinalActTemplate();
-            Assert.True(template.FillDefaults());
-            template.GeneralProperties.FinalActReceiverName = "Роспотребнадзор по области";
-            string file = Path.Combine(m_Database.Folder, "FinalActTemplate.xml");
-            Assert.True(template.SaveToFile(file));
-            Assert.True(template.Save(file));
-            FinalActTemplate read = new FinalActTemplate();
-            Assert.True(read.Load(file, defaults));
-            Assert.Equal("Роспотребнадзор по области", read.GeneralProperties.FinalActReceiverName);
-            Assert.Equal(2, read.Version);
-            Assert.Equal(11, read.P12StructureDataView.Count);
-            FinalActTemplate fromFile = new FinalActTemplate();
-            Assert.True(fromFile.LoadFromFile(file));
-            Assert.Equal("Председатель врачебной комиссии", fromFile.P17SignatoriesDataView[0]["Post"]);
-            Assert.Equal("Роспотребнадзор по области", CreateAct(3).FinalActHeader["Act_Receiver"]);
         }
     }
 }
