@@ -303,12 +303,16 @@ namespace NorbeZa.Clinic.DataModel
         }
 
         /// <summary>
-        /// Шаблон из БД или из файла, обновленный до версии шаблона по умолчанию; при ошибке - шаблон по умолчанию
+        /// Шаблон из БД или из файла, обновленный до версии шаблона по умолчанию; при ошибке - шаблон по умолчанию.
+        /// Когда шаблона нет ни в БД, ни в файле, файл создается из шаблона по умолчанию (и при загрузке
+        /// переносится в БД)
         /// </summary>
         public static FinalActTemplate LoadTemplate()
         {
             FinalActTemplate defaultTemplate = new FinalActTemplate();
             defaultTemplate.FillDefaults();
+            if (!File.Exists(TemplateFileName) && !defaultTemplate.SaveToFile(TemplateFileName))
+                return defaultTemplate;
             FinalActTemplate template = new FinalActTemplate();
             if (!template.Load(TemplateFileName, defaultTemplate) || template.GeneralProperties == null)
                 return defaultTemplate;
