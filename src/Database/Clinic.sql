@@ -607,6 +607,9 @@ CREATE TABLE RECEPTION_RECORD_SERVICES (
     REC_REC_ID INT NOT NULL REFERENCES RECEPTION_RECORD (REC_REC_ID) ON DELETE CASCADE,
     SERV_ID INT NOT NULL,
     REC_REC_COUNT INT NOT NULL DEFAULT 1
+)
+GO
+
 -- ===== Документы (dtsDocuments). DOC_ID выдает GetNewID('Document'), MED_INSP_ID - GetNewID('MedInspection');
 -- их дочерние строки в наборе данных связаны без ограничений и получают код сразу. Остальные ключи - IDENTITY =====
 
