@@ -117,7 +117,9 @@ namespace NorbeZa.Clinic.dtsMedicalRecordsTableAdapters
     /// </summary>
     public class DEPENDED_ITEMSTableAdapter : ClinicTableAdapter<dtsMedicalRecords.DEPENDED_ITEMSDataTable>
     {
-        private const string Documents = "SELECT CONCAT(T.DOCTYPE_NAME, N' № ', CONVERT(VARCHAR(20), D.DOC_NUMBER), N' от ', CONVERT(VARCHAR(10), D.DOC_DATE, 104)) AS DOC_INFO "
+        // Как Document.GetDocumentsString: "Прием №12 от 01.03.2024"
+        private const string Documents = "SELECT CONCAT(T.DOCTYPE_NAME, CASE WHEN D.DOC_NUMBER IS NULL THEN '' ELSE CONCAT(N' №', CONVERT(VARCHAR(20), D.DOC_NUMBER)) END, "
+            + "N' от ', CONVERT(VARCHAR(10), D.DOC_DATE, 104)) AS DOC_INFO "
             + "FROM dbo.RECEPTION_DOCUMENT RD INNER JOIN dbo.DOCUMENT D ON D.DOC_ID = RD.DOC_ID LEFT JOIN dbo.DOCTYPE T ON T.DOCTYPE_ID = D.DOCTYPE_ID WHERE RD.MED_DIR_ID ";
         private const string Records = " UNION ALL SELECT CONCAT(N'Запись на прием от ', CONVERT(VARCHAR(10), R.REC_REC_DATE, 104)) AS DOC_INFO "
             + "FROM dbo.RECEPTION_RECORD R WHERE R.MED_DIR_ID ";
