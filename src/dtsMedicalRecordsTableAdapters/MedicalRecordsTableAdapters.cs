@@ -186,4 +186,22 @@ namespace NorbeZa.Clinic.dtsMedicalRecordsTableAdapters
             return ExecuteNonQuery("DELETE FROM dbo.MEDICAL_RECORD WHERE MED_REC_ID = @MED_REC_ID", "@MED_REC_ID", _MedRec_ID);
         }
     }
+
+    /// <summary>
+    /// Сохранение направлений записи и их услуг в одной транзакции
+    /// </summary>
+    public class TableAdapterManager : ClinicTableAdapterManager
+    {
+        private MEDICAL_DIRECTIONTableAdapter m_MEDICAL_DIRECTIONTableAdapter;
+        private MED_DIRECTION_CONTEXTTableAdapter m_MED_DIRECTION_CONTEXTTableAdapter;
+
+        public MEDICAL_DIRECTIONTableAdapter MEDICAL_DIRECTIONTableAdapter { get { return m_MEDICAL_DIRECTIONTableAdapter; } set { m_MEDICAL_DIRECTIONTableAdapter = value; } }
+        public MED_DIRECTION_CONTEXTTableAdapter MED_DIRECTION_CONTEXTTableAdapter { get { return m_MED_DIRECTION_CONTEXTTableAdapter; } set { m_MED_DIRECTION_CONTEXTTableAdapter = value; } }
+
+        public int UpdateAll(dtsMedicalRecords _DataSet)
+        {
+            return UpdateAll(new ClinicTableAdapter[] { m_MEDICAL_DIRECTIONTableAdapter, m_MED_DIRECTION_CONTEXTTableAdapter },
+                new DataTable[] { _DataSet.MEDICAL_DIRECTION, _DataSet.MED_DIRECTION_CONTEXT });
+        }
+    }
 }

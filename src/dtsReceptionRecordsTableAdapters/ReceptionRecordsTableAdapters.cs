@@ -1,3 +1,5 @@
+using System.Data;
+
 namespace NorbeZa.Clinic.dtsReceptionRecordsTableAdapters
 {
     public class RECEPTION_RECORDTableAdapter : ClinicTableAdapter<dtsReceptionRecords.RECEPTION_RECORDDataTable>
@@ -64,6 +66,24 @@ namespace NorbeZa.Clinic.dtsReceptionRecordsTableAdapters
         public int DeleteReceptionRecord(int? _RecRec_ID)
         {
             return ExecuteNonQuery("DELETE FROM dbo.RECEPTION_RECORD WHERE REC_REC_ID = @REC_REC_ID", "@REC_REC_ID", _RecRec_ID);
+        }
+    }
+
+    /// <summary>
+    /// Сохранение записи на прием и ее услуг в одной транзакции
+    /// </summary>
+    public class TableAdapterManager : ClinicTableAdapterManager
+    {
+        private RECEPTION_RECORDTableAdapter m_RECEPTION_RECORDTableAdapter;
+        private RECEPTION_RECORD_SERVICESTableAdapter m_RECEPTION_RECORD_SERVICESTableAdapter;
+
+        public RECEPTION_RECORDTableAdapter RECEPTION_RECORDTableAdapter { get { return m_RECEPTION_RECORDTableAdapter; } set { m_RECEPTION_RECORDTableAdapter = value; } }
+        public RECEPTION_RECORD_SERVICESTableAdapter RECEPTION_RECORD_SERVICESTableAdapter { get { return m_RECEPTION_RECORD_SERVICESTableAdapter; } set { m_RECEPTION_RECORD_SERVICESTableAdapter = value; } }
+
+        public int UpdateAll(dtsReceptionRecords _DataSet)
+        {
+            return UpdateAll(new ClinicTableAdapter[] { m_RECEPTION_RECORDTableAdapter, m_RECEPTION_RECORD_SERVICESTableAdapter },
+                new DataTable[] { _DataSet.RECEPTION_RECORD, _DataSet.RECEPTION_RECORD_SERVICES });
         }
     }
 }
