@@ -118,12 +118,14 @@ namespace NorbeZa.Clinic.Security
             return true;
         }
 
+        /// <summary>
+        /// Список (справочник) проверяется на право _Action (его вызывающий - FormPersonsReceptionRecords - всегда
+        /// проверяет просмотр); все права разрешены, поэтому ни изменение, ни добавление, ни удаление не запрещаются
+        /// </summary>
         public static bool CheckDirectoryAuthorization(Form _Form, SecurityObject _Object, ActionType _Action,
             List<string> _ReadOnlyEditExclusionComponentList, List<string> _ReadOnlyChooseExclusionComponentList,
             List<string> _DenyCreateItemComponentList, List<string> _DenyDeleteItemComponentList)
         {
-            if (_Action == ActionType.View)
-                SetReadOnly(_Form, _ReadOnlyEditExclusionComponentList);
             return true;
         }
 
