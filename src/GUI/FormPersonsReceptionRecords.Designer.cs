@@ -207,15 +207,15 @@ namespace NorbeZa.Clinic.GUI
             this.REC_REC_AUTHOR.Name = "REC_REC_AUTHOR";
             this.REC_REC_AUTHOR.ReadOnly = true;
             // 
+            // bsPerson (источник задается раньше члена и раньше связанного списка: Mono сбрасывает DataMember при смене DataSource)
+            // 
+            this.bsPerson.DataSource = this.dtsPersons;
+            this.bsPerson.DataMember = "PERSON";
+            // 
             // bsPersonsReceptionRecordsDataRelation
             // 
-            this.bsPersonsReceptionRecordsDataRelation.DataMember = "PERSON_RECEPTION_RECORDS";
             this.bsPersonsReceptionRecordsDataRelation.DataSource = this.bsPerson;
-            // 
-            // bsPerson
-            // 
-            this.bsPerson.DataMember = "PERSON";
-            this.bsPerson.DataSource = this.dtsPersons;
+            this.bsPersonsReceptionRecordsDataRelation.DataMember = "PERSON_RECEPTION_RECORDS";
             // 
             // dtsPersons
             // 
