@@ -470,6 +470,8 @@ INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY
 INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('DocMedRefMigrant', N'Освидетельствование иностранных граждан', 1, 1, 1, 0)
 INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('DocMedRefPool', N'Справки в бассейн', 1, 1, 1, 0)
 INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('DocMedRefSport', N'Справки для занятий спортом', 1, 1, 1, 0)
+INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('DocReception', N'Приемы специалистов', 1, 1, 1, 0)
+INSERT INTO NUMERATOR (NUM_NAME, NUM_CAPTION, NUMOBJTYPE_ID, NUM_BY_YEAR, NUM_BY_MEDORG, NUM_BY_SUBDOC) VALUES ('DocMedInspection', N'Медосмотры', 1, 1, 1, 0)
 GO
 
 -- Последние номера нумераторов: по нумератору, году и трем ключам (год 0 и ключ '-----' - без
@@ -785,16 +787,27 @@ CREATE TABLE RECEPTION_DOCUMENT_MATERIAL (
 )
 GO
 
--- Платежный документ: здесь только столбцы, по которым документ считает свои поступления (PAY_OPER_ID 1 - приход)
--- и выплаты (2 - расход); раздел платежных документов дополняет таблицу
+-- Платежный документ (dtsPayDocuments): документ считает по нему свои поступления (PAY_OPER_ID 1 - приход)
+-- и выплаты (2 - расход). PAY_DOCTYPE_ID - PayDocType, DOC_ID - документ-основание, PER_ID - лицо (владелец
+-- лицевого счета); PAY_DOC_NUMBER выдает нумератор вида платежа по году и медорганизации (MEDORG_ID);
+-- PAY_FF_ID - статья движения средств (PAY_FUNDS_FLOW)
 CREATE TABLE PAY_DOCUMENT (
     PAY_DOC_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     PAY_DOCTYPE_ID INT NOT NULL,
     PAY_OPER_ID INT NOT NULL,
+    PAY_DOC_NUMBER INT NULL,
     PAY_DOC_DATE DATETIME NOT NULL,
+    MEDORG_ID INT NULL,
     PER_ID INT NULL,
     DOC_ID INT NULL,
-    PAY_DOC_SUMM FLOAT NOT NULL
+    PAY_DOC_SUMM FLOAT NOT NULL,
+    PAY_FF_ID INT NULL,
+    PAY_DOC_REASON NVARCHAR(200) NULL,
+    PAY_DOC_COMMENT NVARCHAR(400) NULL,
+    PAY_DOC_SOURCE NVARCHAR(200) NULL,
+    PAY_DOC_SOURCE_DOCUMENT NVARCHAR(200) NULL,
+    PAY_DOC_AUTHOR NVARCHAR(100) NULL,
+    PAY_DOC_INPUT_DATE DATETIME NULL
 )
 GO
 
@@ -1639,4 +1652,99 @@ INSERT INTO PRICE_INSPECTION (PRICE_ID, SERV_ID, PRICE_INSP_SEX, LIM_AGE_TYPE, P
 INSERT INTO PRICE_INSPECTION (PRICE_ID, SERV_ID, PRICE_INSP_SEX, LIM_AGE_TYPE, PRICE_INSP_AGE) VALUES (4, 5, N'', 0, 0)
 INSERT INTO PRICE_INSPECTION (PRICE_ID, SERV_ID, PRICE_INSP_SEX, LIM_AGE_TYPE, PRICE_INSP_AGE) VALUES (4, 6, N'', 0, 0)
 INSERT INTO PRICE_INSPECTION (PRICE_ID, SERV_ID, PRICE_INSP_SEX, LIM_AGE_TYPE, PRICE_INSP_AGE) VALUES (4, 8, N'', 0, 0)
+GO
+
+-- ===== Платежные документы (dtsPayDocuments): к строке PAY_DOCUMENT - одна строка ее вида; платеж по приему
+-- хранит оплату каждой услуги и материала приема =====
+
+-- Лицевой счет: расход по документу-основанию (переплата, выплаченная на счет) пополняет счет лица, приход
+-- (оплата со счета) и корректировка остатка списывают с него
+CREATE TABLE PAY_DOC_ACCOUNT (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID)
+)
+GO
+
+-- Наличные: касса (PAY_CASH) и организация-плательщик (NULL - платит лицо)
+CREATE TABLE PAY_DOC_CASH (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    PAY_CASH_ID INT NULL,
+    ORG_ID INT NULL
+)
+GO
+
+-- Кредитная карта: терминал (PAY_TERMINAL)
+CREATE TABLE PAY_DOC_CREDITCARD (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    PAY_TERM_ID INT NULL
+)
+GO
+
+-- ДМС: полис лица (DMS_POLICY)
+CREATE TABLE PAY_DOC_DMS (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    DMS_POL_ID INT NULL
+)
+GO
+
+-- Работодатель: организация места работы лица
+CREATE TABLE PAY_DOC_ORGANIZATION (
+    PAY_DOC_ID INT NOT NULL PRIMARY KEY REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    ORG_ID INT NULL
+)
+GO
+
+-- Оплата услуг (RECEPTION_DOCUMENT_CONTEXT) и материалов (RECEPTION_DOCUMENT_MATERIAL) приема платежом
+CREATE TABLE PAY_DOC_SERVICE (
+    PAY_DOC_SERV_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PAY_DOC_ID INT NOT NULL REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    REC_DOC_CONT_ID INT NOT NULL,
+    PAY_DOC_SERV_SUMM FLOAT NOT NULL
+)
+GO
+
+CREATE TABLE PAY_DOC_MATERIAL (
+    PAY_DOC_MAT_ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PAY_DOC_ID INT NOT NULL REFERENCES PAY_DOCUMENT (PAY_DOC_ID),
+    REC_DOC_MAT_ID INT NOT NULL,
+    PAY_DOC_MAT_SUMM FLOAT NOT NULL
+)
+GO
+
+-- ===== Отчеты (dtsReports): функции запросов договора (DogovorInfoTableAdapter) и отчета о медосмотре =====
+
+-- Адрес строкой: регион, район, город, улица, дом, корпус, квартира (@MODE 1 - адрес лица) или офис (@MODE 2 -
+-- адрес организации); @POST 1 - почтовый адрес, с индексом в начале. Пустые части пропускаются; NULL - адреса нет
+CREATE FUNCTION dbo.ADDRESS_NAME(@ADDR_ID INT, @MODE INT, @POST INT) RETURNS VARCHAR(150) AS
+BEGIN
+    RETURN (SELECT SUBSTRING(CONCAT(
+        CASE WHEN @POST = 1 AND ISNULL(A.ADDR_INDEX, '') <> '' THEN CONCAT(', ', A.ADDR_INDEX) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_REGION, '') <> '' THEN CONCAT(', ', A.ADDR_REGION) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_AREA, '') <> '' THEN CONCAT(', ', A.ADDR_AREA) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_TOWN, '') <> '' THEN CONCAT(', ', A.ADDR_TOWN) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_STREET, '') <> '' THEN CONCAT(', ', A.ADDR_STREET) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_HOUSE, '') <> '' THEN CONCAT(N', д. ', A.ADDR_HOUSE) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_CORPS, '') <> '' THEN CONCAT(N', корп. ', A.ADDR_CORPS) ELSE '' END,
+        CASE WHEN ISNULL(A.ADDR_FLAT, '') = '' THEN '' WHEN @MODE = 1 THEN CONCAT(N', кв. ', A.ADDR_FLAT) ELSE CONCAT(N', оф. ', A.ADDR_FLAT) END
+        ), 3, 150) FROM ADDRESS A WHERE A.ADDR_ID = @ADDR_ID)
+END
+GO
+
+-- Услуга документа (первая из услуг приема); NULL - услуг нет
+CREATE FUNCTION dbo.GetServiceName(@DOC_ID INT) RETURNS NVARCHAR(MAX) AS
+BEGIN
+    RETURN (SELECT TOP 1 S.SERV_NAME FROM RECEPTION_DOCUMENT RD
+        INNER JOIN RECEPTION_DOCUMENT_CONTEXT RDC ON RDC.REC_DOC_ID = RD.REC_DOC_ID
+        INNER JOIN SERVICE S ON S.SERV_ID = RDC.SERV_ID
+        WHERE RD.DOC_ID = @DOC_ID ORDER BY RDC.REC_DOC_CONT_ID)
+END
+GO
+
+-- Все услуги документа через "; " в порядке их добавления; NULL - услуг нет
+CREATE FUNCTION dbo.GetServiceListForDocument(@DOC_ID INT) RETURNS NVARCHAR(MAX) AS
+BEGIN
+    RETURN (SELECT STRING_AGG(X.SERV_NAME, '; ') FROM (SELECT TOP 1000 S.SERV_NAME FROM RECEPTION_DOCUMENT RD
+        INNER JOIN RECEPTION_DOCUMENT_CONTEXT RDC ON RDC.REC_DOC_ID = RD.REC_DOC_ID
+        INNER JOIN SERVICE S ON S.SERV_ID = RDC.SERV_ID
+        WHERE RD.DOC_ID = @DOC_ID ORDER BY RDC.REC_DOC_CONT_ID) X)
+END
 GO
