@@ -74,6 +74,11 @@ namespace NorbeZa.Clinic
         public LicenseManager LicenseManager { get; private set; }
 
         /// <summary>
+        /// Отложенные действия: форма, которую они называют, выполняет их (GUIControlProvision.ProcessDeferredActions)
+        /// </summary>
+        public DeferredActionsList DeferredActionsList { get; private set; }
+
+        /// <summary>
         /// Цвет элемента фильтра, который задан
         /// </summary>
         public static Color EnabledElementFilterColor
@@ -118,6 +123,7 @@ namespace NorbeZa.Clinic
             LicenseManager.FillCotrolsForClinicItems();
 
             SecurityToken = new SecurityToken();
+            DeferredActionsList = new DeferredActionsList();
             return true;
         }
 

@@ -2,8 +2,14 @@ namespace NorbeZa.Clinic.DataModel
 {
     partial class ClinicDB
     {
-        // Записи на прием
+        // Медицинские записи и направления; записи на прием
+        private MedicalRecords m_MedicalRecords = new MedicalRecords(new dtsMedicalRecords());
         private ReceptionRecords m_ReceptionRecords = new ReceptionRecords();
+
+        public MedicalRecords MedicalRecords
+        {
+            get { return m_MedicalRecords; }
+        }
 
         public ReceptionRecords ReceptionRecords
         {

@@ -31,6 +31,8 @@ namespace NorbeZa.Clinic.GUI
             this.miImportPrerequest = new System.Windows.Forms.ToolStripMenuItem();
             this.miReports = new System.Windows.Forms.ToolStripMenuItem();
             this.miReportMedInspection = new System.Windows.Forms.ToolStripMenuItem();
+            this.miReception = new System.Windows.Forms.ToolStripMenuItem();
+            this.miPersonsReceptionRecords = new System.Windows.Forms.ToolStripMenuItem();
             this.stsMain = new System.Windows.Forms.StatusStrip();
             this.lblActionName = new System.Windows.Forms.ToolStripStatusLabel();
             this.prgAction = new System.Windows.Forms.ToolStripProgressBar();
@@ -44,7 +46,8 @@ namespace NorbeZa.Clinic.GUI
             this.miFile,
             this.miDirectories,
             this.miMedInspections,
-            this.miReports});
+            this.miReports,
+            this.miReception});
             this.mnuMain.Location = new System.Drawing.Point(0, 0);
             this.mnuMain.Name = "mnuMain";
             this.mnuMain.Size = new System.Drawing.Size(800, 24);
@@ -136,6 +139,19 @@ namespace NorbeZa.Clinic.GUI
             this.miReportMedInspection.Text = "Медосмотр...";
             this.miReportMedInspection.Click += new System.EventHandler(this.miReportMedInspection_Click);
             // 
+            // miReception
+            // 
+            this.miReception.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.miPersonsReceptionRecords});
+            this.miReception.Name = "miReception";
+            this.miReception.Text = "Прием";
+            // 
+            // miPersonsReceptionRecords
+            // 
+            this.miPersonsReceptionRecords.Name = "miPersonsReceptionRecords";
+            this.miPersonsReceptionRecords.Text = "Записи пациента на прием...";
+            this.miPersonsReceptionRecords.Click += new System.EventHandler(this.miPersonsReceptionRecords_Click);
+            // 
             // stsMain
             // 
             this.stsMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -192,6 +208,8 @@ namespace NorbeZa.Clinic.GUI
         private System.Windows.Forms.ToolStripMenuItem miImportPrerequest;
         private System.Windows.Forms.ToolStripMenuItem miReports;
         private System.Windows.Forms.ToolStripMenuItem miReportMedInspection;
+        private System.Windows.Forms.ToolStripMenuItem miReception;
+        private System.Windows.Forms.ToolStripMenuItem miPersonsReceptionRecords;
         private System.Windows.Forms.StatusStrip stsMain;
         private System.Windows.Forms.ToolStripStatusLabel lblActionName;
         private System.Windows.Forms.ToolStripProgressBar prgAction;

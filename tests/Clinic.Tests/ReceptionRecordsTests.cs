@@ -1,6 +1,8 @@
 using System;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
+using NorbeZa.Clinic.GUI;
 using Xunit;
 
 namespace NorbeZa.Clinic.Tests
@@ -47,7 +49,7 @@ namespace NorbeZa.Clinic.Tests
                 + _Name + "', N'" + _Name + " (ул. Ленина, 1)', 1); SELECT SCOPE_IDENTITY()")));
         }
 
-        private static ServiceBasket Basket(params int[] _ServIdAndCount)
+        internal static ServiceBasket Basket(params int[] _ServIdAndCount)
         {
             dtsDictionaries.ServiceBasketRowsDataTable rows = new dtsDictionaries().ServiceBasketRows;
             for (int i = 0; i < _ServIdAndCount.Length; i += 2)
@@ -121,6 +123,41 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(record.ChangeSalesChannelType(SalesChannelType.None));
             Assert.True(row.IsNull("SAL_CHAN_TYPE_ID"));
             Assert.True(record.Rollback());
+        }
+
+        private class DirectionsForm : Form
+        {
+            public int Calls;
+
+            public bool CreateReceptionRecord(MedicalDirection _MedicalDirection)
+            {
+                Calls++;
+                return true;
+            }
+        }
+
+        [Fact]
+        public void DeferredActionsRunOnTheFormTheyNameAndAMissingMethodFails()
+        {
+            string type = typeof(DirectionsForm).AssemblyQualifiedName;
+            DeferredActionsList list = new DeferredActionsList();
+            list.Add(new CreateReceptionRecordDeferredAction(type, "DirectionsForm", "CreateReceptionRecord", null));
+            list.Add(new CreateReceptionRecordDeferredAction(type, "FormSchedule", "CreateReceptionRecord", null));
+            list.Add(new CreateReceptionDocumentDeferredAction(type, "DirectionsForm", "CreateReceptionDocument", null));
+            using (DirectionsForm form = new DirectionsForm())
+            {
+                form.Name = "DirectionsForm";
+                GUIControlProvision.ProcessDeferredActions(form, list);
+                Assert.Equal(1, form.Calls);
+                // Действие другой формы остается в списке
+                Assert.Single(list);
+                Assert.Equal("FormSchedule", list[0].ExecutedFormName);
+
+                CreateReceptionDocumentDeferredAction missing = new CreateReceptionDocumentDeferredAction(type, "DirectionsForm", "CreateReceptionDocument", null);
+                Assert.Equal(DeferredActionType.CreateReceptionDocument, missing.ActionType);
+                Assert.False(missing.Execute(form));
+                Assert.NotNull(missing.LastException);
+            }
         }
     }
 }
