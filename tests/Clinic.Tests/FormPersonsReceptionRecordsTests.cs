@@ -42,6 +42,7 @@ namespace NorbeZa.Clinic.Tests
             patient.LiveAddress["ADDR_PHONE"] = "8-900-555-11-22";
             Assert.True(patient.Commit());
             Branch branch = NewBranch("Филиал на Садовой");
+            int userBranch = ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID;
             ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = branch.BranchInfo.BRA_ID;
             Worker oculist = NewWorker("Белова", 30, 2);
             Sql("INSERT INTO WORKER_SCHEDULE_TEMPLATE (WORK_ID, WORK_SCHED_TEMP_WEEK) VALUES (" + oculist.WorkerInfo.WORK_ID + ", 1); "
@@ -65,71 +66,78 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(directed.UpdateFormBasket(Basket(2, 1)) && directed.Commit());
             int rejected = Add(patient, oculist, branch, ReceptionRecordState.Rejection, 0);
 
-            using (FormPersonsReceptionRecords form = new FormPersonsReceptionRecords(ActionType.Edit, patient))
+            try
             {
-                form.Show();
-                BindingSource records = Dialogs.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
-                Assert.Equal(2, records.Count);
-                // Отбор по состоянию: строки списка состояний идут за "Все" в порядке их кодов
-                Dialogs.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
-                Assert.Equal(1, records.Count);
-                Dialogs.Field<ToolStripButton>(form, "btnClearReceptionRecordStateFilter").PerformClick();
-                Assert.Equal(2, records.Count);
-
-                // Новая запись: врач, затем запись с жалобами; телефон - пациента
-                Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnAdd").PerformClick,
-                    f => Dialogs.Click((FormMedWorkers)f, "btnOK"),
-                    f =>
-                    {
-                        Dialogs.Field<TextBox>(f, "txtComment").Text = "Снижение зрения";
-                        Dialogs.Click((FormReceptionRecord)f, "btnOK");
-                    });
-                Assert.Equal(3, records.Count);
-                int added = ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_ID;
-                ReceptionRecord addedRecord = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.GetReceptionRecord(added);
-                Assert.Equal("Белова Анна Павловна", addedRecord.ReceptionRecordRow.WORK_FIO);
-                Assert.Equal(2, addedRecord.ReceptionRecordRow.DOCT_ID);
-                Assert.Equal("8-900-555-11-22", addedRecord.ReceptionRecordRow.REC_REC_PHONE);
-                Assert.Equal("Снижение зрения", addedRecord.ReceptionRecordRow.REC_REC_COMMENT);
-                Assert.Equal(30, addedRecord.Duration);
-
-                // Пациент не явился по записи с направлением: направление снова не посещено
-                records.Position = records.Find("REC_REC_ID", byDirection);
-                Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnEdit").PerformClick, f =>
+                using (FormPersonsReceptionRecords form = new FormPersonsReceptionRecords(ActionType.Edit, patient))
                 {
-                    Dialogs.Field<ComboBox>(f, "cmbState").SelectedValue = (int)ReceptionRecordState.NotVisited;
-                    Dialogs.Click(f, "btnOK");
-                });
-                Assert.Equal((int)MedDirectionsState.NotVisited, DirectionState(dirId));
-                Assert.Equal((int)ReceptionRecordState.NotVisited, ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_STATE_ID);
+                    form.Show();
+                    BindingSource records = Dialogs.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
+                    Assert.Equal(2, records.Count);
+                    // Отбор по состоянию: строки списка состояний идут за "Все" в порядке их кодов
+                    Dialogs.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
+                    Assert.Equal(1, records.Count);
+                    Dialogs.Field<ToolStripButton>(form, "btnClearReceptionRecordStateFilter").PerformClick();
+                    Assert.Equal(2, records.Count);
 
-                records.Position = records.Find("REC_REC_ID", rejected);
-                Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnDelete").PerformClick, f => f.DialogResult = DialogResult.Yes);
-                Assert.Equal(2, records.Count);
-                Assert.Equal(-1, records.Find("REC_REC_ID", rejected));
+                    // Новая запись: врач, затем запись с жалобами; телефон - пациента
+                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnAdd").PerformClick,
+                        f => Dialogs.Click((FormMedWorkers)f, "btnOK"),
+                        f =>
+                        {
+                            Dialogs.Field<TextBox>(f, "txtComment").Text = "Снижение зрения";
+                            Dialogs.Click((FormReceptionRecord)f, "btnOK");
+                        });
+                    Assert.Equal(3, records.Count);
+                    int added = ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_ID;
+                    ReceptionRecord addedRecord = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.GetReceptionRecord(added);
+                    Assert.Equal("Белова Анна Павловна", addedRecord.ReceptionRecordRow.WORK_FIO);
+                    Assert.Equal(2, addedRecord.ReceptionRecordRow.DOCT_ID);
+                    Assert.Equal("8-900-555-11-22", addedRecord.ReceptionRecordRow.REC_REC_PHONE);
+                    Assert.Equal("Снижение зрения", addedRecord.ReceptionRecordRow.REC_REC_COMMENT);
+                    Assert.Equal(30, addedRecord.Duration);
 
-                // Прием по записи с направлением: документ с услугой записи по цене и каналом продаж записи, запись выполнена
-                // (не оплачена), направление посещено
-                records.Position = records.Find("REC_REC_ID", byDirection);
-                Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick, f => Dialogs.Click((FormDocReception)f, "btnOK"));
-                ReceptionRecord done = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.GetReceptionRecord(byDirection);
-                Assert.Equal((int)ReceptionRecordState.ReceptionDone, done.ReceptionRecordRow.REC_REC_STATE_ID);
-                ReceptionDocument document = (ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, done.ReceptionRecordRow.DOC_ID);
-                Assert.Equal(patient.PersonInfo.PER_ID, document.DocumentInfo.PER_ID);
-                Assert.Equal(1300, document.RestSumm);
-                Assert.Equal(1300, document.dtsDocuments.RECEPTION_DOCUMENT_CONTEXT[0].REC_DOC_CONT_COST);
-                Assert.Equal((int)SalesChannelType.Worker, document.DocumentInfo.SAL_CHAN_TYPE_ID);
-                Assert.Equal(therapist.WorkerInfo.WORK_ID, document.DocumentInfo["DIR_WORK_ID"]);
-                Assert.Equal(dirId, document.ReceptionDocumentRow.MED_DIR_ID);
-                Assert.Equal((int)MedDirectionsState.Visited, DirectionState(dirId));
+                    // Пациент не явился по записи с направлением: направление снова не посещено
+                    records.Position = records.Find("REC_REC_ID", byDirection);
+                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnEdit").PerformClick, f =>
+                    {
+                        Dialogs.Field<ComboBox>(f, "cmbState").SelectedValue = (int)ReceptionRecordState.NotVisited;
+                        Dialogs.Click(f, "btnOK");
+                    });
+                    Assert.Equal((int)MedDirectionsState.NotVisited, DirectionState(dirId));
+                    Assert.Equal((int)ReceptionRecordState.NotVisited, ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_STATE_ID);
 
-                // Документ уже есть: он открывается; отложенное действие другой формы остается и закрывает список
-                ProgramStart.ClinicApp.DeferredActionsList.Add(new CreateReceptionRecordDeferredAction("NorbeZa.Clinic.GUI.FormSchedule", "FormSchedule", "CreateReceptionRecord", direction));
-                Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick,
-                    f => f.DialogResult = DialogResult.OK,
-                    f => Dialogs.Click((FormDocReception)f, "btnOK"));
-                Assert.Single(ProgramStart.ClinicApp.DeferredActionsList);
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                    records.Position = records.Find("REC_REC_ID", rejected);
+                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnDelete").PerformClick, f => f.DialogResult = DialogResult.Yes);
+                    Assert.Equal(2, records.Count);
+                    Assert.Equal(-1, records.Find("REC_REC_ID", rejected));
+
+                    // Прием по записи с направлением: документ с услугой записи по цене и каналом продаж записи, запись выполнена
+                    // (не оплачена), направление посещено
+                    records.Position = records.Find("REC_REC_ID", byDirection);
+                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick, f => Dialogs.Click((FormDocReception)f, "btnOK"));
+                    ReceptionRecord done = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.GetReceptionRecord(byDirection);
+                    Assert.Equal((int)ReceptionRecordState.ReceptionDone, done.ReceptionRecordRow.REC_REC_STATE_ID);
+                    ReceptionDocument document = (ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, done.ReceptionRecordRow.DOC_ID);
+                    Assert.Equal(patient.PersonInfo.PER_ID, document.DocumentInfo.PER_ID);
+                    Assert.Equal(1300, document.RestSumm);
+                    Assert.Equal(1300, document.dtsDocuments.RECEPTION_DOCUMENT_CONTEXT[0].REC_DOC_CONT_COST);
+                    Assert.Equal((int)SalesChannelType.Worker, document.DocumentInfo.SAL_CHAN_TYPE_ID);
+                    Assert.Equal(therapist.WorkerInfo.WORK_ID, document.DocumentInfo["DIR_WORK_ID"]);
+                    Assert.Equal(dirId, document.ReceptionDocumentRow.MED_DIR_ID);
+                    Assert.Equal((int)MedDirectionsState.Visited, DirectionState(dirId));
+
+                    // Документ уже есть: он открывается; отложенное действие другой формы остается и закрывает список
+                    ProgramStart.ClinicApp.DeferredActionsList.Add(new CreateReceptionRecordDeferredAction("NorbeZa.Clinic.GUI.FormSchedule", "FormSchedule", "CreateReceptionRecord", direction));
+                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick,
+                        f => f.DialogResult = DialogResult.OK,
+                        f => Dialogs.Click((FormDocReception)f, "btnOK"));
+                    Assert.Single(ProgramStart.ClinicApp.DeferredActionsList);
+                    Assert.Equal(DialogResult.OK, form.DialogResult);
+                }
+            }
+            finally
+            {
+                ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = userBranch;
                 ProgramStart.ClinicApp.DeferredActionsList.Clear();
             }
         }

@@ -63,7 +63,7 @@ namespace NorbeZa.Clinic.Tests
         }
 
         [Fact]
-        public void DurationComesFromServicesThenWorkerThenDefault()
+        public void DurationComesFromServicesOrTheWorker()
         {
             ReceptionRecords records = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords;
             Worker worker = NewWorker("Смирнова", 25, 1);
