@@ -1279,6 +1279,10 @@ CREATE TABLE MEDICALORGANIZATION (
     PRICE_CALC_TYPE_ID INT NULL
 )
 GO
+-- Сама поликлиника: медицинская организация 1 (ее поликлиника - BRANCH 1; настройки рабочего места по умолчанию)
+INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME) VALUES (N'Поликлиника', N'Поликлиника')
+INSERT INTO MEDICALORGANIZATION (ORG_ID, MEDORG_NAME, PRICE_TYPE_ID, PRICE_CALC_TYPE_ID) VALUES (1, N'Поликлиника', 1, 1)
+GO
 
 -- Договоры организаций с мед. организациями; CONT_ID выдает GetNewID('Contract'); MI_TYPE_ID 0 - все виды осмотров
 CREATE TABLE CONTRACT (

@@ -45,7 +45,7 @@ namespace NorbeZa.Clinic.Options
         public int nLogAuditEvents;
         /// <summary>Сколько пациентов показывать в списке (0 - всех)</summary>
         public int nMaxShowingPersonsCount;
-        /// <summary>Медицинская организация рабочего места (0 - не выбрана)</summary>
+        /// <summary>Медицинская организация рабочего места (0 - не выбрана; по умолчанию - сама поликлиника, 1)</summary>
         public int nMedOrganizationID;
         public int nShowAuditEvents;
         /// <summary>0 - скрывать неактивированные элементы, 1 - показывать</summary>
@@ -63,11 +63,11 @@ namespace NorbeZa.Clinic.Options
             nCheckUpdate = 0;
             nLogAuditEvents = 0;
             nMaxShowingPersonsCount = 0;
-            nMedOrganizationID = 0;
+            nMedOrganizationID = 1;
             nShowAuditEvents = 0;
             nShowNotActivatedItems = 0;
             PrinterDuplexType = PrinterDuplexType.FromReport;
-            nBranchID = 0;
+            nBranchID = 1;
             nCashID = 0;
             nTermID = 0;
         }
