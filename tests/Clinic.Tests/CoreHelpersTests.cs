@@ -88,6 +88,31 @@ namespace NorbeZa.Clinic.Tests
             }
         }
 
+        [Fact]
+        public void ToolStripDatePickerReportsChangesAsItself()
+        {
+            ToolStripDateTimePicker item = new ToolStripDateTimePicker();
+            object sender = null;
+            item.ValueChanged += (s, e) => sender = s;
+            item.Value = new DateTime(2025, 3, 4);
+            Assert.Same(item, sender);
+            Assert.Equal(new DateTime(2025, 3, 4), item.Value.Date);
+
+            item.Size = new Size(120, 22);
+            Assert.Equal(116, item.Control.Controls[0].Width);
+        }
+
+        [Fact]
+        public void SpannedGridHelperSeesBorderLinesOnlyWithoutHeaders()
+        {
+            DataGridView grid = new DataGridView();
+            grid.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
+            Assert.False(SpannedDataGridViewNet2.DataGridViewHelper.SingleHorizontalBorderAdded(grid));
+            grid.ColumnHeadersVisible = false;
+            Assert.True(SpannedDataGridViewNet2.DataGridViewHelper.SingleHorizontalBorderAdded(grid));
+            Assert.False(SpannedDataGridViewNet2.DataGridViewHelper.SingleVerticalBorderAdded(grid));
+        }
+
         private static Bitmap Render(Control control)
         {
             control.Invalidate();
