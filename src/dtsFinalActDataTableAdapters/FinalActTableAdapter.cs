@@ -223,6 +223,14 @@ namespace NorbeZa.Clinic.dtsFinalActDataTableAdapters
         public DataTable GetPersons(List<int> _Per_IDs)
         {
             DataTable table = new DataTable("PERSONS");
+            table.Columns.Add("PER_ID", typeof(int));
+            table.Columns.Add("PER_FIO", typeof(string));
+            table.Columns.Add("PER_SEX", typeof(string));
+            table.Columns.Add("PER_BORN_DATE", typeof(DateTime));
+            table.Columns.Add("POST_ID", typeof(int));
+            table.Columns.Add("POST_NAME", typeof(string));
+            table.Columns.Add("POST_DEPARTMENT", typeof(string));
+            table.Columns.Add("DIS_ID", typeof(int));
             if (_Per_IDs.Count == 0)
                 return table;
             List<object> parameters = new List<object>();

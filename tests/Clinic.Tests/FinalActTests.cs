@@ -207,8 +207,11 @@ namespace NorbeZa.Clinic.Tests
 
             // главное окно: организация выбирается в списке, открывается форма нового акта этой организации
             FinalAct act = null;
+            // рабочее место пользователя - мед. организация теста, все ее поликлиники
             int medOrg = ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID;
+            int branch = ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID;
             ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = m_MedOrg_ID;
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = 0;
             try
             {
                 using (MainForm main = new MainForm())
@@ -226,19 +229,18 @@ namespace NorbeZa.Clinic.Tests
                     });
                     FormDriver.ClickMenu(main, "miNewFinalAct");
                 }
+                Assert.Equal(org, act.FinalActHeader.Org_ID);
+                Assert.False(act.IsCommited());
+
+                // новый акт, как его создает главное окно, - в форме
+                act = new FinalAct();
+                Assert.True(act.Create(org));
             }
             finally
             {
                 ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg;
+                ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = branch;
             }
-            Assert.Equal(org, act.FinalActHeader.Org_ID);
-            Assert.False(act.IsCommited());
-
-            // новый акт, как его создает главное окно, - в форме
-            act = new FinalAct();
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = m_MedOrg_ID;
-            Assert.True(act.Create(org));
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg;
             using (FormFinalAct form = new FormFinalAct(ActionType.Add, act))
             {
                 form.Show();
