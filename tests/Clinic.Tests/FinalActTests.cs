@@ -93,11 +93,6 @@ namespace NorbeZa.Clinic.Tests
             return org;
         }
 
-        private static T Field<T>(object _Form, string _Name)
-        {
-            return (T)_Form.GetType().GetField(_Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(_Form);
-        }
-
         private static void Invoke(object _Form, string _Method, params object[] _Args)
         {
             _Form.GetType().GetMethod(_Method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_Form, _Args);
@@ -118,16 +113,16 @@ namespace NorbeZa.Clinic.Tests
         private static void PersonAction(FormFinalAct _Form, string _Grid, string _Source, string _Handler, int _Row, string _Menu, int _Item)
         {
             // страница с таблицей открыта, как у пользователя
-            DataGridView grid = Field<DataGridView>(_Form, _Grid);
+            DataGridView grid = FormDriver.Field<DataGridView>(_Form, _Grid);
             for (Control page = grid.Parent; page != null; page = page.Parent)
                 if (page is TabPage)
                     ((TabControl)page.Parent).SelectedTab = (TabPage)page;
             Application.DoEvents();
-            Field<BindingSource>(_Form, _Source).Position = _Row;
+            FormDriver.Field<BindingSource>(_Form, _Source).Position = _Row;
             Invoke(_Form, _Handler, grid,
                 new DataGridViewCellMouseEventArgs(4, _Row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-            Field<ContextMenuStrip>(_Form, "ccmPersonActions").Close();
-            Field<ToolStripMenuItem>(_Form, _Menu).DropDownItems[_Item].PerformClick();
+            FormDriver.Field<ContextMenuStrip>(_Form, "ccmPersonActions").Close();
+            FormDriver.Field<ToolStripMenuItem>(_Form, _Menu).DropDownItems[_Item].PerformClick();
         }
 
         /// <summary>
@@ -224,7 +219,7 @@ namespace NorbeZa.Clinic.Tests
                     });
                     FormDriver.WhenShown<FormFinalAct>(form =>
                     {
-                        act = Field<FinalAct>(form, "m_FinalAct");
+                        act = FormDriver.Field<FinalAct>(form, "m_FinalAct");
                         FormDriver.Find<Button>(form, "btnCancel").PerformClick();
                     });
                     FormDriver.ClickMenu(main, "miNewFinalAct");

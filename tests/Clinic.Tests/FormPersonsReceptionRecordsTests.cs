@@ -71,21 +71,21 @@ namespace NorbeZa.Clinic.Tests
                 using (FormPersonsReceptionRecords form = new FormPersonsReceptionRecords(ActionType.Edit, patient))
                 {
                     form.Show();
-                    BindingSource records = Dialogs.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
+                    BindingSource records = FormDriver.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
                     Assert.Equal(2, records.Count);
                     // Отбор по состоянию: строки списка состояний идут за "Все" в порядке их кодов
-                    Dialogs.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
+                    FormDriver.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
                     Assert.Equal(1, records.Count);
-                    Dialogs.Field<ToolStripButton>(form, "btnClearReceptionRecordStateFilter").PerformClick();
+                    FormDriver.Field<ToolStripButton>(form, "btnClearReceptionRecordStateFilter").PerformClick();
                     Assert.Equal(2, records.Count);
 
                     // Новая запись: врач, затем запись с жалобами; телефон - пациента
-                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnAdd").PerformClick,
-                        f => Dialogs.Click((FormMedWorkers)f, "btnOK"),
+                    FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnAdd").PerformClick,
+                        f => FormDriver.Click((FormMedWorkers)f, "btnOK"),
                         f =>
                         {
-                            Dialogs.Field<TextBox>(f, "txtComment").Text = "Снижение зрения";
-                            Dialogs.Click((FormReceptionRecord)f, "btnOK");
+                            FormDriver.Field<TextBox>(f, "txtComment").Text = "Снижение зрения";
+                            FormDriver.Click((FormReceptionRecord)f, "btnOK");
                         });
                     Assert.Equal(3, records.Count);
                     int added = ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_ID;
@@ -98,23 +98,23 @@ namespace NorbeZa.Clinic.Tests
 
                     // Пациент не явился по записи с направлением: направление снова не посещено
                     records.Position = records.Find("REC_REC_ID", byDirection);
-                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnEdit").PerformClick, f =>
+                    FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnEdit").PerformClick, f =>
                     {
-                        Dialogs.Field<ComboBox>(f, "cmbState").SelectedValue = (int)ReceptionRecordState.NotVisited;
-                        Dialogs.Click(f, "btnOK");
+                        FormDriver.Field<ComboBox>(f, "cmbState").SelectedValue = (int)ReceptionRecordState.NotVisited;
+                        FormDriver.Click(f, "btnOK");
                     });
                     Assert.Equal((int)MedDirectionsState.NotVisited, DirectionState(dirId));
                     Assert.Equal((int)ReceptionRecordState.NotVisited, ((dtsPersons.RECEPTION_RECORDSRow)((System.Data.DataRowView)records.Current).Row).REC_REC_STATE_ID);
 
                     records.Position = records.Find("REC_REC_ID", rejected);
-                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnDelete").PerformClick, f => f.DialogResult = DialogResult.Yes);
+                    FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnDelete").PerformClick, f => f.DialogResult = DialogResult.Yes);
                     Assert.Equal(2, records.Count);
                     Assert.Equal(-1, records.Find("REC_REC_ID", rejected));
 
                     // Прием по записи с направлением: документ с услугой записи по цене и каналом продаж записи, запись выполнена
                     // (не оплачена), направление посещено
                     records.Position = records.Find("REC_REC_ID", byDirection);
-                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick, f => Dialogs.Click((FormDocReception)f, "btnOK"));
+                    FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick, f => FormDriver.Click((FormDocReception)f, "btnOK"));
                     ReceptionRecord done = ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.GetReceptionRecord(byDirection);
                     Assert.Equal((int)ReceptionRecordState.ReceptionDone, done.ReceptionRecordRow.REC_REC_STATE_ID);
                     ReceptionDocument document = (ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, done.ReceptionRecordRow.DOC_ID);
@@ -128,9 +128,9 @@ namespace NorbeZa.Clinic.Tests
 
                     // Документ уже есть: он открывается; отложенное действие другой формы остается и закрывает список
                     ProgramStart.ClinicApp.DeferredActionsList.Add(new CreateReceptionRecordDeferredAction("NorbeZa.Clinic.GUI.FormSchedule", "FormSchedule", "CreateReceptionRecord", direction));
-                    Dialogs.Run(Dialogs.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick,
+                    FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnCreateReceptionDocument").PerformClick,
                         f => f.DialogResult = DialogResult.OK,
-                        f => Dialogs.Click((FormDocReception)f, "btnOK"));
+                        f => FormDriver.Click((FormDocReception)f, "btnOK"));
                     Assert.Single(ProgramStart.ClinicApp.DeferredActionsList);
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
