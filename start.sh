@@ -14,6 +14,12 @@ trap 'kill $server 2>/dev/null || true' EXIT
 sleep 2
 
 export MONO_IOMAP=all
+# The forms expect the Russian culture (dates dd.MM.yyyy), which Mono takes from LANG; keyboard input under X needs
+# that locale to be installed
+sudo=""
+[ "$(id -u)" -eq 0 ] || sudo="sudo"
+locale -a | grep -qx ru_RU.utf8 || $sudo localedef -i ru_RU -f UTF-8 ru_RU.UTF-8
+export LANG=ru_RU.UTF-8
 # Mono keeps the event log in files only when told where; the machine registry (HKLM) goes to a folder
 # the user can write
 export MONO_EVENTLOG_TYPE="${MONO_EVENTLOG_TYPE:-local:$HOME/.mono/eventlog}"

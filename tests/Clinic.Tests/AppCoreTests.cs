@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
@@ -33,6 +34,19 @@ namespace NorbeZa.Clinic.Tests
 
             app.SaveExceptionToFile(new ArgumentException(marker), "AppCoreTests");
             Assert.Contains("AppCoreTests: System.ArgumentException: " + marker, File.ReadAllText(CClinicApp.ExceptionFileName));
+        }
+
+        /// <summary>
+        /// The connection string of Clinic.exe.config stands where Mono's settings reader looks for it: among the
+        /// application settings, not the connection strings
+        /// </summary>
+        [Fact]
+        public void ConnectionStringStandsAmongTheApplicationSettingsOfTheConfigFile()
+        {
+            Configuration config = ConfigurationManager.OpenExeConfiguration(typeof(ProgramStart).Assembly.Location);
+            ClientSettingsSection section = (ClientSettingsSection)config.GetSectionGroup("applicationSettings").Sections[typeof(Properties.Settings).FullName];
+            Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=clinic;User ID=clinic;Password=clinic",
+                section.Settings.Get("clinicConnectionString").Value.ValueXml.InnerText);
         }
 
         [Fact]

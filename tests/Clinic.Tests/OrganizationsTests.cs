@@ -48,6 +48,7 @@ namespace NorbeZa.Clinic.Tests
                     FormDriver.Type(form, "txtINN", "7701234567");
                     FormDriver.SelectTab(form, "tabControl1", "tpgContract");
                     FormDriver.Type(form, "txtContractNumber", "Д-15");
+                    FormDriver.Type(form, "txtContractDate", "15.03.2025");
                     FormDriver.SelectTab(form, "tabControl1", "tpgAddress");
                     AnswerAddress("Москва", "Тверская");
                     FormDriver.Find<Button>(form, "btnChangeLegalAddress").PerformClick();
@@ -62,15 +63,18 @@ namespace NorbeZa.Clinic.Tests
                 Assert.Equal("Надежная страховка", loaded.OrganizationInfo.ORG_FULLNAME);
                 Assert.Equal("Надежная страховка", loaded.InsOrganizationInfo.INSORG_NAME);
                 Assert.Equal("Д-15", loaded.InsOrganizationInfo["INSORG_CONTRACT_NUMBER"]);
+                Assert.Equal(new DateTime(2025, 3, 15), loaded.InsOrganizationInfo["INSORG_CONTRACT_DATE"]);
                 Assert.Equal("Тверская", loaded.LegalAddress.ADDR_STREET);
                 Assert.True(loaded.bPostAddressEqualLegal);
 
-                // Изменение: выбор в списке страховых, свой почтовый адрес
+                // Изменение: выбор в списке страховых, свой почтовый адрес; дата договора показана в культуре программы
+                string contractDate = null;
                 FormDriver.WhenShown<FormOrganizations>(choose =>
                 {
                     FormDriver.SelectRow(FormDriver.Find<DataGridView>(choose, "grdOrganizations"), "ORG_ID", org_ID);
                     FormDriver.WhenShown<FormInsOrganization>(form =>
                     {
+                        contractDate = FormDriver.Find<MaskedTextBox>(form, "txtContractDate").Text;
                         FormDriver.Type(form, "txtOrgName", "Надежная");
                         FormDriver.Find<CheckBox>(form, "chkPostAddressTheSame").Checked = false;
                         AnswerAddress("Тула", "Ленина");
@@ -80,6 +84,7 @@ namespace NorbeZa.Clinic.Tests
                     FormDriver.Find<Button>(choose, "btnOK").PerformClick();
                 });
                 FormDriver.ClickMenu(main, "miEditInsOrganization");
+                Assert.Equal("15.03.2025", contractDate);
             }
             Organization edited = Organizations.GetOrganization(OrgType.Insurance, (int)Organizations.CreateOrganizationsDataView().Table.Select("ORG_NAME = 'Надежная'")[0]["ORG_ID"]);
             Assert.Equal("Надежная страховка", edited.OrganizationInfo.ORG_FULLNAME);

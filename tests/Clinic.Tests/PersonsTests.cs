@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
@@ -183,7 +181,6 @@ namespace NorbeZa.Clinic.Tests
         [Fact]
         public void LegalRepresentativeIsAddedAndEditedFromTheMainWindow()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             int org_ID = AddOrganization("Представительство");
             Person patient = Persons.CreatePerson(PersonType.Patient);
             patient.PersonInfo.PER_SURNAME = "Ребенков";
@@ -252,13 +249,13 @@ namespace NorbeZa.Clinic.Tests
                 ChoosePerson("Ребенков", patient_ID);
                 FormDriver.WhenShown<FormLegalRepPerson>(form =>
                 {
-                    parentInfo = form.Text;
+                    parentInfo = form.Text + FormDriver.Find<MaskedTextBox>(form, "txtBornDate").Text;
                     FormDriver.Find<ComboBox>(form, "cmbLegalRepRole").Text = "Опекун";
                     FormDriver.Type(form, "txtName", "Марина");
                     FormDriver.Find<Button>(form, "btnOK").PerformClick();
                 });
                 FormDriver.ClickMenu(main, "miEditLegalRep");
-                Assert.Equal("Ребенкова Мария ", parentInfo);
+                Assert.Equal("Ребенкова Мария 02.03.1985", parentInfo);
                 Assert.Equal("Ребенкова Марина", Persons.GetPerson(legalRep.LEGAL_REP_PER_ID).FIO);
                 Assert.Equal("Опекун", Persons.GetPerson(patient_ID).dtsPersons.LEGAL_REPRESENTATIVE[0].LEGAL_REP_NAME);
             }
