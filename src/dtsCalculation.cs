@@ -182,8 +182,6 @@ namespace NorbeZa.Clinic
                 Column("MAN_COUNT", typeof(int));
                 Column("WOMAN_COUNT", typeof(int));
             }
-            public SHEDULED_INSPECTIONRow NewSHEDULED_INSPECTIONRow() { return (SHEDULED_INSPECTIONRow)NewRow(); }
-            public void AddSHEDULED_INSPECTIONRow(SHEDULED_INSPECTIONRow _Row) { Rows.Add(_Row); }
         }
 
         public class SHEDULED_INSPECTIONRow : ClinicDataRow

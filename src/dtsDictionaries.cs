@@ -151,9 +151,6 @@ namespace NorbeZa.Clinic
                 Column("TIME_PER_END", typeof(int));
                 Column("TIME_PER_PERSON_COUNT", typeof(int));
             }
-            public TIME_PERIODRow NewTIME_PERIODRow() { return (TIME_PERIODRow)NewRow(); }
-            public void AddTIME_PERIODRow(TIME_PERIODRow _Row) { Rows.Add(_Row); }
-            public TIME_PERIODRow FindByTIME_PER_ID(int _ID) { return Find(_ID); }
         }
 
         public class TIME_PERIODRow : ClinicDataRow

@@ -558,8 +558,6 @@ namespace NorbeZa.Clinic
             public DataColumn REC_DOC_MAT_IDColumn { get { return Columns["REC_DOC_MAT_ID"]; } }
             public DataColumn REC_DOC_IDColumn { get { return Columns["REC_DOC_ID"]; } }
             public DataColumn REC_DOC_CONT_IDColumn { get { return Columns["REC_DOC_CONT_ID"]; } }
-            public RECEPTION_DOCUMENT_MATERIALRow NewRECEPTION_DOCUMENT_MATERIALRow() { return (RECEPTION_DOCUMENT_MATERIALRow)NewRow(); }
-            public void AddRECEPTION_DOCUMENT_MATERIALRow(RECEPTION_DOCUMENT_MATERIALRow _Row) { Rows.Add(_Row); }
         }
 
         public class RECEPTION_DOCUMENT_MATERIALRow : ClinicDataRow
@@ -738,8 +736,6 @@ namespace NorbeZa.Clinic
                 Column("MKB_ID", typeof(string)).MaxLength = 10;
             }
             public DataColumn DOC_IDColumn { get { return Columns["DOC_ID"]; } }
-            public DOCUMENT_DIAGNOSISRow NewDOCUMENT_DIAGNOSISRow() { return (DOCUMENT_DIAGNOSISRow)NewRow(); }
-            public void AddDOCUMENT_DIAGNOSISRow(DOCUMENT_DIAGNOSISRow _Row) { Rows.Add(_Row); }
         }
 
         public class DOCUMENT_DIAGNOSISRow : ClinicDataRow

@@ -138,8 +138,6 @@ namespace NorbeZa.Clinic
                 Column("TS_COLUMN", typeof(string));
                 Column("TS_WIDTH", typeof(int));
             }
-            public TABLE_SETTINGSRow NewTABLE_SETTINGSRow() { return (TABLE_SETTINGSRow)NewRow(); }
-            public void AddTABLE_SETTINGSRow(TABLE_SETTINGSRow _Row) { Rows.Add(_Row); }
         }
 
         public class TABLE_SETTINGSRow : ClinicDataRow

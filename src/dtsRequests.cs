@@ -171,8 +171,6 @@ namespace NorbeZa.Clinic
                 Column("POST_NAME", typeof(string));
                 Column("POST_DEPARTMENT", typeof(string));
             }
-            public MEDINSPECTION_REQ_CONTEXTRow NewMEDINSPECTION_REQ_CONTEXTRow() { return (MEDINSPECTION_REQ_CONTEXTRow)NewRow(); }
-            public void AddMEDINSPECTION_REQ_CONTEXTRow(MEDINSPECTION_REQ_CONTEXTRow _Row) { Rows.Add(_Row); }
             public MEDINSPECTION_REQ_CONTEXTRow FindByMI_REQ_CONT_ID(int _MI_REQ_CONT_ID) { return Find(_MI_REQ_CONT_ID); }
         }
 
@@ -245,8 +243,6 @@ namespace NorbeZa.Clinic
                 Column("MI_PREREQ_CONT_MAN_COUNT", typeof(int));
                 Column("MI_PREREQ_CONT_WOMAN_COUNT", typeof(int));
             }
-            public MEDINSPECTION_PREREQ_CONTEXTRow NewMEDINSPECTION_PREREQ_CONTEXTRow() { return (MEDINSPECTION_PREREQ_CONTEXTRow)NewRow(); }
-            public void AddMEDINSPECTION_PREREQ_CONTEXTRow(MEDINSPECTION_PREREQ_CONTEXTRow _Row) { Rows.Add(_Row); }
             public MEDINSPECTION_PREREQ_CONTEXTRow FindByMI_PREREQ_CONT_ID(int _MI_PREREQ_CONT_ID) { return Find(_MI_PREREQ_CONT_ID); }
         }
 
@@ -279,8 +275,6 @@ namespace NorbeZa.Clinic
                 Column("LIM_AGE_TYPE", typeof(int));
                 Column("MI_PREREQ_INSP_AGE", typeof(int));
             }
-            public MI_PREREQUEST_INSPECTIONSRow NewMI_PREREQUEST_INSPECTIONSRow() { return (MI_PREREQUEST_INSPECTIONSRow)NewRow(); }
-            public void AddMI_PREREQUEST_INSPECTIONSRow(MI_PREREQUEST_INSPECTIONSRow _Row) { Rows.Add(_Row); }
             public MI_PREREQUEST_INSPECTIONSRow FindByMI_PREREQ_INSP_ID(int _MI_PREREQ_INSP_ID) { return Find(_MI_PREREQ_INSP_ID); }
         }
 
@@ -307,8 +301,6 @@ namespace NorbeZa.Clinic
                 Column("HAZ_ID", typeof(int));
                 Column("HAZ_NAME", typeof(string));
             }
-            public MI_PREREQUEST_HAZARDSRow NewMI_PREREQUEST_HAZARDSRow() { return (MI_PREREQUEST_HAZARDSRow)NewRow(); }
-            public void AddMI_PREREQUEST_HAZARDSRow(MI_PREREQUEST_HAZARDSRow _Row) { Rows.Add(_Row); }
         }
 
         public class MI_PREREQUEST_HAZARDSRow : ClinicDataRow

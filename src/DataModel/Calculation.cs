@@ -81,11 +81,6 @@ namespace NorbeZa.Clinic.DataModel
             return m_CalculationRow.RowState == DataRowState.Added;
         }
 
-        public DataView CreateCalculationContextDataView()
-        {
-            return new DataView(m_dtsCalculation.CALCULATION_CONTEXT);
-        }
-
         /// <summary>
         /// Сохраняет сопроводительный документ, расчет и его строки в одной транзакции, затем вызывает OnCommitEvent
         /// </summary>

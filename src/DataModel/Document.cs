@@ -913,7 +913,7 @@ namespace NorbeZa.Clinic.DataModel
             {
                 {
                     // Сменим реузльтат осмотра для документа
-                    if (m_DocumentRow.MED_COM_RES_ID != (int)_Result)
+                    if (m_DocumentRow.IsNull("MED_COM_RES_ID") || m_DocumentRow.MED_COM_RES_ID != (int)_Result)
                         m_DocumentRow.MED_COM_RES_ID = (int)_Result;
                 }
             }

@@ -274,6 +274,10 @@ namespace NorbeZa.Clinic.DataModel
         {
             try
             {
+                // Адреса правятся через привязки формы так же, как лицо и место работы
+                if (m_LiveAddressRow != null)
+                    m_LiveAddressRow.EndEdit();
+                m_RegAddressRow.EndEdit();
                 if (bRegAddressEqualLive && m_LiveAddressRow != null)
                 {
                     // Пустая строка адреса регистрации в БД не пишется

@@ -51,11 +51,6 @@ namespace NorbeZa.Clinic.DataModel
             return m_SheduleRow.RowState == DataRowState.Added;
         }
 
-        public DataView CreateSheduleDataView()
-        {
-            return new DataView(m_dtsShedule.SHEDULE);
-        }
-
         /// <summary>
         /// Сохраняет сопроводительный документ и график в одной транзакции, затем вызывает OnCommitEvent
         /// </summary>

@@ -19,7 +19,7 @@ namespace NorbeZa.Clinic.GUI
 		}
 
 		/// <summary>
-		/// Заполняет данные отчета о медосмотре по заявке; вызывается перед показом окна
+		/// Заполняет данные отчета о медосмотре по заявке; вызывается перед показом окна. false - заявка не прочитана
 		/// </summary>
 		public bool LoadRequest(int _MI_REQ_ID)
 		{
@@ -43,6 +43,9 @@ namespace NorbeZa.Clinic.GUI
 				ProgramStart.ClinicApp.SaveExceptionToLog(ex, "RepForm");
 				return false;
 			}
+			// Заявки с таким кодом нет
+			if (dsReports.MedicalProfOsmotr.Rows.Count == 0)
+				return false;
 
 			// DataSet1 (лица заявки) задан в конструкторе формы, остальные наборы отчета - здесь, один раз
 			if (repViewer.LocalReport.DataSources.Count == 1)

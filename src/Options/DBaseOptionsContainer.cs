@@ -112,39 +112,6 @@ namespace NorbeZa.Clinic.Options
             }
             return true;
         }
-
-        /// <summary>
-        /// Ширина столбца; _Default, если она не сохранялась
-        /// </summary>
-        public int GetColumnWidth(string _Table, string _Column, int _Default)
-        {
-            dtsOptions.TABLE_SETTINGSRow row = FindRow(_Table, _Column);
-            return row == null ? _Default : row.TS_WIDTH;
-        }
-
-        public void SetColumnWidth(string _Table, string _Column, int _Width)
-        {
-            dtsOptions.TABLE_SETTINGSRow row = FindRow(_Table, _Column);
-            if (row == null)
-            {
-                row = m_dtsOptions.TABLE_SETTINGS.NewTABLE_SETTINGSRow();
-                row.TS_TABLE = _Table;
-                row.TS_COLUMN = _Column;
-                m_dtsOptions.TABLE_SETTINGS.AddTABLE_SETTINGSRow(row);
-            }
-            if (row.IsNull("TS_WIDTH") || row.TS_WIDTH != _Width)
-                row.TS_WIDTH = _Width;
-        }
-
-        private dtsOptions.TABLE_SETTINGSRow FindRow(string _Table, string _Column)
-        {
-            foreach (dtsOptions.TABLE_SETTINGSRow row in m_dtsOptions.TABLE_SETTINGS.Rows)
-            {
-                if (row.RowState != System.Data.DataRowState.Deleted && row.TS_TABLE == _Table && row.TS_COLUMN == _Column)
-                    return row;
-            }
-            return null;
-        }
     }
 }
 

@@ -137,8 +137,7 @@ namespace SqlServerStub
                 { @"@@ROWCOUNT\b", "changes()" },
                 { @"\bCURRENT_TIMESTAMP\b", "getdate()" },
                 { @"\bCONVERT\s*\(\s*(\[?\w+\]?\s*(?:\(\s*\d+\s*(?:,\s*\d+\s*)?\))?)\s*,", "tsql_convert('$1'," },
-                { @"\b(DATEDIFF|DATEADD|DATEPART)\s*\(\s*(\w+)\s*,", "tsql_$1('$2'," },
-                { @"\b(LEFT|RIGHT)\s*\(", "tsql_$1(" },
+                { @"\b(DATEDIFF)\s*\(\s*(\w+)\s*,", "tsql_$1('$2'," },
                 { @"\bTOP\s+100\s+PERCENT\b", "" },
                 { @"^\s*BEGIN\s+TRAN(SACTION)?\b.*$", "BEGIN IMMEDIATE" },
                 { @"^\s*(COMMIT|ROLLBACK)(\s+(TRAN|TRANSACTION|WORK)\b.*)?$", "$1" },
@@ -263,74 +262,13 @@ namespace SqlServerStub
             throw new SqlError(241, "Conversion failed when converting date and/or time from character string.");
         }
 
-        static readonly Dictionary<string, string> Parts = "y:year,yy,yyyy q:quarter,qq,q m:month,mm,m dy:dayofyear,dy,y d:day,dd,d wk:week,wk,ww dw:weekday,dw h:hour,hh mi:minute,mi,n s:second,ss,s ms:millisecond,ms"
-            .Split(' ').SelectMany(g => g.Split(':')[1].Split(',').Select(a => new KeyValuePair<string, string>(a, g.Split(':')[0]))).ToDictionary(p => p.Key, p => p.Value);
-
-        static string Part(object p)
-        {
-            string part;
-            if (Parts.TryGetValue(Str(p).ToLowerInvariant(), out part)) return part;
-            throw new SqlError(155, "'" + p + "' is not a recognized datepart option.");
-        }
-
-        static long Boundaries(DateTime a, DateTime b, long unit) { return b.Ticks / unit - a.Ticks / unit; }
-
+        // DATEDIFF(day, a, b): the program counts days only
         static object DateDiff(object p, object a, object b)
         {
+            if (!"day".Equals(Str(p), StringComparison.OrdinalIgnoreCase))
+                throw new SqlError(155, "'" + p + "' is not a recognized datepart option.");
             if (IsNull(a) || IsNull(b)) return null;
-            DateTime x = Date(a), y = Date(b);
-            switch (Part(p))
-            {
-                case "y": return (long)(y.Year - x.Year);
-                case "q": return (long)((y.Year * 4 + (y.Month - 1) / 3) - (x.Year * 4 + (x.Month - 1) / 3));
-                case "m": return (long)((y.Year * 12 + y.Month) - (x.Year * 12 + x.Month));
-                case "wk": return (long)(y.Date.AddDays(-(int)y.DayOfWeek) - x.Date.AddDays(-(int)x.DayOfWeek)).Days / 7;
-                case "h": return Boundaries(x, y, TimeSpan.TicksPerHour);
-                case "mi": return Boundaries(x, y, TimeSpan.TicksPerMinute);
-                case "s": return Boundaries(x, y, TimeSpan.TicksPerSecond);
-                case "ms": return Boundaries(x, y, TimeSpan.TicksPerMillisecond);
-                default: return (long)(y.Date - x.Date).Days;
-            }
-        }
-
-        static object DateAdd(object p, object n, object d)
-        {
-            if (IsNull(n) || IsNull(d)) return null;
-            DateTime x = Date(d);
-            int k = (int)Convert.ToDouble(n, Inv);
-            switch (Part(p))
-            {
-                case "y": x = x.AddYears(k); break;
-                case "q": x = x.AddMonths(3 * k); break;
-                case "m": x = x.AddMonths(k); break;
-                case "wk": x = x.AddDays(7 * k); break;
-                case "h": x = x.AddHours(k); break;
-                case "mi": x = x.AddMinutes(k); break;
-                case "s": x = x.AddSeconds(k); break;
-                case "ms": x = x.AddMilliseconds(k); break;
-                default: x = x.AddDays(k); break;
-            }
-            return Fmt(x);
-        }
-
-        static object DatePart(object p, object d)
-        {
-            if (IsNull(d)) return null;
-            DateTime x = Date(d);
-            switch (Part(p))
-            {
-                case "y": return (long)x.Year;
-                case "q": return (long)((x.Month - 1) / 3 + 1);
-                case "m": return (long)x.Month;
-                case "dy": return (long)x.DayOfYear;
-                case "wk": return (long)((x.DayOfYear + (int)new DateTime(x.Year, 1, 1).DayOfWeek - 1) / 7 + 1);
-                case "dw": return (long)x.DayOfWeek + 1;
-                case "h": return (long)x.Hour;
-                case "mi": return (long)x.Minute;
-                case "s": return (long)x.Second;
-                case "ms": return (long)x.Millisecond;
-                default: return (long)x.Day;
-            }
+            return (long)(Date(b).Date - Date(a).Date).Days;
         }
 
         // ---- CONVERT / CAST ----
@@ -436,36 +374,14 @@ namespace SqlServerStub
         {
             c.CreateCollation("TSQL", (a, b) => string.Compare(a.TrimEnd(' '), b.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
             c.CreateFunction("getdate", () => (object)Fmt(DateTime.Now));
-            c.CreateFunction("getutcdate", () => (object)Fmt(DateTime.UtcNow));
-            c.CreateFunction("sysdatetime", () => (object)Fmt(DateTime.Now));
-            c.CreateFunction("newid", () => (object)Guid.NewGuid().ToString().ToUpperInvariant());
             c.CreateFunction("tsql_dt", (object v) => { DateTime d; return TryDate(v, out d) ? Fmt(d) : v; }, true);
             c.CreateFunction("tsql_convert", (object t, object v) => Convert2(t, v, null), true);
             c.CreateFunction("tsql_convert", (object t, object v, object s) => Convert2(t, v, s), true);
             c.CreateFunction("tsql_datediff", (object p, object a, object b) => DateDiff(p, a, b), true);
-            c.CreateFunction("tsql_dateadd", (object p, object n, object d) => DateAdd(p, n, d), true);
-            c.CreateFunction("tsql_datepart", (object p, object d) => DatePart(p, d), true);
-            c.CreateFunction("year", (object d) => DatePart("year", d), true);
-            c.CreateFunction("month", (object d) => DatePart("m", d), true);
-            c.CreateFunction("day", (object d) => DatePart("d", d), true);
+            c.CreateFunction("year", (object d) => IsNull(d) ? null : (object)(long)Date(d).Year, true);
             c.CreateFunction("concat", (object[] a) => (object)string.Concat(a.Select(Str)), true);
-            c.CreateFunction("len", (object s) => IsNull(s) ? null : (object)(long)Str(s).TrimEnd(' ').Length, true);
-            c.CreateFunction("upper", (object s) => IsNull(s) ? null : (object)Str(s).ToUpperInvariant(), true);
-            c.CreateFunction("lower", (object s) => IsNull(s) ? null : (object)Str(s).ToLowerInvariant(), true);
-            c.CreateFunction("tsql_left", (object s, object n) => IsNull(s) || IsNull(n) ? null : (object)new string(Str(s).Take(Math.Max(0, (int)Num(n, "int"))).ToArray()), true);
-            c.CreateFunction("tsql_right", (object s, object n) => IsNull(s) || IsNull(n) ? null : (object)new string(Str(s).Skip(Math.Max(0, Str(s).Length - (int)Num(n, "int"))).ToArray()), true);
-            c.CreateFunction("charindex", (object f, object s) => CharIndex(f, s, 1L), true);
-            c.CreateFunction("charindex", (object f, object s, object st) => CharIndex(f, s, st), true);
             c.CreateFunction("like", (object p, object v) => Like(p, v, null), true);
             c.CreateFunction("like", (object p, object v, object e) => Like(p, v, e), true);
-        }
-
-        static object CharIndex(object find, object s, object start)
-        {
-            if (IsNull(find) || IsNull(s)) return null;
-            string str = Str(s);
-            int from = Math.Min(str.Length, Math.Max(0, (int)Num(start, "int") - 1));
-            return (long)(str.IndexOf(Str(find), from, StringComparison.OrdinalIgnoreCase) + 1);
         }
     }
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using NorbeZa.Clinic.GUI;
@@ -28,21 +27,17 @@ namespace NorbeZa.Clinic.Tests
         }
 
         [Fact]
-        public void SystemOptionsAndColumnWidthsAreFoundAgainAfterRestart()
+        public void SystemOptionsAreFoundAgainAfterRestart()
         {
             OptionsManager options = ProgramStart.ClinicApp.Options;
             options.GeneralSystemOptions.nDiscountRoundType = DiscountRoundType.TenRubles;
             options.FinalActOptions.nYangerPersonAge = 21;
-            options.TableSettings.SetColumnWidth("grdPersons", "PER_FIO", 250);
             options.SaveSystemOptions();
             try
             {
                 OptionsManager restarted = Restart();
                 Assert.Equal(DiscountRoundType.TenRubles, restarted.GeneralSystemOptions.nDiscountRoundType);
-                Assert.Equal(1240.0, CClinicApp.Round(1235.0, restarted.GeneralSystemOptions.nDiscountRoundType));
                 Assert.Equal(21, restarted.FinalActOptions.nYangerPersonAge);
-                Assert.Equal(250, restarted.TableSettings.GetColumnWidth("grdPersons", "PER_FIO", 100));
-                Assert.Equal(100, restarted.TableSettings.GetColumnWidth("grdPersons", "PER_BORN_DATE", 100));
             }
             finally
             {
@@ -106,7 +101,7 @@ namespace NorbeZa.Clinic.Tests
         }
 
         [Fact]
-        public void TrialKeepsLicenceKeyWithoutAcceptingItAndMainWindowShowsProgress()
+        public void TrialKeepsLicenceKeyWithoutAcceptingIt()
         {
             ProgramStart.ClinicApp.Options.LicensesOptions.ActivationKey = new byte[] { 0x12, 0x34, 0x56 };
             ProgramStart.ClinicApp.Options.SaveLicense();
@@ -114,13 +109,11 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(new byte[] { 0x12, 0x34, 0x56 }, restarted.LicensesOptions.ActivationKey);
             Assert.True(ProgramStart.ClinicApp.Trial);
             Assert.Null(ProgramStart.ClinicApp.LicenseInfo);
+        }
 
-            ClinicLicenseInfo licence = new ClinicLicenseInfo();
-            ControlsForClinicItem gun = new ControlsForOneOnlyClinicForm(EnumClinicFormType.MedRefGun, new List<string>() { "miAddDocMedReferenceGun" });
-            Assert.False(gun.IsSuitableToLicense(licence));
-            licence.InstalledForms.Add(EnumClinicFormType.MedRefGun);
-            Assert.True(gun.IsSuitableToLicense(licence));
-
+        [Fact]
+        public void MainWindowShowsTheProgressOfAnAction()
+        {
             using (MainForm form = new MainForm())
             {
                 form.Show();

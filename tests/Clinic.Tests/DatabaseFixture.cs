@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using Xunit;
@@ -47,6 +48,21 @@ namespace NorbeZa.Clinic.Tests
             Properties.Settings.Default["clinicConnectionString"] = ConnectionString;
             if (!ProgramStart.StartApplication())
                 throw new InvalidOperationException("The program did not start");
+        }
+
+        /// <summary>
+        /// Runs a batch with its parameters (name, value pairs) and returns the first value it selects
+        /// </summary>
+        public static object Sql(string _SQL, params object[] _Parameters)
+        {
+            using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.clinicConnectionString))
+            {
+                connection.Open();
+                SqlCommand command = new SqlCommand(_SQL, connection);
+                for (int i = 0; i < _Parameters.Length; i += 2)
+                    command.Parameters.AddWithValue((string)_Parameters[i], _Parameters[i + 1] ?? DBNull.Value);
+                return command.ExecuteScalar();
+            }
         }
 
         public void Dispose()

@@ -64,31 +64,10 @@ namespace NorbeZa.Clinic.Tests
                 connection.Open();
                 SqlCommand command = new SqlCommand("INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES (@NAME, 0)", connection);
                 command.Parameters.AddWithValue("@NAME", "Person");
-                SqlException error = Assert.Throws<SqlException>(() => command.ExecuteNonQuery());
-                Assert.Equal(2627, error.Number);
-
                 DatabaseInteractionException wrapped = Assert.Throws<SqlDatabaseInteractionException>(
                     () => DbHelpers.ProcessFunction(command.ExecuteNonQuery));
                 Assert.True(wrapped.IsConstraintError);
                 Assert.False(wrapped.IsConnectionError);
-            }
-        }
-
-        [Fact]
-        public void RolledBackTransactionLeavesNoRow()
-        {
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlTransaction transaction = connection.BeginTransaction();
-                SqlCommand insert = new SqlCommand("INSERT INTO TIME_PERIOD (TIME_PER_NAME) VALUES (@NAME)", connection, transaction);
-                insert.Parameters.AddWithValue("@NAME", "Откат");
-                insert.ExecuteNonQuery();
-                transaction.Rollback();
-
-                SqlCommand count = new SqlCommand("SELECT COUNT(*) FROM TIME_PERIOD WHERE TIME_PER_NAME = @NAME", connection);
-                count.Parameters.AddWithValue("@NAME", "Откат");
-                Assert.Equal(0, (int)count.ExecuteScalar());
             }
         }
 

@@ -1,22 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using NorbeZa.Clinic.DataModel;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
     [Collection("Database")]
     public class DictionariesTests
     {
-        private readonly DatabaseFixture m_Database;
-
         public DictionariesTests(DatabaseFixture _Database)
         {
-            m_Database = _Database;
         }
 
         /// <summary>
@@ -41,16 +38,9 @@ namespace NorbeZa.Clinic.Tests
             return ((DataView)_Module.GetType().GetProperty("DefaultDataView").GetValue(_Module)).Table;
         }
 
-        private int Execute(string _SQL, params object[] _Parameters)
+        private static int Execute(string _SQL, params object[] _Parameters)
         {
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand(_SQL, connection);
-                for (int i = 0; i < _Parameters.Length; i += 2)
-                    command.Parameters.AddWithValue((string)_Parameters[i], _Parameters[i + 1]);
-                return Convert.ToInt32(command.ExecuteScalar());
-            }
+            return Convert.ToInt32(Sql(_SQL, _Parameters));
         }
 
         [Theory]

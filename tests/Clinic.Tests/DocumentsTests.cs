@@ -46,6 +46,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(_Price, document.DocumentInfo.DOC_SUM);
             Assert.True(document.ChangeDiscount(3));
             Assert.Equal(_Price * 0.9, document.DocumentSumm);
+            Assert.True(document.ChangeMedCommissionResult(MedCommissionResult.Fit));
             Assert.True(document.Commit());
             int number = (int)document.DocumentInfo.DOC_NUMBER;
 
@@ -63,6 +64,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(number, (int)loaded.DocumentInfo.DOC_NUMBER);
             Assert.Equal(_Price * 0.9, loaded.DocumentSumm);
             Assert.Equal(person.FIO, loaded.Person.FIO);
+            Assert.Equal((int)MedCommissionResult.Fit, loaded.DocumentInfo.MED_COM_RES_ID);
             Assert.Equal(1, loaded.dtsDocuments.Tables.Cast<System.Data.DataTable>()
                 .Count(t => t.TableName.StartsWith("MED_REFERENCE_") && t.Rows.Count == 1 && (int)t.Rows[0]["DOC_ID"] == doc_ID));
         }

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
@@ -19,18 +19,6 @@ namespace NorbeZa.Clinic.Tests
         public FinalActTests(DatabaseFixture _Database)
         {
             m_Database = _Database;
-        }
-
-        private object Sql(string _SQL, params object[] _Parameters)
-        {
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand(_SQL, connection);
-                for (int i = 0; i < _Parameters.Length; i += 2)
-                    command.Parameters.AddWithValue((string)_Parameters[i], _Parameters[i + 1] ?? DBNull.Value);
-                return command.ExecuteScalar();
-            }
         }
 
         private int m_MedOrg_ID;

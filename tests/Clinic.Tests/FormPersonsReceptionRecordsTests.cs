@@ -4,6 +4,7 @@ using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
 using NorbeZa.Clinic.Security;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 using static NorbeZa.Clinic.Tests.ReceptionRecordsTests;
 
 namespace NorbeZa.Clinic.Tests
@@ -29,7 +30,7 @@ namespace NorbeZa.Clinic.Tests
 
         private static int DirectionState(int _MedDir_ID)
         {
-            return Convert.ToInt32(Sql("SELECT MED_DIR_STATE_ID FROM MEDICAL_DIRECTION WHERE MED_DIR_ID = " + _MedDir_ID));
+            return Convert.ToInt32(Sql("SELECT MED_DIR_STATE_ID FROM MEDICAL_DIRECTION WHERE MED_DIR_ID = @ID", "@ID", _MedDir_ID));
         }
 
         [Fact]
@@ -45,9 +46,9 @@ namespace NorbeZa.Clinic.Tests
             int userBranch = ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID;
             ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = branch.BranchInfo.BRA_ID;
             Worker oculist = NewWorker("Белова", 30, 2);
-            Sql("INSERT INTO WORKER_SCHEDULE_TEMPLATE (WORK_ID, WORK_SCHED_TEMP_WEEK) VALUES (" + oculist.WorkerInfo.WORK_ID + ", 1); "
+            Sql("INSERT INTO WORKER_SCHEDULE_TEMPLATE (WORK_ID, WORK_SCHED_TEMP_WEEK) VALUES (@WORK_ID, 1); "
                 + "INSERT INTO WORKER_SCHEDULE_TEMPLATE_CONTEXT (WORK_SCHED_TEMP_ID, WORK_SCHED_TEMP_CONT_DAY, WORK_SCHED_TEMP_CONT_BEGIN, WORK_SCHED_TEMP_CONT_END, BRA_ID) "
-                + "VALUES (SCOPE_IDENTITY(), 1, '1900-01-01 09:00', '1900-01-01 15:00', " + branch.BranchInfo.BRA_ID + ")");
+                + "VALUES (SCOPE_IDENTITY(), 1, '1900-01-01 09:00', '1900-01-01 15:00', @BRA_ID)", "@WORK_ID", oculist.WorkerInfo.WORK_ID, "@BRA_ID", branch.BranchInfo.BRA_ID);
 
             // Направление терапевта к офтальмологу, по нему пациент записан; уже посещено
             ReceptionDocument therapy = (ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception,

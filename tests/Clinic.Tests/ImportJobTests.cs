@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Reflection;
 using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
@@ -16,11 +15,8 @@ namespace NorbeZa.Clinic.Tests
     [Collection("Database")]
     public class ImportJobTests
     {
-        private readonly DatabaseFixture m_Database;
-
         public ImportJobTests(DatabaseFixture _Database)
         {
-            m_Database = _Database;
         }
 
         /// <summary>
@@ -67,14 +63,8 @@ namespace NorbeZa.Clinic.Tests
             Organization employer = db.Organizations.CreateOrganization(OrgType.Other);
             employer.OrganizationInfo.ORG_NAME = "Механический завод";
             Assert.True(employer.Commit());
-            int bra_ID;
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand("INSERT INTO BRANCH (BRA_NAME, MEDORG_ID) VALUES (N'Поликлиника завода', @MEDORG_ID); SELECT SCOPE_IDENTITY()", connection);
-                command.Parameters.AddWithValue("@MEDORG_ID", medOrg_ID);
-                bra_ID = Convert.ToInt32(command.ExecuteScalar());
-            }
+            int bra_ID = Convert.ToInt32(DatabaseFixture.Sql("INSERT INTO BRANCH (BRA_NAME, MEDORG_ID) VALUES (N'Поликлиника завода', @MEDORG_ID); SELECT SCOPE_IDENTITY()",
+                "@MEDORG_ID", medOrg_ID));
             // The clinic's medical organization and branch are those of the user's options
             ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg_ID;
             ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = bra_ID;

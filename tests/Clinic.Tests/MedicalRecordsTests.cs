@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using NorbeZa.Clinic.DataModel;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 using static NorbeZa.Clinic.Tests.ReceptionRecordsTests;
 
 namespace NorbeZa.Clinic.Tests
@@ -20,8 +21,9 @@ namespace NorbeZa.Clinic.Tests
         internal static int NewReceptionDocument(int _Per_ID, int _Number, int _MedDir_ID)
         {
             int docId = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
-            Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_NUMBER, DOC_DATE, PER_ID, PRICE_TYPE_ID) VALUES (" + docId + ", 1, " + _Number + ", '2024-03-01', "
-                + _Per_ID + ", 1); INSERT INTO RECEPTION_DOCUMENT (DOC_ID, MED_DIR_ID) VALUES (" + docId + ", " + (_MedDir_ID == 0 ? "NULL" : _MedDir_ID.ToString()) + ")");
+            Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_NUMBER, DOC_DATE, PER_ID, PRICE_TYPE_ID) VALUES (@DOC_ID, 1, @NUMBER, '2024-03-01', @PER_ID, 1); "
+                + "INSERT INTO RECEPTION_DOCUMENT (DOC_ID, MED_DIR_ID) VALUES (@DOC_ID, @MED_DIR_ID)", "@DOC_ID", docId, "@NUMBER", _Number, "@PER_ID", _Per_ID,
+                "@MED_DIR_ID", _MedDir_ID == 0 ? null : (object)_MedDir_ID);
             return docId;
         }
 
@@ -84,12 +86,14 @@ namespace NorbeZa.Clinic.Tests
             Assert.NotNull(records.GetMedicalRecord(recId, document));
 
             Assert.True(ProgramStart.ClinicApp.CurrentDB.ReceptionRecords.DeleteReceptionRecord(reception.ReceptionRecordRow.REC_REC_ID));
-            Sql("DELETE FROM RECEPTION_DOCUMENT WHERE DOC_ID = " + byDirection);
+            // Документ приема, оформленный по направлению, не дает удалить направление
+            Assert.False(records.DeleteMedicalDirection(dirId));
+            Sql("DELETE FROM RECEPTION_DOCUMENT WHERE DOC_ID = @DOC_ID", "@DOC_ID", byDirection);
             Assert.True(records.IsMedicalDirectionCanBeDeleted(dirId, ref info));
             Assert.Equal("", info);
             Assert.True(records.DeleteMedicalDirection(dirId));
             Assert.Null(records.GetMedicalRecordForMedicalDirection(dirId));
-            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM MED_DIRECTION_CONTEXT WHERE MED_DIR_ID = " + dirId)));
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM MED_DIRECTION_CONTEXT WHERE MED_DIR_ID = @ID", "@ID", dirId)));
             Assert.True(records.IsMedicalRecordCanBeDeleted(recId, ref info));
             Assert.True(records.DeleteMedicalRecord(recId));
             Assert.Null(records.GetMedicalRecord(recId, document));

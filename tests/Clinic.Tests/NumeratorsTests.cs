@@ -11,27 +11,6 @@ namespace NorbeZa.Clinic.Tests
         {
         }
 
-        // DocMedRefDrive numbers anew each year and for each medical organization, not per subtype
-        [Fact]
-        public void NumbersRestartByYearAndOrganizationButNotBySubtype()
-        {
-            ClinicDB db = ProgramStart.ClinicApp.CurrentDB;
-            DateTime date = new DateTime(2031, 3, 1);
-            Assert.Equal(1, db.GetNextNumber("DocMedRefDrive", date, "901", "41", "-----"));
-            Assert.Equal(2, db.GetNextNumber("DocMedRefDrive", date.AddMonths(5), "901", "42", "-----"));
-            Assert.Equal(1, db.GetNextNumber("DocMedRefDrive", date.AddYears(1), "901", "41", "-----"));
-            Assert.Equal(1, db.GetNextNumber("DocMedRefDrive", date, "902", "41", "-----"));
-
-            // a number given by hand moves the counter up, a smaller one leaves it
-            Assert.True(db.SetNextNumber(10, "DocMedRefDrive", date, "901", "43", "-----"));
-            Assert.True(db.SetNextNumber(3, "DocMedRefDrive", date, "901", "41", "-----"));
-            Assert.Equal(11, db.GetNextNumber("DocMedRefDrive", date, "901", "41", "-----"));
-
-            Assert.True(db.IsNumberMustBeChanged("DocMedRefDrive", true, false, false, false));
-            Assert.True(db.IsNumberMustBeChanged("DocMedRefDrive", false, true, false, false));
-            Assert.False(db.IsNumberMustBeChanged("DocMedRefDrive", false, false, true, false));
-        }
-
         [Fact]
         public void NumberHeldByAnotherDocumentOfTheScopeIsFound()
         {

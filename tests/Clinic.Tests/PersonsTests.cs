@@ -202,6 +202,8 @@ namespace NorbeZa.Clinic.Tests
                     FormDriver.Type(form, "txtSurname", "Ребенкова");
                     FormDriver.Type(form, "txtName", "Мария");
                     FormDriver.Type(form, "txtBornDate", "02.03.1985");
+                    FormDriver.SelectTab(form, "tcPersonInfo", "tpgAddress");
+                    FormDriver.Type(form, "txtLiveStreet", "Садовая");
 
                     // Место работы; списки автозаполнения заполняются в фоне
                     FormDriver.SelectTab(form, "tcPersonInfo", "tpgWork");
@@ -240,6 +242,7 @@ namespace NorbeZa.Clinic.Tests
                 Person saved = Persons.GetPerson(legalRep.LEGAL_REP_PER_ID);
                 Assert.Equal("Ребенкова Мария", saved.FIO);
                 Assert.Equal(new DateTime(1985, 3, 2), saved.PersonInfo.PER_BORN_DATE);
+                Assert.Equal("Садовая", saved.LiveAddress["ADDR_STREET"]);
                 Assert.Equal(org_ID, saved.PostInfo.ORG_ID);
                 Assert.Equal("Бухгалтер", saved.PostInfo["POST_NAME"]);
                 // Пустые строки ввода списков не сохраняются

@@ -1,32 +1,17 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
     [Collection("Database")]
     public class ReceptionRecordsTests
     {
-        private readonly DatabaseFixture m_Database;
-
         public ReceptionRecordsTests(DatabaseFixture _Database)
         {
-            m_Database = _Database;
-        }
-
-        /// <summary>
-        /// Runs a batch and returns the first value it selects
-        /// </summary>
-        internal static object Sql(string _Sql)
-        {
-            using (SqlConnection connection = new SqlConnection(Properties.Settings.Default.clinicConnectionString))
-            {
-                connection.Open();
-                return new SqlCommand(_Sql, connection).ExecuteScalar();
-            }
         }
 
         /// <summary>
@@ -34,9 +19,9 @@ namespace NorbeZa.Clinic.Tests
         /// </summary>
         internal static Worker NewWorker(string _Surname, int _Duration, int _Doct_ID)
         {
-            int id = Convert.ToInt32(Sql("INSERT INTO WORKER (WORK_SURNAME, WORK_NAME, WORK_PATRONIMIC, DEG_ID, WORK_RECEPTION_DURATION) VALUES (N'" + _Surname
-                + "', N'Анна', N'Павловна', 1, " + _Duration + "); SELECT SCOPE_IDENTITY()"));
-            Sql("INSERT INTO WORKER_DOCTOR (WORK_ID, DOCT_ID) VALUES (" + id + ", " + _Doct_ID + ")");
+            int id = Convert.ToInt32(Sql("INSERT INTO WORKER (WORK_SURNAME, WORK_NAME, WORK_PATRONIMIC, DEG_ID, WORK_RECEPTION_DURATION) VALUES (@SURNAME, "
+                + "N'Анна', N'Павловна', 1, @DURATION); SELECT SCOPE_IDENTITY()", "@SURNAME", _Surname, "@DURATION", _Duration));
+            Sql("INSERT INTO WORKER_DOCTOR (WORK_ID, DOCT_ID) VALUES (@WORK_ID, @DOCT_ID)", "@WORK_ID", id, "@DOCT_ID", _Doct_ID);
             return ProgramStart.ClinicApp.CurrentDB.Workers.GetWorker(id);
         }
 
@@ -45,8 +30,8 @@ namespace NorbeZa.Clinic.Tests
         /// </summary>
         internal static Branch NewBranch(string _Name)
         {
-            return ProgramStart.ClinicApp.CurrentDB.Branches.GetBranch(Convert.ToInt32(Sql("INSERT INTO BRANCH (BRA_NAME, BRA_DISPLAY_NAME, MEDORG_ID) VALUES (N'"
-                + _Name + "', N'" + _Name + " (ул. Ленина, 1)', 1); SELECT SCOPE_IDENTITY()")));
+            return ProgramStart.ClinicApp.CurrentDB.Branches.GetBranch(Convert.ToInt32(Sql("INSERT INTO BRANCH (BRA_NAME, BRA_DISPLAY_NAME, MEDORG_ID) VALUES (@NAME, "
+                + "@DISPLAY_NAME, 1); SELECT SCOPE_IDENTITY()", "@NAME", _Name, "@DISPLAY_NAME", _Name + " (ул. Ленина, 1)")));
         }
 
         internal static ServiceBasket Basket(params int[] _ServIdAndCount)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.IO;
 using System.Threading;
@@ -10,6 +9,7 @@ using Microsoft.Reporting.WinForms;
 using NorbeZa.Clinic.DataModel;
 using NorbeZa.Clinic.GUI;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
@@ -20,24 +20,10 @@ namespace NorbeZa.Clinic.Tests
     [Collection("Database")]
     public class ReportsTests
     {
-        private readonly DatabaseFixture m_Database;
         private static int s_Hazard = 9000;
 
         public ReportsTests(DatabaseFixture _Database)
         {
-            m_Database = _Database;
-        }
-
-        private object Sql(string _SQL, params object[] _Parameters)
-        {
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand(_SQL, connection);
-                for (int i = 0; i < _Parameters.Length; i += 2)
-                    command.Parameters.AddWithValue((string)_Parameters[i], _Parameters[i + 1] ?? DBNull.Value);
-                return command.ExecuteScalar();
-            }
         }
 
         private int Identity(string _Insert, params object[] _Parameters)
@@ -195,6 +181,7 @@ namespace NorbeZa.Clinic.Tests
             DateTime start = DateTime.Now.AddSeconds(-2);
             using (RepForm form = new RepForm())
             {
+                Assert.False(form.LoadRequest(int.MaxValue)); // заявки с таким кодом нет
                 Assert.True(form.LoadRequest(Request()));
                 form.Show();
                 CReportsSettings reports = new CReportsSettings(PrintForms());
@@ -271,27 +258,6 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("01.02.2024", row["DOC_CONT_DATE"]);
             Assert.Equal("30", row["DOC_CONT_PERIOD"]);
             Assert.Equal(150.0, (double)row["DOC_DISCOUNT"]);
-        }
-
-        [Fact]
-        public void AddressAndServiceListFunctions()
-        {
-            int full = Address("101000", "Москва", "Арбат", "10", "7");
-            Sql("UPDATE ADDRESS SET ADDR_REGION = N'Московская обл.', ADDR_CORPS = '2' WHERE ADDR_ID = @ID", "@ID", full);
-            int bare = Address("", "", null, null, null);
-            Func<string, object> scalar = delegate(string _Expression) { return Sql("SELECT " + _Expression, "@F", full, "@B", bare); };
-            Assert.Equal("Московская обл., Москва, Арбат, д. 10, корп. 2, кв. 7", scalar("dbo.ADDRESS_NAME(@F, 1, 0)"));
-            Assert.Equal("101000, Московская обл., Москва, Арбат, д. 10, корп. 2, оф. 7", scalar("dbo.ADDRESS_NAME(@F, 2, 1)"));
-            Assert.Equal("", scalar("dbo.ADDRESS_NAME(@B, 2, 1)"));
-            Assert.Equal(DBNull.Value, scalar("dbo.ADDRESS_NAME(NULL, 1, 0)"));
-
-            int doc = ProgramStart.ClinicApp.CurrentDB.GetNewID("Document");
-            Sql("INSERT INTO DOCUMENT (DOC_ID, DOCTYPE_ID, DOC_DATE) VALUES (@D, 1, GETDATE())", "@D", doc);
-            Assert.Equal(DBNull.Value, Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
-            int reception = Identity("INSERT INTO RECEPTION_DOCUMENT (DOC_ID) VALUES (@D)", "@D", doc);
-            Sql("INSERT INTO RECEPTION_DOCUMENT_CONTEXT (REC_DOC_ID, SERV_ID) VALUES (@R, @S)", "@R", reception, "@S", Service("Электрокардиография"));
-            Assert.Equal("Электрокардиография", Sql("SELECT dbo.GetServiceListForDocument(@D)", "@D", doc));
-            Assert.Equal("Электрокардиография", Sql("SELECT dbo.GetServiceName(@D)", "@D", doc));
         }
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace NorbeZa.Clinic.Tests
 
             Calculation calculation = request.GetCalculation();
             Assert.True(calculation.IsNew());
-            Assert.Equal(new[] { "1:1/1", "2:1/0", "3:1/0" }, calculation.CreateCalculationContextDataView().Cast<DataRowView>()
+            Assert.Equal(new[] { "1:1/1", "2:1/0", "3:1/0" }, calculation.dtsCalculation.CALCULATION_CONTEXT.Rows.Cast<DataRow>()
                 .Select(r => r["HAZ_ID"] + ":" + r["MAN_COUNT"] + "/" + r["WOMAN_COUNT"]).OrderBy(x => x));
             Assert.True(calculation.Commit());
             Assert.True(request.IsCalculationExist);
@@ -209,7 +209,7 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(shedule.SheduleInfo.SHED_ID, request.SHED_ID);
             calculation = request.GetCalculation();
             Assert.False(calculation.IsNew());
-            Assert.Equal(3, calculation.CreateCalculationContextDataView().Count);
+            Assert.Equal(3, calculation.dtsCalculation.CALCULATION_CONTEXT.Rows.Count);
 
             // Периодический медосмотр по основному прейскуранту: 2 мужчины по 1650, 1 женщина по 2450
             CalculationPriceOptimization optimization = new CalculationPriceOptimization(calculation, calculation.dtsCalculation);

@@ -91,13 +91,13 @@ namespace NorbeZa.Clinic.Tests
         }
 
         [Theory]
-        [InlineData(DiscountRoundType.None, 904.5)]
-        [InlineData(DiscountRoundType.Kopecks, 904.5)]
+        [InlineData(DiscountRoundType.None, 904.617)]
+        [InlineData(DiscountRoundType.Kopecks, 904.62)]
         [InlineData(DiscountRoundType.Rubles, 905)]
         [InlineData(DiscountRoundType.TenRubles, 900)]
         public void DiscountOfTenPercentIsRoundedAsTheOptionSays(DiscountRoundType _RoundType, double _Expected)
         {
-            Assert.Equal(_Expected, CClinicApp.Round(1005 * (1 + -0.1), _RoundType));
+            Assert.Equal(_Expected, CClinicApp.Round(1005.13 * (1 + -0.1), _RoundType), 3);
         }
 
         [Fact]

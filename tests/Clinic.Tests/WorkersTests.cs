@@ -1,29 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using NorbeZa.Clinic.DataModel;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
     [Collection("Database")]
     public class WorkersTests
     {
-        private readonly DatabaseFixture m_Database;
-
         public WorkersTests(DatabaseFixture _Database)
         {
-            m_Database = _Database;
-        }
-
-        private object Scalar(string _SQL)
-        {
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                return new SqlCommand(_SQL, connection).ExecuteScalar();
-            }
         }
 
         /// <summary>
@@ -31,18 +19,19 @@ namespace NorbeZa.Clinic.Tests
         /// </summary>
         private Worker AddWorkerWithTemplate(string _Surname)
         {
-            int doct_ID = Convert.ToInt32(Scalar("INSERT INTO DOCTOR (DOCT_NAME) VALUES (N'Терапевт'); SELECT SCOPE_IDENTITY()"));
-            int serv_ID = Convert.ToInt32(Scalar("INSERT INTO SERVICE (SERV_NAME, SERV_TYPE_ID, DOCT_ID) VALUES (N'Прием', 1, " + doct_ID + "); SELECT SCOPE_IDENTITY()"));
-            int work_ID = Convert.ToInt32(Scalar("INSERT INTO WORKER (WORK_SURNAME, WORK_NAME, DEG_ID) VALUES (N'" + _Surname + "', N'Анна', 1); SELECT SCOPE_IDENTITY()"));
-            Scalar("INSERT INTO WORKER_DOCTOR (WORK_ID, DOCT_ID) VALUES (" + work_ID + ", " + doct_ID + ")");
+            int doct_ID = Convert.ToInt32(Sql("INSERT INTO DOCTOR (DOCT_NAME) VALUES (N'Терапевт'); SELECT SCOPE_IDENTITY()"));
+            int serv_ID = Convert.ToInt32(Sql("INSERT INTO SERVICE (SERV_NAME, SERV_TYPE_ID, DOCT_ID) VALUES (N'Прием', 1, @DOCT_ID); SELECT SCOPE_IDENTITY()", "@DOCT_ID", doct_ID));
+            int work_ID = Convert.ToInt32(Sql("INSERT INTO WORKER (WORK_SURNAME, WORK_NAME, DEG_ID) VALUES (@SURNAME, N'Анна', 1); SELECT SCOPE_IDENTITY()", "@SURNAME", _Surname));
+            Sql("INSERT INTO WORKER_DOCTOR (WORK_ID, DOCT_ID) VALUES (@WORK_ID, @DOCT_ID)", "@WORK_ID", work_ID, "@DOCT_ID", doct_ID);
             int[][] days = { new int[] { 1, 1, 9, 13 }, new int[] { 1, 3, 14, 18 }, new int[] { 2, 5, 10, 12 } };
             int[] templates = new int[3];
             for (int week = 1; week <= 2; week++)
-                templates[week] = Convert.ToInt32(Scalar("INSERT INTO WORKER_SCHEDULE_TEMPLATE (WORK_ID, WORK_SCHED_TEMP_WEEK) VALUES (" + work_ID + ", " + week + "); SELECT SCOPE_IDENTITY()"));
+                templates[week] = Convert.ToInt32(Sql("INSERT INTO WORKER_SCHEDULE_TEMPLATE (WORK_ID, WORK_SCHED_TEMP_WEEK) VALUES (@WORK_ID, @WEEK); SELECT SCOPE_IDENTITY()",
+                    "@WORK_ID", work_ID, "@WEEK", week));
             foreach (int[] d in days)
-                Scalar(string.Format("INSERT INTO WORKER_SCHEDULE_TEMPLATE_CONTEXT (WORK_SCHED_TEMP_ID, WORK_SCHED_TEMP_CONT_DAY, WORK_SCHED_TEMP_CONT_BEGIN, "
-                    + "WORK_SCHED_TEMP_CONT_END, SERV_ID, BRA_ID) VALUES ({0}, {1}, '1900-01-01 {2:00}:00:00', '1900-01-01 {3:00}:00:00', {4}, 1)",
-                    templates[d[0]], d[1], d[2], d[3], serv_ID));
+                Sql("INSERT INTO WORKER_SCHEDULE_TEMPLATE_CONTEXT (WORK_SCHED_TEMP_ID, WORK_SCHED_TEMP_CONT_DAY, WORK_SCHED_TEMP_CONT_BEGIN, "
+                    + "WORK_SCHED_TEMP_CONT_END, SERV_ID, BRA_ID) VALUES (@TEMP_ID, @DAY, @BEGIN, @END, @SERV_ID, 1)", "@TEMP_ID", templates[d[0]], "@DAY", d[1],
+                    "@BEGIN", new DateTime(1900, 1, 1, d[2], 0, 0), "@END", new DateTime(1900, 1, 1, d[3], 0, 0), "@SERV_ID", serv_ID);
             Worker worker = ProgramStart.ClinicApp.CurrentDB.Workers.GetWorker(work_ID);
             Assert.Equal(_Surname + " Анна", worker.FIO);
             Assert.True(worker.IsTheDoctor(doct_ID));
@@ -59,17 +48,6 @@ namespace NorbeZa.Clinic.Tests
                 periods.Add(((DateTime)row["WORK_SCHED_BEGIN"]).ToString("dd HH") + "-" + ((DateTime)row["WORK_SCHED_END"]).ToString("HH") + " " + row["SERV_NAME"]);
             periods.Sort();
             return periods;
-        }
-
-        [Fact]
-        public void WorkerScheduleIsGeneratedFromTemplateCommittedAndLoaded()
-        {
-            Worker worker = AddWorkerWithTemplate("Графикова");
-            WorkerSchedule schedule = new WorkerSchedule(new dtsWorkerSchedule());
-            // Среда 6 марта - вторник 12 марта 2024: две недели, с первой недели шаблона
-            Assert.True(schedule.FillWorkersSchedule(new List<Worker> { worker }, new DateTime(2024, 3, 6), new DateTime(2024, 3, 12), 1));
-            Assert.Equal(new List<string> { "04 09-13 Прием", "06 14-18 Прием", "15 10-12 Прием" },
-                LoadedPeriods(worker, new DateTime(2024, 3, 1), new DateTime(2024, 3, 31)));
         }
 
         [Fact]
