@@ -1597,6 +1597,7 @@ namespace NorbeZa.Clinic.GUI
             this.cmbBranch.Size = new Size(330, 21);
             this.cmbBranch.TabIndex = 4;
             this.cmbBranch.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbBranch.FormattingEnabled = true;
             this.cmbBranch.SelectionChangeCommitted += new System.EventHandler(this.cmbBranch_SelectionChangeCommitted);
             this.cmbBranch.Format += new ListControlConvertEventHandler(this.cmbDataRow_Format);
             // btnChooseBranch
@@ -1626,6 +1627,7 @@ namespace NorbeZa.Clinic.GUI
             this.cmbContract.Size = new Size(330, 21);
             this.cmbContract.TabIndex = 7;
             this.cmbContract.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cmbContract.FormattingEnabled = true;
             this.cmbContract.SelectionChangeCommitted += new System.EventHandler(this.cmbContract_SelectionChangeCommitted);
             this.cmbContract.Format += new ListControlConvertEventHandler(this.cmbDataRow_Format);
             // btnEditContract

@@ -38,7 +38,6 @@ namespace NorbeZa.Clinic.GUI
             this.grdMedWorkers.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.colWorkFIO,
             this.colDoctName});
-            this.grdMedWorkers.DataSource = this.bsMedWorkers;
             this.grdMedWorkers.Dock = System.Windows.Forms.DockStyle.Fill;
             this.grdMedWorkers.Name = "grdMedWorkers";
             this.grdMedWorkers.ReadOnly = true;

@@ -63,6 +63,7 @@ namespace NorbeZa.Clinic.GUI
             if (m_Doct_ID != 0)
                 view.RowFilter = "DOCT_ID = " + m_Doct_ID.ToString();
             bsMedWorkers.DataSource = view;
+            grdMedWorkers.DataSource = bsMedWorkers;
             if (m_Work_ID != 0)
             {
                 int position = bsMedWorkers.Find("WORK_ID", m_Work_ID);

@@ -99,6 +99,9 @@ namespace NorbeZa.Clinic.GUI
             // The person binding source must be set before ReloadRecords, because the records grid
             // is bound through bsPerson via the PERSON_RECEPTION_RECORDS relation.
             bsPerson.DataSource = m_Person.CreatePersonDataView();
+            // Список связывает свои колонки с полями только при задании DataSource (Mono): привязать заново к новому источнику
+            grdReceptionRecords.DataSource = null;
+            grdReceptionRecords.DataSource = bsPersonsReceptionRecordsDataRelation;
 
             ReloadRecords();
 

@@ -48,9 +48,12 @@ namespace NorbeZa.Clinic.Tests
                 medical.OrganizationInfo.ORG_NAME = "Клиника";
                 Assert.True(medical.Commit());
                 m_MedOrg_ID = (int)medical.MedOrganizationInfo["MEDORG_ID"];
+                Sql("INSERT INTO BRANCH (BRA_NAME, MEDORG_ID) VALUES (@N, @M)", "@N", "Поликлиника на Заводской", "@M", m_MedOrg_ID);
+                Assert.True(ProgramStart.ClinicApp.CurrentDB.Branches.Reload());
             }
             Organization employer = organizations.CreateOrganization(OrgType.Other);
             employer.OrganizationInfo.ORG_NAME = "ООО Завод";
+            employer.CreateContract("Договор на медосмотры").ContractInfo.MEDORG_ID = m_MedOrg_ID;
             Assert.True(employer.Commit());
             int org = employer.OrganizationInfo.ORG_ID;
 
@@ -156,6 +159,11 @@ namespace NorbeZa.Clinic.Tests
         {
             Assert.Equal("ООО Завод", _Act.Organization.OrganizationInfo.ORG_NAME);
             Assert.Equal(m_MedOrg_ID, _Act.FinalActHeader.MedOrg_ID);
+            // списки поликлиник и договоров показывают имена строк
+            ComboBox branches = FormDriver.Find<ComboBox>(_Form, "cmbBranch");
+            Assert.Equal("Поликлиника на Заводской", branches.GetItemText(branches.Items[1]));
+            ComboBox contracts = FormDriver.Find<ComboBox>(_Form, "cmbContract");
+            Assert.Equal("Договор на медосмотры", contracts.GetItemText(contracts.Items[1]));
             FormDriver.Find<Button>(_Form, "btnCalculate").PerformClick();
             Assert.Empty(_Messages);
             Assert.Equal(new List<int> { _Persons["Антонов"], _Persons["Белова"], _Persons["Власов"] }, Persons(_Act.MedInspectionFinishedDataView));

@@ -73,6 +73,7 @@ namespace NorbeZa.Clinic.Tests
                     form.Show();
                     BindingSource records = FormDriver.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
                     Assert.Equal(2, records.Count);
+                    Assert.Equal("Белова Анна Павловна", FormDriver.Find<DataGridView>(form, "grdReceptionRecords").Rows[0].Cells[2].FormattedValue);
                     // Отбор по состоянию: строки списка состояний идут за "Все" в порядке их кодов
                     FormDriver.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
                     Assert.Equal(1, records.Count);
@@ -81,7 +82,11 @@ namespace NorbeZa.Clinic.Tests
 
                     // Новая запись: врач, затем запись с жалобами; телефон - пациента
                     FormDriver.Run(FormDriver.Field<ToolStripButton>(form, "btnAdd").PerformClick,
-                        f => FormDriver.Click((FormMedWorkers)f, "btnOK"),
+                        f =>
+                        {
+                            Assert.Equal("Офтальмолог", FormDriver.Find<DataGridView>(f, "grdMedWorkers").Rows[0].Cells[1].FormattedValue);
+                            FormDriver.Click((FormMedWorkers)f, "btnOK");
+                        },
                         f =>
                         {
                             FormDriver.Field<TextBox>(f, "txtComment").Text = "Снижение зрения";
