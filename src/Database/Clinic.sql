@@ -6,7 +6,7 @@ CREATE TABLE ID_GENERATOR (
     GEN_VALUE INT NOT NULL
 )
 GO
-INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Address', 0)
+INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Address', 1)
 INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Person', 0)
 INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('Contract', 0)
 INSERT INTO ID_GENERATOR (GEN_NAME, GEN_VALUE) VALUES ('SubDocType', 100)
@@ -1279,8 +1279,10 @@ CREATE TABLE MEDICALORGANIZATION (
     PRICE_CALC_TYPE_ID INT NULL
 )
 GO
--- Сама поликлиника: медицинская организация 1 (ее поликлиника - BRANCH 1; настройки рабочего места по умолчанию)
-INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME) VALUES (N'Поликлиника', N'Поликлиника')
+-- Сама поликлиника: медицинская организация 1 с адресом 1, юридическим и фактическим (без них организация не
+-- загружается); ее поликлиника - BRANCH 1; настройки рабочего места по умолчанию
+INSERT INTO ADDRESS (ADDR_ID) VALUES (1)
+INSERT INTO ORGANIZATION (ORG_NAME, ORG_FULLNAME, ORG_LEGAL_ADDR, ORG_POST_ADDR) VALUES (N'Поликлиника', N'Поликлиника', 1, 1)
 INSERT INTO MEDICALORGANIZATION (ORG_ID, MEDORG_NAME, PRICE_TYPE_ID, PRICE_CALC_TYPE_ID) VALUES (1, N'Поликлиника', 1, 1)
 GO
 

@@ -386,6 +386,8 @@ namespace NorbeZa.Clinic.GUI
             this.dtsImportCustomRequest.DataSetName = "dtsImportCustomRequest";
             this.dtsImportCustomRequest.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
 
+            // No new row: on Mono the grid adds, commits and cancels it by itself, leaving empty hazard rows.
+            this.grdHazards.AllowUserToAddRows = false;
             this.grdHazards.AutoGenerateColumns = false;
             this.grdHazards.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.grdHazards.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -401,6 +403,7 @@ namespace NorbeZa.Clinic.GUI
             this.grdHazards.Size = new System.Drawing.Size(934, 188);
             this.grdHazards.TabIndex = 0;
             this.grdHazards.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grdHazards_CellMouseClick);
+            this.grdHazards.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.grdHazards_CellFormatting);
 
             this.iMPHAZCODEDataGridViewTextBoxColumn.DataPropertyName = "IMP_HAZ_CODE";
             this.iMPHAZCODEDataGridViewTextBoxColumn.HeaderText = "Код из файла";
@@ -1909,9 +1912,26 @@ namespace NorbeZa.Clinic.GUI
             {
                 if(e.Button == MouseButtons.Left)
                 {
+                    // Removed once the click is handled: on Mono the grid reads the clicked row after this handler.
                     if (bsWorkplacesHazardsDataRelation.Current != null)
-                        bsWorkplacesHazardsDataRelation.RemoveCurrent();
+                        BeginInvoke(new MethodInvoker(bsWorkplacesHazardsDataRelation.RemoveCurrent));
                 }
+            }
+        }
+
+        /// <summary>
+        /// The combo box columns show the hazard's code and name: on Mono their cells show the value (HAZ_ID).
+        /// </summary>
+        private void grdHazards_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.RowIndex < 0 || e.Value == null || e.Value == DBNull.Value)
+                return;
+            DataGridViewComboBoxColumn column = grdHazards.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            int index = column == null ? -1 : bsHazard.Find(column.ValueMember, e.Value);
+            if (index >= 0)
+            {
+                e.Value = ((DataRowView)bsHazard[index])[column.DisplayMember];
+                e.FormattingApplied = true;
             }
         }
 
@@ -1992,7 +2012,10 @@ namespace NorbeZa.Clinic.GUI
                 reloadhazard = true;
             }
 
-            m_PrerequestImportValidator.ValidateRow(currentRow, reloadhazard, false);
+            // The row is validated once the edit has ended: a changed ERROR flag takes the row out of the
+            // errors-only filter, and on Mono the grid must not lose its current row inside EndEdit.
+            BeginInvoke(new Func<dtsImportCustomRequest.WORKPLACERow, bool, bool, bool>(m_PrerequestImportValidator.ValidateRow),
+                currentRow, reloadhazard, false);
             
         }
 

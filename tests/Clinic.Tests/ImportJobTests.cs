@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using NorbeZa.Clinic.DataModel;
@@ -16,13 +16,6 @@ namespace NorbeZa.Clinic.Tests
     [Collection("Database")]
     public class ImportJobTests
     {
-        private readonly DatabaseFixture m_Database;
-
-        public ImportJobTests(DatabaseFixture _Database)
-        {
-            m_Database = _Database;
-        }
-
         /// <summary>
         /// Answers the next message box with _Answer and hands its text to _Seen
         /// </summary>
@@ -59,25 +52,14 @@ namespace NorbeZa.Clinic.Tests
         [Fact]
         public void PrerequestIsImportedFromAWorkbookWithinTheTrialLimit()
         {
+            // The prerequest is addressed to the seeded clinic and its branch, the user's workplace by default (set again:
+            // other tests leave theirs in the registry)
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = 1;
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = 1;
             ClinicDB db = ProgramStart.ClinicApp.CurrentDB;
-            MedOrganization medical = (MedOrganization)db.Organizations.CreateOrganization(OrgType.Medical);
-            medical.OrganizationInfo.ORG_NAME = "Клиника на Заводской";
-            Assert.True(medical.Commit());
-            int medOrg_ID = (int)medical.MedOrganizationInfo["MEDORG_ID"];
             Organization employer = db.Organizations.CreateOrganization(OrgType.Other);
             employer.OrganizationInfo.ORG_NAME = "Механический завод";
             Assert.True(employer.Commit());
-            int bra_ID;
-            using (SqlConnection connection = new SqlConnection(m_Database.ConnectionString))
-            {
-                connection.Open();
-                SqlCommand command = new SqlCommand("INSERT INTO BRANCH (BRA_NAME, MEDORG_ID) VALUES (N'Поликлиника завода', @MEDORG_ID); SELECT SCOPE_IDENTITY()", connection);
-                command.Parameters.AddWithValue("@MEDORG_ID", medOrg_ID);
-                bra_ID = Convert.ToInt32(command.ExecuteScalar());
-            }
-            // The clinic's medical organization and branch are those of the user's options
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = medOrg_ID;
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = bra_ID;
 
             ImportSource source = ImportSourceTests.OpenWorkbook();
             int result_ID;
@@ -106,20 +88,41 @@ namespace NorbeZa.Clinic.Tests
                 next.PerformClick();
                 Assert.Equal("Для продолжения требуется исправить имеющиеся ошибки", message);
 
-                // The unknown code is replaced by a hazard chosen from the dictionary, then the workplaces are checked again
+                // The unknown code is replaced by a hazard chosen from the dictionary: its code and name are shown
                 DataGridView hazards = FormDriver.Find<DataGridView>(form, "grdHazards");
                 hazards.CurrentCell = hazards.Rows[1].Cells[0];
                 Choose<FormHazards>("grdItems", "HAZ_ID", 4);
                 typeof(FormImportCustomPrerequest).GetMethod("grdHazards_CellMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form,
                     new object[] { hazards, new DataGridViewCellMouseEventArgs(3, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                Assert.Equal("18 (прил.2)", hazards.Rows[1].Cells[1].FormattedValue);
+                Assert.Equal("Работы в медицинских организациях", hazards.Rows[1].Cells[2].FormattedValue);
+
+                // It is deleted with the X button, and the hazards are corrected in the row itself, which is checked again once the edit ends
+                Rectangle delete = hazards.GetCellDisplayRectangle(4, 1, false);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hazards,
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, delete.X + 5, delete.Y + 5, 0) });
+                Application.DoEvents();
+                Assert.Single(welder.Row.GetChildRows("WORKPLACE_WORKPLACE_HAZARDS"));
+                workplaces.CurrentCell = workplaces.Rows[0].Cells["WP_HAZARDSTextBoxColumn"];
+                workplaces.BeginEdit(true);
+                workplaces.EditingControl.Text = "4.4; 18 (прил.2)";
+                workplaces.EndEdit();
+                Application.DoEvents();
+                Assert.Equal(0, welder.Row["ERROR"]);
+
+                // All workplaces: the hazards grid's last row, left for another workplace, adds no hazard
+                FormDriver.Find<RadioButton>(form, "rdbtnPersonShowType2").Checked = true;
+                hazards.CurrentCell = hazards.Rows[hazards.Rows.Count - 1].Cells[0];
+                workplaces.CurrentCell = workplaces.Rows[2].Cells[1];
                 FormDriver.Find<Button>(form, "btnRevalidateWorkplaces").PerformClick();
+                Assert.True(FormDriver.Field<PrerequestImportValidator>(form, "m_PrerequestImportValidator").IsImportPossible());
                 next.PerformClick();
                 Assert.Equal("tpgStep3", steps.SelectedTab.Name);
                 Assert.Equal("12", FormDriver.Find<TextBox>(form, "txtMan_Count").Text);
                 Assert.Equal("4", FormDriver.Find<TextBox>(form, "txtWoman_Count").Text);
 
                 // Step 3: the request, the employer and a new contract
-                Assert.Equal("Поликлиника завода", FormDriver.Find<TextBox>(form, "txtBranch").Text);
+                Assert.Equal("Главная поликлиника", FormDriver.Find<TextBox>(form, "txtBranch").Text);
                 FormDriver.Find<TextBox>(form, "txtRequestNumber").Text = "17/2";
                 Choose<FormOrganizations>("grdOrganizations", "ORG_ID", employer.OrganizationInfo.ORG_ID);
                 FormDriver.Find<Button>(form, "btnChooseOrganization").PerformClick();
@@ -143,15 +146,13 @@ namespace NorbeZa.Clinic.Tests
                 Assert.True(form.Result_ID > 0);
                 result_ID = form.Result_ID;
             }
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = 0;
-            ProgramStart.ClinicApp.Options.GeneralUserOptions.nBranchID = 0;
             source.Close();
 
             // The prerequest loaded again from the database: its workplaces, counts and hazards
             Prerequest loaded = (Prerequest)db.Requests.GetRequest(result_ID);
             Assert.Equal("17/2", loaded.RequestInfo.MI_REQ_NUMBER);
             Assert.Equal(employer.OrganizationInfo.ORG_ID, loaded.RequestInfo.ORG_ID);
-            Assert.Equal(bra_ID, loaded.RequestInfo.BRA_ID);
+            Assert.Equal(1, loaded.RequestInfo.BRA_ID);
             DataView context = loaded.CreateRequestContextDataView();
             context.Sort = "MI_PREREQ_CONT_NUM";
             Assert.Equal(ProgramStart.MaxPrereq, context.Count);
