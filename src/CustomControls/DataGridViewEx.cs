@@ -31,6 +31,13 @@ namespace NorbeZa.Clinic.GUI.CustomControls
             }
         }
 
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (!e.FormattingApplied)
+                GUIControlProvision.FormatComboBoxCell(this, e);
+        }
+
         protected virtual void OnCellButtonClick(DataGridViewCellEventArgs e)
         {
             if (this.ButtonCellClick != null)

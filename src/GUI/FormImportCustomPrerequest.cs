@@ -1924,15 +1924,7 @@ namespace NorbeZa.Clinic.GUI
         /// </summary>
         private void grdHazards_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (e.RowIndex < 0 || e.Value == null || e.Value == DBNull.Value)
-                return;
-            DataGridViewComboBoxColumn column = grdHazards.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
-            int index = column == null ? -1 : bsHazard.Find(column.ValueMember, e.Value);
-            if (index >= 0)
-            {
-                e.Value = ((DataRowView)bsHazard[index])[column.DisplayMember];
-                e.FormattingApplied = true;
-            }
+            GUIControlProvision.FormatComboBoxCell(grdHazards, e);
         }
 
         ///<summary>

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using NorbeZa.Clinic.Forms;
@@ -21,6 +22,27 @@ namespace NorbeZa.Clinic.GUI
             while (active is ContainerControl && ((ContainerControl)active).ActiveControl != null)
                 active = ((ContainerControl)active).ActiveControl;
             _Form.SelectNextControl(active, true, true, true, true);
+        }
+
+        /// <summary>
+        /// Ячейка столбца-списка показывает DisplayMember элемента его источника, найденного по значению ячейки:
+        /// Mono показывает в ней само значение (код)
+        /// </summary>
+        public static void FormatComboBoxCell(DataGridView _Grid, DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewComboBoxColumn column = _Grid.Columns[e.ColumnIndex] as DataGridViewComboBoxColumn;
+            if (column == null || column.DataSource == null || e.RowIndex < 0 || e.Value == null || e.Value == System.DBNull.Value)
+                return;
+            foreach (object item in (IList)ListBindingHelper.GetList(column.DataSource))
+            {
+                PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                if (e.Value.Equals(properties[column.ValueMember].GetValue(item)))
+                {
+                    e.Value = properties[column.DisplayMember].GetValue(item);
+                    e.FormattingApplied = true;
+                    return;
+                }
+            }
         }
 
         public static void LoadFormWithOneGridOption(CForm _Options, Form _Form, DataGridView _Grid)

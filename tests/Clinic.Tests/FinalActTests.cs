@@ -161,6 +161,10 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(new List<int> { _Persons["Горина"] }, Persons(_Act.GetAnnexDataView(FinalAct.AnnexType.FirstAnnex)));
             Assert.Equal("IX Болезни системы кровообращения", _Act.ProfIllnessDataView[0]["ILL_CLASS"]);
             Assert.Equal("3", FormDriver.Find<TextBox>(_Form, "txtP5Total_Count").Text);
+            // столбцы-списки показывают названия своих строк
+            DataGridViewCell result = FormDriver.Find<DataGridView>(_Form, "grdMedInspectionFinished").Rows[0].Cells["cmbResult_ID"];
+            result.Value = 1;
+            Assert.Equal("Медицинские противопоказания не выявлены", result.FormattedValue);
 
             // Власов (3-я строка п. 7) - в не завершивших; Антонов - копия в приложение 5, оттуда - в приложение 7
             PersonAction(_Form, "grdMedInspectionFinished", "bsMedInspectionFinished", "grdMedInspectionFinished_CellMouseClick", 2, "miPersonActionsMove", 1);
