@@ -836,8 +836,9 @@ namespace NorbeZa.Clinic.DataModel
             {
                 if (_DiscountCardRow == null)
                 {
-                    // No card means no discount. ChangeDiscount(0) maps to DISC_ID 1, but
-                    // DIS_CARD_ID keeps its previous value.
+                    // No card means no discount. ChangeDiscount(0) maps to DISC_ID 1, and the
+                    // document loses its card.
+                    m_DocumentRow["DIS_CARD_ID"] = DBNull.Value;
                     return ChangeDiscount(0);
                 }
 

@@ -122,12 +122,11 @@ namespace NorbeZa.Clinic.DataModel
                 }
                 else
                 {
-                    // Descend only into a node whose range strictly contains the new class's
-                    // range, with the bounds compared by Compare, so the part after a dot is
-                    // ignored. A child sharing either bound with its parent is never matched this
-                    // way, only through a direct parent-code match.
-                    if ((Compare(_MKB10Class.MKB10ClassInfo.MKB_CLASS_MIN, _newMKB10Class.MKB10ClassInfo.MKB_CLASS_MIN) < 0) &&
-                            (Compare(_MKB10Class.MKB10ClassInfo.MKB_CLASS_MAX, _newMKB10Class.MKB10ClassInfo.MKB_CLASS_MAX) > 0))
+                    // Descend only into a node whose range contains, bounds included, the new
+                    // class's range, with the bounds compared by Compare, so the part after a dot
+                    // is ignored.
+                    if ((Compare(_MKB10Class.MKB10ClassInfo.MKB_CLASS_MIN, _newMKB10Class.MKB10ClassInfo.MKB_CLASS_MIN) <= 0) &&
+                            (Compare(_MKB10Class.MKB10ClassInfo.MKB_CLASS_MAX, _newMKB10Class.MKB10ClassInfo.MKB_CLASS_MAX) >= 0))
                     {
                         // A failed search in one branch does not stop the loop; the next sibling
                         // is still tried.

@@ -313,11 +313,8 @@ namespace NorbeZa.Clinic.DataModel
         {
             try
             {
-                // Select() with no filter returns every context row in the dataset, not only those
-                // of this referral.
-                foreach (System.Data.DataRow DR in MedicalRecord.dtsMedicalRecords.MED_DIRECTION_CONTEXT.Select())
+                foreach (dtsMedicalRecords.MED_DIRECTION_CONTEXTRow MDCR in m_MedicalDirectionRow.GetMED_DIRECTION_CONTEXTRows())
                 {
-                    dtsMedicalRecords.MED_DIRECTION_CONTEXTRow MDCR = (dtsMedicalRecords.MED_DIRECTION_CONTEXTRow)DR;
                     MDCR.Delete();
                 }
             }

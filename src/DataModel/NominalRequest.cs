@@ -93,10 +93,9 @@ namespace NorbeZa.Clinic.DataModel
                 _DoublingFIO.Clear();
                 List<int> PersonsIDs = new List<int>();
 
-                // Rows marked Deleted are still enumerated here. Reading PER_ID from such a row
-                // throws, which ends in the false result.
                 foreach (dtsRequests.MEDINSPECTION_REQ_CONTEXTRow _dataRow in m_dtsRequest.MEDINSPECTION_REQ_CONTEXT.Rows)
                 {
+                    if (_dataRow.RowState == DataRowState.Deleted) continue;
                     if (!PersonsIDs.Contains(_dataRow.PER_ID))
                     {
                         PersonsIDs.Add(_dataRow.PER_ID);

@@ -548,7 +548,8 @@ namespace NorbeZa.Clinic.DataModel
                 dtsOrganization.CONTRACTRow subcontractSecond = null;
 
                 // For example, given type 3 with rows (type 3, default), (type 0) and (type 3),
-                // the first row is returned. Without it, the last row seen is returned.
+                // the first row is returned. Without it, the last row of that type is returned, else
+                // the first "all inspections" row.
                 foreach (dtsOrganization.CONTRACTRow _subcontractRow in contractRows)
                 {
                     // Пропускаем разные варианты просроченных договоров
@@ -575,7 +576,7 @@ namespace NorbeZa.Clinic.DataModel
                         continue;
                     }
                     // Строка договора соответствует "ВСЕ ОСМОТРЫ"
-                    if (_subcontractRow.MI_TYPE_ID == 0)
+                    if (_subcontractRow.MI_TYPE_ID == 0 && subcontractSecond == null)
                     {
                         subcontractSecond = _subcontractRow;
                         continue;

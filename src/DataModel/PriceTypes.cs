@@ -180,8 +180,8 @@ namespace NorbeZa.Clinic.DataModel
             // Пытаемся найти прайс-лист с ID 1
             try
             {
-                // Id 1 is preferred even when it is marked obsolete.
                 PriceTypeRow = m_dtPriceTypes.FindByPRICE_TYPE_ID(1);
+                if (PriceTypeRow != null && PriceTypeRow.PRICE_TYPE_OBSOLETE) PriceTypeRow = null;
             }
             catch (Exception e)
             {
@@ -191,7 +191,7 @@ namespace NorbeZa.Clinic.DataModel
 
             if (PriceTypeRow == null)
             {
-                // Ключ с ID=1 не найден или возникла ошибка
+                // Ключ с ID=1 не найден, закрыт или возникла ошибка
                 // Выбираем первый попавшийся необсолетный уровень цен
                 DataRow[] rows = m_dtPriceTypes.Select("PRICE_TYPE_OBSOLETE = 0", "PRICE_TYPE_ID");
                 if (rows.Length > 0)

@@ -237,16 +237,14 @@ namespace NorbeZa.Clinic.DataModel
                 // default, then to 5 minutes.
                 if (m_ReceptionRecordRow.IsNull("REC_REC_DURATION") || m_ReceptionRecordRow.REC_REC_DURATION <= 0)
                 {
-                    // Only the field is checked, not the Worker property, so a worker never loaded
-                    // or passed in gives the 5 minute default even when WORK_ID is set.
-                    if (m_Worker == null)
+                    if (Worker == null)
                     {
                         // продолжительность приема по умолчанию, мин.
                         return 5;
                     }
                     else
                     {
-                        return  m_Worker.WorkerInfo.WORK_RECEPTION_DURATION;
+                        return  Worker.WorkerInfo.WORK_RECEPTION_DURATION;
                     }
                 }
                 else

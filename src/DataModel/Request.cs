@@ -178,7 +178,7 @@ namespace NorbeZa.Clinic.DataModel
             {
                 // Organization returns null when ORG_ID is DBNull, and this line would then throw;
                 // ORG_ID must be set before the price list is read.
-                Contract Contract_ = Organization.GetContractByID(m_RequestRow.CONT_ID);
+                Contract Contract_ = m_RequestRow.IsNull("CONT_ID") ? null : Organization.GetContractByID(m_RequestRow.CONT_ID);
                 // With no contract for the request, the price list falls back to the default one
                 // for the medical organization in the user options.
                 if (Contract_ == null) return ProgramStart.ClinicApp.CurrentDB.Organizations.GetDefaultPriceTypeIDForMedOrganization(ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID);

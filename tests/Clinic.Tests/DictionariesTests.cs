@@ -226,9 +226,9 @@ namespace NorbeZa.Clinic.Tests
             Assert.Contains(archivedID, ids(priceTypes.CreateDataView(true)));
             Assert.Contains(0, ids(priceTypes.CreateDataViewForFilter(PriceTypeFilterType.OnlyPriceTypes - 1)));
 
-            // Уровень 1 предпочитается; без него - первый действующий
+            // Уровень 1 предпочитается; закрытый - первый действующий
             Assert.Equal(1, priceTypes.GetAvailablePriceTypeID());
-            data.PRICE_TYPE.Rows.Remove(priceTypes.GetPriceTypeByID(1));
+            priceTypes.GetPriceTypeByID(1).PRICE_TYPE_OBSOLETE = true;
             int expected = data.PRICE_TYPE.Where(r => !r.PRICE_TYPE_OBSOLETE).Select(r => r.PRICE_TYPE_ID).DefaultIfEmpty(0).Min();
             Assert.Equal(expected, priceTypes.GetAvailablePriceTypeID());
 
@@ -267,7 +267,8 @@ namespace NorbeZa.Clinic.Tests
         [Fact]
         public void MKB10ClassTreeAndCodes()
         {
-            MKB10 mkb = new MKB10(new dtsMKB10());
+            dtsMKB10 data = new dtsMKB10();
+            MKB10 mkb = new MKB10(data);
             Assert.True(mkb.Load());
             Assert.Equal(new[] { "I", "IX" }, mkb.ClassesTrees.Select(c => c.MKB10ClassInfo.MKB_CLASS_CODE));
             Assert.Equal(new[] { "A00-A09", "A15-A19" }, mkb.ClassesTrees[0].Chidren.Select(c => c.MKB10ClassInfo.MKB_CLASS_CODE));
@@ -279,10 +280,18 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(MKB10.Compare("A15", "A09") > 0);
 
             code["MKB_NAME"] = "Холера классическая";
+            // Глава II, ее блоки вложены, и первый блок каждого уровня начинается с первого кода главы
+            data.MKB10_CLASSES.Rows.Add("II", "Новообразования", null, "C00", "D48");
+            data.MKB10_CLASSES.Rows.Add("C00-C97", "Злокачественные новообразования", "II", "C00", "C97");
+            data.MKB10_CLASSES.Rows.Add("C00-C75", "Первичные злокачественные новообразования", "C00-C97", "C00", "C75");
+            data.MKB10_CLASSES.Rows.Add("C00-C14", "Губы, полости рта и глотки", "C00-C75", "C00", "C14");
+            data.MKB10_CLASSES.Rows.Add("C15-C26", "Органов пищеварения", "C00-C75", "C15", "C26");
             Assert.True(mkb.Save());
             MKB10 loaded = new MKB10(new dtsMKB10());
             Assert.True(loaded.Load());
             Assert.Equal("Холера классическая", loaded.GetMKB10ByCode("A00.0")["MKB_NAME"]);
+            Assert.Equal(new[] { "C00-C14", "C15-C26" }, loaded.ClassesTrees.Single(c => c.MKB10ClassInfo.MKB_CLASS_CODE == "II")
+                .Chidren.Single().Chidren.Single().Chidren.Select(c => c.MKB10ClassInfo.MKB_CLASS_CODE));
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NorbeZa.Clinic.DataModel;
 using Xunit;
+using static NorbeZa.Clinic.Tests.DatabaseFixture;
 
 namespace NorbeZa.Clinic.Tests
 {
@@ -41,17 +42,24 @@ namespace NorbeZa.Clinic.Tests
         public void CertificateIsNumberedPricedDiscountedAndSaved(DocType _DocType, Type _Class, double _Price)
         {
             Person person = AddPerson("Справкин", "Муж", new DateTime(1980, 1, 1));
+            Sql("INSERT INTO DISCOUNT_CARD (PER_ID, DISC_ID) VALUES (@PER_ID, 3)", "@PER_ID", person.PersonInfo.PER_ID);
+            person = ProgramStart.ClinicApp.CurrentDB.Persons.GetPerson(person.PersonInfo.PER_ID);
             Document document = Documents.CreateDocument(_DocType, (int)_DocType, person);
             Assert.IsType(_Class, document);
             Assert.Equal(_Price, document.DocumentInfo.DOC_SUM);
-            Assert.True(document.ChangeDiscount(3));
+            Assert.True(document.SetDiscountOnTheBasisOfDiscountCard(person));
             Assert.Equal(_Price * 0.9, document.DocumentSumm);
             Assert.True(document.ChangeMedCommissionResult(MedCommissionResult.Fit));
             Assert.True(document.Commit());
             int number = (int)document.DocumentInfo.DOC_NUMBER;
 
+            // Лицо без карты: ни скидки, ни карты прежнего лица
             Document next = Documents.CreateDocument(_DocType, (int)_DocType, person);
+            Assert.True(next.SetDiscountOnTheBasisOfDiscountCard(person));
+            Assert.True(next.ChangePerson(AddPerson("Бескартов", "Муж", new DateTime(1980, 1, 1)).PersonInfo.PER_ID));
+            Assert.True(next.SetDiscountOnTheBasisOfDiscountCard(next.Person));
             Assert.True(next.Commit());
+            Assert.Equal(DBNull.Value, Sql("SELECT DIS_CARD_ID FROM DOCUMENT WHERE DOC_ID = @ID", "@ID", next.DocumentInfo.DOC_ID));
             Assert.Equal(number + 1, (int)next.DocumentInfo.DOC_NUMBER);
             Assert.False(next.ValidateDocNumber(number));
             Assert.True(next.ValidateDocNumber(number + 1));

@@ -60,6 +60,9 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal(901, loadedDirection.TotalSumm);
             Assert.Equal("Орлова Анна Павловна", loadedDirection.MedicalDirectionRow.WORK_FIO);
             Assert.Equal(oculist.WorkerInfo.WORK_ID, loadedDirection.RecommendedWorker.WorkerInfo.WORK_ID);
+            // Врач второго направления записи не снимает услуги первого
+            Assert.True(loaded.CreateMedicalDirection().ChangeDoctor(1));
+            Assert.Equal(901, loadedDirection.TotalSumm);
 
             // Состояние направления: по коду и по документу приема, оформленному по направлению
             Assert.True(records.ChangeMedicalDirectionState(dirId, MedDirectionsState.Visited));

@@ -156,6 +156,7 @@ namespace NorbeZa.Clinic.Tests
             add("старый", 1, (int)periodic, true, null, day.AddDays(-1));
             Assert.Equal("все виды", organization.GetProperContract(1, periodic, day).ContractName);
             add("периодический", 1, (int)periodic, false, day.AddDays(-1), null);
+            add("все виды 2", 1, 0, false, null, null);
             add("предварительный", 1, (int)MedInspectionType.Preliminary, true, null, null);
             Assert.Equal("периодический", organization.GetProperContract(1, periodic, day).ContractName);
             add("основной", 1, (int)periodic, true, day, day);

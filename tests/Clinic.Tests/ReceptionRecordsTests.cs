@@ -78,7 +78,6 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(loaded.UpdateFormBasket(new ServiceBasket(basket)));
             Assert.Equal(60, loaded.Duration);
             // Без услуг - длительность приема работника
-            Assert.NotNull(loaded.Worker);
             Assert.True(loaded.ClearServices());
             Assert.True(loaded.CalculateDuration());
             Assert.Equal(25, loaded.Duration);

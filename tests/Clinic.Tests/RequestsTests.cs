@@ -110,17 +110,19 @@ namespace NorbeZa.Clinic.Tests
             AssertGroups(new[] { ":1/0:Слесарь 1/0", ":1/0:Электрик 1/0", ":0/1:Слесарь 0/1", ":0/1:Бухгалтер 0/1" },
                 Groups(request, RequestItemsGroupType.BySex, RequestItemsGroupType.ByWorkplaces));
 
-            // Лицо, добавленное второй раз, - повтор; удаленная строка не сохраняется, номера идут подряд
+            // Лицо, добавленное второй раз, - повтор, и после удаления другой строки; удаленная строка не сохраняется,
+            // номера идут подряд
             List<string> doubles = new List<string>();
             AddPersons(request, fitter);
+            Assert.True(request.RemoveContextRow((int)request.CreateRequestContextDataView()[2]["MI_REQ_CONT_ID"]));
             Assert.True(request.CheckPersonsDoubling(doubles));
             Assert.Equal(new[] { fitter.FIO }, doubles);
             int first_ID = (int)request.CreateRequestContextDataView()[0]["MI_REQ_CONT_ID"];
             Assert.True(request.RemoveContextRow(first_ID));
             Assert.True(request.Commit());
             request = (NominalRequest)DB.Requests.GetRequest(saved.RequestInfo.MI_REQ_ID);
-            Assert.Equal(new[] { 1, 2, 3, 4 }, request.CreateRequestContextDataView().Cast<DataRowView>().Select(r => (int)r["MI_REQ_CONT_NUM"]));
-            Assert.Equal(fitter.PersonInfo.PER_ID, request.CreateRequestContextDataView()[3]["PER_ID"]);
+            Assert.Equal(new[] { 1, 2, 3 }, request.CreateRequestContextDataView().Cast<DataRowView>().Select(r => (int)r["MI_REQ_CONT_NUM"]));
+            Assert.Equal(fitter.PersonInfo.PER_ID, request.CreateRequestContextDataView()[2]["PER_ID"]);
 
             Assert.True(DB.Requests.DeleteRequest(saved.RequestInfo.MI_REQ_ID));
             Assert.Null(DB.Requests.GetRequest(saved.RequestInfo.MI_REQ_ID));
@@ -131,6 +133,8 @@ namespace NorbeZa.Clinic.Tests
         {
             Prerequest request = (Prerequest)DB.Requests.CreateRequest(RequestType.Prerequest);
             Assert.True(request.ChangeOrganization(AddOrganization(OrgType.Other, "Стройтрест")));
+            // Без договора - прайс-лист по умолчанию
+            Assert.Equal(1, request.PriceType_ID);
             DataView rows = request.CreateRequestContextDataView();
             DataView hazards = request.CreateHazardsContextDataView();
             Action<string, string, int, int, int[]> add = (post, department, men, women, haz) =>
