@@ -605,11 +605,11 @@ namespace NorbeZa.Clinic
                 rTypeSettings = new List<CReportSettings>();
             }
 
-            // An existing setting for this print form ID is updated in place. Otherwise a new one
-            // is created, which is added only if the form exists for the type.
+            // An existing setting for this print form (ID 0 is the type's first form) is updated in
+            // place. Otherwise a new one is created, which is added only if the form exists for the type.
             foreach (CReportSettings rs in rTypeSettings)
             {
-                if (rs.PrintForm.PrintFormID == _PrintFormID)
+                if (rs.PrintForm == GetPrintForm(_ReportType, _PrintFormID))
                 {
                     rs.PrinterName = _PrinterName;
                     rs.SourceName = _SourceName;

@@ -120,8 +120,8 @@ namespace NorbeZa.Clinic
                     XmlNode reportIDListNode = item.SelectSingleNode("Reports");
                     XmlNodeList reportsList = item.SelectNodes("Reports/Report");
 
-                    // Counts every Report that has a ReportName, in file order, even when it is
-                    // dropped, so saved positions keep their relative order.
+                    // A report's saved Number is its place in the print queue; a report without one
+                    // takes the place after the report before it.
                     int reportNumber = 1;
 
                     foreach (XmlNode report in reportsList)
@@ -155,9 +155,7 @@ namespace NorbeZa.Clinic
                                 {
                                     try
                                     {
-                                        // The parsed Number is discarded; the position always
-                                        // comes from reportNumber.
-                                        Convert.ToInt32(report.SelectSingleNode("Number").InnerText.ToString());
+                                        reportNumber = Convert.ToInt32(report.SelectSingleNode("Number").InnerText.ToString());
                                     }
                                     catch (Exception)
                                     {
@@ -199,8 +197,7 @@ namespace NorbeZa.Clinic
                             reportNumber++;
                         }
                     }
-                    // Sorting after all reports are read means file order only matters through
-                    // reportNumber.
+                    // Sorting after all reports are read puts them in the order of their numbers.
                     sbutton.Reports.Sort(new CSmartButtonPrintFormComparer());
                     Buttons.Add(sbutton);
                 }

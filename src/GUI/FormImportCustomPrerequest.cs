@@ -1431,6 +1431,7 @@ namespace NorbeZa.Clinic.GUI
                 ProgramStart.ClinicApp.ContiniousActionStartUndeterminedProgressVisualisation();
 
                 // Progress visualisation is stopped in finally, whether loading succeeds or fails.
+                m_ImportSource.FirstRowIndex = (int)updFirstRowNumber.Value;
                 m_ImportSource.LoadData();
             }
             catch (ImportSourceIncorrectedException)

@@ -85,6 +85,8 @@ namespace NorbeZa.Clinic.GUI
         public FormPersonsReceptionRecords(ActionType _Action, Person _Person)
         {
             InitializeComponent();
+            // Mono sizes a tool-strip text box by its text, not by the designed Size.
+            txtSearch.TextBox.MinimumSize = new System.Drawing.Size(200, 0);
 
             m_Action = _Action;
 

@@ -75,6 +75,7 @@ namespace NorbeZa.Clinic.Tests
                     BindingSource records = FormDriver.Field<BindingSource>(form, "bsPersonsReceptionRecordsDataRelation");
                     Assert.Equal(2, records.Count);
                     Assert.Equal("Белова Анна Павловна", FormDriver.Find<DataGridView>(form, "grdReceptionRecords").Rows[0].Cells[2].FormattedValue);
+                    Assert.Equal(200, FormDriver.Field<ToolStripTextBox>(form, "txtSearch").Width);
                     // Отбор по состоянию: строки списка состояний идут за "Все" в порядке их кодов
                     FormDriver.Field<ToolStripComboBox>(form, "cmbReceptionRecordState").SelectedIndex = (int)ReceptionRecordState.Rejection;
                     Assert.Equal(1, records.Count);

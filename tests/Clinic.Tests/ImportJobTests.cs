@@ -70,13 +70,15 @@ namespace NorbeZa.Clinic.Tests
                 Button next = FormDriver.Find<Button>(form, "btnNext");
                 TabControl steps = FormDriver.Find<TabControl>(form, "tabControl");
 
-                // Step 1: the columns are mapped by their headers. Step 2: the trial takes the first workplaces
+                // Step 1: the columns are mapped by their headers, and the import starts at the welder's row 6. Step 2: the trial
+                // takes the first workplaces
+                FormDriver.Find<NumericUpDown>(form, "updFirstRowNumber").Value = 6;
                 string message = null;
                 WhenMessageBox(DialogResult.OK, text => message = text);
                 next.PerformClick();
                 Assert.Equal("В пробной версии можно импортировать не более " + ProgramStart.MaxPrereq + " рабочих мест из заявки", message);
                 Assert.Equal("tpgStep2", steps.SelectedTab.Name);
-                Assert.Equal("Всего импортируется рабочих мест: 10, сотрудников: 16", FormDriver.Find<Label>(form, "lblTotalInfo").Text);
+                Assert.Equal("Всего импортируется рабочих мест: 10, сотрудников: 14", FormDriver.Find<Label>(form, "lblTotalInfo").Text);
 
                 // Only the workplace in error is shown, and the wizard waits for it
                 DataGridView workplaces = FormDriver.Find<DataGridView>(form, "grdWorkplaces");
@@ -118,7 +120,7 @@ namespace NorbeZa.Clinic.Tests
                 Assert.True(FormDriver.Field<PrerequestImportValidator>(form, "m_PrerequestImportValidator").IsImportPossible());
                 next.PerformClick();
                 Assert.Equal("tpgStep3", steps.SelectedTab.Name);
-                Assert.Equal("12", FormDriver.Find<TextBox>(form, "txtMan_Count").Text);
+                Assert.Equal("10", FormDriver.Find<TextBox>(form, "txtMan_Count").Text);
                 Assert.Equal("4", FormDriver.Find<TextBox>(form, "txtWoman_Count").Text);
 
                 // Step 3: the request, the employer and a new contract
@@ -139,8 +141,8 @@ namespace NorbeZa.Clinic.Tests
                 // Step 4: the summary, then the prerequest is created
                 Assert.Equal("tpgStep4", steps.SelectedTab.Name);
                 string summary = FormDriver.Find<TextBox>(form, "txtTotalInfo").Text;
-                Assert.Contains("Всего сотрудников: 16", summary);
-                Assert.Contains("2. Цех №1: Сварщик - мужчин 2, женщин 1", summary);
+                Assert.Contains("Всего сотрудников: 14", summary);
+                Assert.Contains("1. Цех №1: Сварщик - мужчин 2, женщин 1", summary);
                 next.PerformClick();
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.True(form.Result_ID > 0);
@@ -156,12 +158,12 @@ namespace NorbeZa.Clinic.Tests
             DataView context = loaded.CreateRequestContextDataView();
             context.Sort = "MI_PREREQ_CONT_NUM";
             Assert.Equal(ProgramStart.MaxPrereq, context.Count);
-            Assert.Equal(12, Convert.ToInt32(context.Table.Compute("SUM(MI_PREREQ_CONT_MAN_COUNT)", "")));
+            Assert.Equal(10, Convert.ToInt32(context.Table.Compute("SUM(MI_PREREQ_CONT_MAN_COUNT)", "")));
             Assert.Equal(4, Convert.ToInt32(context.Table.Compute("SUM(MI_PREREQ_CONT_WOMAN_COUNT)", "")));
-            Assert.Equal("Сварщик", context[1]["POST_NAME"]);
-            Assert.Equal("Цех №1", context[1]["POST_DEPARTMENT"]);
+            Assert.Equal("Сварщик", context[0]["POST_NAME"]);
+            Assert.Equal("Цех №1", context[0]["POST_DEPARTMENT"]);
             DataView prerequestHazards = loaded.CreateHazardsContextDataView();
-            prerequestHazards.RowFilter = "MI_PREREQ_CONT_ID = " + context[1]["MI_PREREQ_CONT_ID"];
+            prerequestHazards.RowFilter = "MI_PREREQ_CONT_ID = " + context[0]["MI_PREREQ_CONT_ID"];
             prerequestHazards.Sort = "HAZ_ID";
             Assert.Equal(2, prerequestHazards.Count);
             Assert.Equal(2, prerequestHazards[0]["HAZ_ID"]);

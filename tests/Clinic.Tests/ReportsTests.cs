@@ -285,7 +285,8 @@ namespace NorbeZa.Clinic.Tests
         public void PrintSettingsAreSavedReadBackAndTurnedIntoPrinterSettings()
         {
             CReportsSettings settings = new CReportsSettings(PrintForms());
-            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "Manual Feed", "Legal", false, "");
+            settings.SetReportSettings(ClinicReportType.Dogovor, 7, "PDF", "", "Letter", false, "");
+            settings.SetReportSettings(ClinicReportType.Dogovor, 0, "PDF", "Manual Feed", "Legal", false, ""); // 0 - первая форма типа
             XmlDocument doc = Settings();
             Assert.True(settings.SaveSettings(doc));
 
@@ -372,17 +373,17 @@ namespace NorbeZa.Clinic.Tests
                 "<Report><ReportId>Dogovor</ReportId><PrintFormId>7</PrintFormId></Report>" +
                 "<Report><ReportId>MedicalProfOsmotr</ReportId><ReportName>Медосмотр</ReportName><PrintFormId>1</PrintFormId><Number>5</Number></Report>" +
                 "<Report><ReportId>Dogovor</ReportId><ReportName>Нет такой формы</ReportName><PrintFormId>99</PrintFormId></Report>" +
-                "<Report><ReportId>Dogovor</ReportId><ReportName>Договор</ReportName><PrintFormId>7</PrintFormId><Count>3</Count></Report>" +
+                "<Report><ReportId>Dogovor</ReportId><ReportName>Договор</ReportName><PrintFormId>7</PrintFormId><Count>3</Count><Number>2</Number></Report>" +
                 "</Reports></smartbutton></smartbuttonssettings></settings>");
             CSmartButtons buttons = new CSmartButtons(PrintForms());
             Assert.True(buttons.LoadSettings(doc));
             List<CSmartButtonPrintForm> reports = buttons.Buttons[0].Reports;
             Assert.Equal(2, reports.Count);
-            Assert.Equal(ClinicReportType.MedicalProfOsmotr, reports[0].PrintForm.ReportType);
-            Assert.Equal(1, reports[0].Number);
-            Assert.Equal(ClinicReportType.Dogovor, reports[1].PrintForm.ReportType);
-            Assert.Equal(3, reports[1].Number);
-            Assert.Equal(3, reports[1].Count);
+            Assert.Equal(ClinicReportType.Dogovor, reports[0].PrintForm.ReportType);
+            Assert.Equal(2, reports[0].Number);
+            Assert.Equal(3, reports[0].Count);
+            Assert.Equal(ClinicReportType.MedicalProfOsmotr, reports[1].PrintForm.ReportType);
+            Assert.Equal(5, reports[1].Number);
         }
     }
 }
