@@ -188,11 +188,14 @@ namespace NorbeZa.Clinic.DataModel
                 // pasted into the SQL text.
                 taBRANCHES.Connection.Open();
                 string sSQLCommand = "DELETE FROM BRANCH WHERE BRA_ID=@BRA_ID";
-                SqlCommand command = new SqlCommand(sSQLCommand, taBRANCHES.Connection);
-                command.Parameters.AddWithValue("@BRA_ID", _Branch_ID);
-                // The affected row count is not checked, so an ID that matches no row still yields
-                // true.
-                command.ExecuteNonQuery();
+                using (taBRANCHES.Connection)
+                using (SqlCommand command = new SqlCommand(sSQLCommand, taBRANCHES.Connection))
+                {
+                    command.Parameters.AddWithValue("@BRA_ID", _Branch_ID);
+                    // The affected row count is not checked, so an ID that matches no row still yields
+                    // true.
+                    command.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
