@@ -308,9 +308,9 @@ namespace NorbeZa.Clinic.DataModel
                 // When the id is not found, curPos stays -1 and the search starts next to it. A
                 // direction of 0 never moves, and the id passed in is returned.
                 newPos = curPos + _Direction;
-                // The loop ends when it comes back to the start, so if no doctor qualifies, the id
-                // passed in is returned.
-                for (; newPos != curPos; newPos += _Direction)
+                // The loop ends when it comes back to the start or has looked at every position, so
+                // if no doctor qualifies, the id passed in is returned.
+                for (int steps = 0; newPos != curPos && steps < m_dtDoctors.DefaultView.Count; newPos += _Direction, steps++)
                 {
                     if (newPos < 0)
                     {
