@@ -279,9 +279,9 @@ namespace NorbeZa.Clinic.DataModel
             bModified = true;
           }
 
-          if (DestRow.INSP_OFFICE != SourceRow.INSP_OFFICE)
+          if (!object.Equals(DestRow["INSP_OFFICE"], SourceRow["INSP_OFFICE"]))
           {
-            DestRow.INSP_OFFICE = SourceRow.INSP_OFFICE;
+            DestRow["INSP_OFFICE"] = SourceRow["INSP_OFFICE"];
             bModified = true;
           }
 
