@@ -69,8 +69,8 @@ namespace NorbeZa.Clinic.DataModel
                     if (_doctor != null)
                         _sInfo = _doctor.DOCT_NAME;
 
-                    // Worker may be null here, and then this line throws.
-                    return _sInfo + " " + this.Worker.F_IO;
+                    // Worker may be null here, and then only the doctor name is returned.
+                    return _sInfo + " " + (this.Worker != null ? this.Worker.F_IO : "");
             }
         }
 
@@ -233,9 +233,11 @@ namespace NorbeZa.Clinic.DataModel
             try
             {
                 m_LastException = null;
-                // CancelEdit on a row view that was added and never ended removes the row; after
-                // EndEdit it only undoes the current edit.
+                // CancelEdit only undoes the current edit: a direction added since the last save
+                // (ended at once, so that its services can refer to it) is removed with its services.
                 _MedicalDirection.MedicalDirectionRowView.CancelEdit();
+                if (_MedicalDirection.MedicalDirectionRow.RowState == DataRowState.Added)
+                    _MedicalDirection.MedicalDirectionRow.Delete();
             }
             catch (Exception _ex)
             {

@@ -61,8 +61,12 @@ namespace NorbeZa.Clinic.Tests
             Assert.Equal("Орлова Анна Павловна", loadedDirection.MedicalDirectionRow.WORK_FIO);
             Assert.Equal(oculist.WorkerInfo.WORK_ID, loadedDirection.RecommendedWorker.WorkerInfo.WORK_ID);
             // Врач второго направления записи не снимает услуги первого
-            Assert.True(loaded.CreateMedicalDirection().ChangeDoctor(1));
+            MedicalDirection second = loaded.CreateMedicalDirection();
+            Assert.True(second.ChangeDoctor(1));
             Assert.Equal(901, loadedDirection.TotalSumm);
+            // Отмененное новое направление убирается из записи
+            Assert.True(second.Rollback());
+            Assert.Equal(1, loaded.dtsMedicalRecords.MEDICAL_DIRECTION.Rows.Count);
 
             // Состояние направления: по коду и по документу приема, оформленному по направлению
             Assert.True(records.ChangeMedicalDirectionState(dirId, MedDirectionsState.Visited));
