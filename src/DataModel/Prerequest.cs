@@ -107,10 +107,11 @@ namespace NorbeZa.Clinic.DataModel
                 // Сначала перебираем набор записей со вредностями у предварительной заявки и удаляем строки по данному работнику
                 for (i = m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (!m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows[i].IsNull("MI_PREREQ_CONT_ID") &&
+                    if (m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows[i].RowState != DataRowState.Deleted &&
+                        !m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows[i].IsNull("MI_PREREQ_CONT_ID") &&
                          (int)m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows[i]["MI_PREREQ_CONT_ID"] == _MI_PREREQ_CONT_ID)
                     {
-                        m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows.RemoveAt(i);
+                        m_dtsRequest.MI_PREREQUEST_HAZARDS.Rows[i].Delete();
                     }
                 }
 

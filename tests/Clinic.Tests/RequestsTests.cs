@@ -133,7 +133,8 @@ namespace NorbeZa.Clinic.Tests
         {
             Prerequest request = (Prerequest)DB.Requests.CreateRequest(RequestType.Prerequest);
             Assert.True(request.ChangeOrganization(AddOrganization(OrgType.Other, "Стройтрест")));
-            // Без договора - прайс-лист по умолчанию
+            // Без договора - прайс-лист по умолчанию медицинской организации пользователя (другие тесты меняют ее)
+            ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID = 1;
             Assert.Equal(1, request.PriceType_ID);
             DataView rows = request.CreateRequestContextDataView();
             DataView hazards = request.CreateHazardsContextDataView();
@@ -181,9 +182,10 @@ namespace NorbeZa.Clinic.Tests
             AssertGroups(new[] { "1:1/0:Маляр 1/0", "1:3/2:Маляр 3/2", "1:4/0:Сварщик 4/0", "3,4:0/5:Повар 0/5" },
                 Groups(loaded, RequestItemsGroupType.ByHazards, RequestItemsGroupType.ByWorkplaces));
 
-            // Строка удаляется вместе со своими вредностями
+            // Строка удаляется вместе со своими вредностями, и в БД тоже
             Assert.True(loaded.RemoveContextRow((int)loaded.CreateRequestContextDataView()[2]["MI_PREREQ_CONT_ID"]));
             Assert.True(loaded.Commit());
+            Assert.Equal(0, Convert.ToInt32(DatabaseFixture.Sql("SELECT COUNT(*) FROM MI_PREREQUEST_HAZARDS WHERE MI_PREREQ_CONT_ID NOT IN (SELECT MI_PREREQ_CONT_ID FROM MEDINSPECTION_PREREQ_CONTEXT)")));
             AssertGroups(new[] { "1:8/2:Маляр 4/2,Сварщик 4/0" }, DB.Requests.GetRequest(request.RequestInfo.MI_REQ_ID)
                 .GetRequestItemsGroups(new HashSet<RequestItemsGroupType> { RequestItemsGroupType.ByHazards }, false));
         }
