@@ -103,6 +103,13 @@ namespace NorbeZa.Clinic.DataModel
                 DataRow[] rowsAdded = m_dtPrice.Select(String.Empty, "PRICE_ID", DataViewRowState.Added);
                 DataRow[] rowsModified = m_dtPrice.Select(String.Empty, "PRICE_ID", DataViewRowState.ModifiedCurrent);
 
+                // удалённые строки записываем до AcceptChanges, иначе они будут потеряны
+                DataRow[] rowsDeleted = m_dtPrice.Select(String.Empty, "PRICE_ID", DataViewRowState.Deleted);
+                if (rowsDeleted.Length > 0)
+                {
+                    taPrice.Update(rowsDeleted);
+                }
+
                 // Accepting first clears every row state, so each row can be re-marked below. The
                 // Added and Modified rows were captured beforehand, or their states would be lost
                 // here.
