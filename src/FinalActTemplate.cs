@@ -322,7 +322,13 @@ namespace NorbeZa.Clinic
 			try
 			{
 				if ((IsTemplateInDBaseExists()) && (!_bForceFromFile))
-					ReadFromDBase();
+				{
+					if (!ReadFromDBase())
+					{
+						FillDefaults();
+						return false;
+					}
+				}
 				else
 					ReadFromFile();
 
