@@ -124,6 +124,7 @@ namespace NorbeZa.Clinic.GUI
         private int m_FirstStepNumber;
         private int m_LastStepNumber;
         private List<string> m_SelectedFields;
+        private bool m_Step2Ready;
 
         private ImportSource m_ImportSource;
 
@@ -1139,7 +1140,6 @@ namespace NorbeZa.Clinic.GUI
             }
             else
             {
-                m_MedOrg_ID = 0;
                 btnChooseBranch.Enabled = true;
             }
 
@@ -1304,6 +1304,8 @@ namespace NorbeZa.Clinic.GUI
                     if (!Step1Validate())
                         return;
                     PreStep2Action();
+                    if (!m_Step2Ready)
+                        return;
                     break;
 
                 case 2:
@@ -1413,6 +1415,8 @@ namespace NorbeZa.Clinic.GUI
         ///</summary>
         private void PreStep2Action()
         {
+            m_Step2Ready = false;
+
             // Only predefined fields with at least one mapped file column are kept. The list is
             // handed to the workplace edit dialog, so it must be built before step 2's grid can be
             // used.
@@ -1488,6 +1492,8 @@ namespace NorbeZa.Clinic.GUI
             {
                 ProgramStart.ClinicApp.ContiniousActionStopAction();
             }
+
+            m_Step2Ready = true;
 
             // The preview opens in errors-only mode. Both radio buttons are set explicitly because
             // they share one handler.
@@ -2038,6 +2044,7 @@ namespace NorbeZa.Clinic.GUI
                     m_Branch = null;
                     txtBranch.Text = "<Не выбран>";
                 }
+                LoadContracts();
             }
         }
     

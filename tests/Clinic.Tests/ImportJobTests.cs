@@ -70,10 +70,17 @@ namespace NorbeZa.Clinic.Tests
                 Button next = FormDriver.Find<Button>(form, "btnNext");
                 TabControl steps = FormDriver.Find<TabControl>(form, "tabControl");
 
-                // Step 1: the columns are mapped by their headers, and the import starts at the welder's row 6. Step 2: the trial
-                // takes the first workplaces
-                FormDriver.Find<NumericUpDown>(form, "updFirstRowNumber").Value = 6;
+                // Step 1: the columns are mapped by their headers; a start row past the data is refused, and the wizard stays
+                NumericUpDown firstRow = FormDriver.Find<NumericUpDown>(form, "updFirstRowNumber");
+                firstRow.Value = 100;
                 string message = null;
+                WhenMessageBox(DialogResult.OK, text => message = text);
+                next.PerformClick();
+                Assert.Equal("Выбранный файл импорта не содержит данных. Проверьте корректность заполнения файла импорта", message);
+                Assert.Equal("tpgStep1", steps.SelectedTab.Name);
+
+                // The import starts at the welder's row 6. Step 2: the trial takes the first workplaces
+                firstRow.Value = 6;
                 WhenMessageBox(DialogResult.OK, text => message = text);
                 next.PerformClick();
                 Assert.Equal("В пробной версии можно импортировать не более " + ProgramStart.MaxPrereq + " рабочих мест из заявки", message);
