@@ -28,7 +28,7 @@ namespace NorbeZa.Clinic.Options
         /// <returns>Метод возвращает true если изменения внесены и false если нет</returns>
         public bool IsModified()
         {
-            foreach (DataRow _Row in m_dtsOptions.NUMERATOR.Select())
+            foreach (DataRow _Row in m_dtsOptions.NUMERATOR.Rows)
             {
                 dtsOptions.NUMERATORRow _NumeratorRow = (dtsOptions.NUMERATORRow)_Row;
                 if (_NumeratorRow.RowState != DataRowState.Unchanged)
