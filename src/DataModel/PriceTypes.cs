@@ -303,9 +303,12 @@ namespace NorbeZa.Clinic.DataModel
                 // through the loaded tables.
                 PriceTypeTableAdapter.Connection.Open();
                 string ChangeSQL = "DELETE FROM PRICE_TYPE WHERE PRICE_TYPE_ID=@PRICE_TYPE_ID";
-                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(ChangeSQL, PriceTypeTableAdapter.Connection);
-                cmd.Parameters.AddWithValue("@PRICE_TYPE_ID", _PriceType_ID);
-                cmd.ExecuteNonQuery();
+                using (PriceTypeTableAdapter.Connection)
+                using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(ChangeSQL, PriceTypeTableAdapter.Connection))
+                {
+                    cmd.Parameters.AddWithValue("@PRICE_TYPE_ID", _PriceType_ID);
+                    cmd.ExecuteNonQuery();
+                }
             }
             catch (Exception e)
             {
