@@ -87,6 +87,8 @@ namespace NorbeZa.Clinic.DataModel
             // to Unchanged.
             System.Data.DataRow[] rowsInserted = m_dtsDictionares.PRICE_SERVICE_SIMPLE.Select("", "SERV_ID", System.Data.DataViewRowState.Added);
             System.Data.DataRow[] rowsUpdated = m_dtsDictionares.PRICE_SERVICE_SIMPLE.Select("", "SERV_ID", System.Data.DataViewRowState.ModifiedCurrent);
+            // Deleted rows are written first: AcceptChanges would drop them
+            PRICE_SERVICE_SIMPLEAdapter.Update(m_dtsDictionares.PRICE_SERVICE_SIMPLE.Select("", "SERV_ID", System.Data.DataViewRowState.Deleted));
 
             m_dtsDictionares.PRICE_SERVICE_SIMPLE.AcceptChanges();
 
