@@ -5,7 +5,7 @@ namespace NorbeZa.Clinic
 {
     /// <summary>
     /// Документы: поля tableX и relationX, конструктор, свойства таблиц и классы таблиц и строк.
-    /// Таблицы, ограничения и связи создает InitClass из dtsDocuments.2.Designer.cs, поля читает InitVars
+    /// Таблицы, ограничения и связи создает InitClass из dtsDocuments.InitClass.Designer.cs, поля читает InitVars
     /// из dtsDocuments.Designer.cs.
     /// DOC_ID нового документа назначает программа (ClinicDB.GetNewID("Document")) до заполнения материалов,
     /// MED_INSP_ID - GetNewID("MedInspection"): их дочерние строки связаны без ограничений и должны получить
