@@ -47,11 +47,11 @@ namespace NorbeZa.Clinic.GUI.CustomControls
             if ((this._AutoCompleteDataSource != null) && (this._AutoCompleteDataSource.List.Count > 0))
             {
                 AutoCompleteStringCollection values = new AutoCompleteStringCollection();
-                foreach (object obj2 in this._AutoCompleteDataSource.List)
+                foreach (object item in this._AutoCompleteDataSource.List)
                 {
-                    if (obj2 is DataRowView)
+                    if (item is DataRowView)
                     {
-                        DataRowView view = (DataRowView)obj2;
+                        DataRowView view = (DataRowView)item;
                         if (!view.Row.IsNull(this.AutoCompleteFieldName))
                         {
                             values.Add(view.Row[this.AutoCompleteFieldName].ToString());

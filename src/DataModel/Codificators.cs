@@ -383,7 +383,7 @@ namespace NorbeZa.Clinic.DataModel
 			System.Data.DataView Result = new System.Data.DataView(m_dtsCodificators.DEGREE);
 			// Leaves out rows with DEG_ID 0 or below. CreateDegreeFullDataView returns the same
 			// table without this filter.
-			Result.RowFilter = "DEG_ID > " + ((int)0).ToString();
+			Result.RowFilter = "DEG_ID > 0";
 			return Result;
 		}
 

@@ -138,7 +138,7 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>null - если что-то не так. Иначе, DataView</returns>
         public DataView CreateHazardDataView()
         {
-            DataView dataView = new DataView((DataTable)m_dtsHazards.HAZARD);
+            DataView dataView = new DataView(m_dtsHazards.HAZARD);
             return dataView;
         }
 

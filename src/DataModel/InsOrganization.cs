@@ -59,7 +59,7 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>null - если что-то не так. Иначе, DataView</returns>
         public DataView CreateInsOrganizationDataView()
         {
-            DataView dataView = new DataView((DataTable)m_dtsOrganization.INSURANCEORGANIZATION);
+            DataView dataView = new DataView(m_dtsOrganization.INSURANCEORGANIZATION);
             return dataView;
         }
 

@@ -149,7 +149,7 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>null - если что-то не так. Иначе, DataView</returns>
         public DataView CreateOrganizationDataView()
         {
-            DataView dataView = new DataView((DataTable)m_dtsOrganization.ORGANIZATION);
+            DataView dataView = new DataView(m_dtsOrganization.ORGANIZATION);
             return dataView;
         }
 
@@ -159,7 +159,7 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>null - если что-то не так. Иначе, DataView</returns>
         public DataView CreateContractsDataView(int _MedOrg_ID = 0)
         {
-            DataView dataView = new DataView((DataTable)m_dtsOrganization.CONTRACT);
+            DataView dataView = new DataView(m_dtsOrganization.CONTRACT);
             // Zero means no filter, so every contract of the dataset is shown.
             if (_MedOrg_ID != 0)
                 dataView.RowFilter = "MEDORG_ID = " + _MedOrg_ID.ToString();

@@ -126,7 +126,7 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>null - если что-то не так. Иначе, DataView</returns>
         public DataView CreateDataView()
         {
-            DataView dataView = new DataView((DataTable)m_dtPayCashes);
+            DataView dataView = new DataView(m_dtPayCashes);
             return dataView;
         }
 
