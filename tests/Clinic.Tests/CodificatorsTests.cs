@@ -20,7 +20,7 @@ namespace NorbeZa.Clinic.Tests
             return _View.Cast<DataRowView>().Select(r => (int)r.Row[0]).ToArray();
         }
 
-        // J6: the start loads the code tables; look-ups and views return their rows
+        // The start loads the code tables; look-ups and views return their rows
         [Fact]
         public void CodeTablesLoadAtStartAndLookUpByID()
         {

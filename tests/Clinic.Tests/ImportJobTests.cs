@@ -11,7 +11,7 @@ using Xunit;
 namespace NorbeZa.Clinic.Tests
 {
     /// <summary>
-    /// J18: a prerequest imported from a workbook through the four steps of the wizard, within the trial limit
+    /// A prerequest imported from a workbook through the four steps of the wizard, within the trial limit
     /// </summary>
     [Collection("Database")]
     public class ImportJobTests
