@@ -861,7 +861,7 @@ namespace NorbeZa.Clinic.DataModel
                 if (_Disc_ID != 0)
                     m_DocumentRow.DISC_ID = _Disc_ID;
                 else
-                    m_DocumentRow.DISC_ID = 1; // Скидки "нет"
+                    m_DocumentRow.DISC_ID = Discounts.NoDiscount; // Скидки "нет"
 
                 return CalculateSumDiscount();
             }

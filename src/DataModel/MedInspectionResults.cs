@@ -51,7 +51,7 @@ namespace NorbeZa.Clinic.DataModel
 			{
 				m_MI_REQ_ID = _MI_REQ_ID;
 				NorbeZa.Clinic.dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter mir = new NorbeZa.Clinic.dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter();
-				mir.FillByRequest(m_dtsRequest.MEDINSPECTION_RESULTS, _MI_REQ_ID, 4, ProgramStart.ClinicApp.Options.FinalActOptions.nIllnessNameMode);
+				mir.FillByRequest(m_dtsRequest.MEDINSPECTION_RESULTS, _MI_REQ_ID, (int)MedInspectionResultType.NotFinished, ProgramStart.ClinicApp.Options.FinalActOptions.nIllnessNameMode);
 				ResultType = MedInspectionResultsType.FillByRequest;
 			}
 			catch (Exception ex)
@@ -75,7 +75,7 @@ namespace NorbeZa.Clinic.DataModel
 				m_Branch_ID = _Branch_ID;
 
 				NorbeZa.Clinic.dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter mir = new NorbeZa.Clinic.dtsRequestsTableAdapters.MEDINSPECTION_RESULTSTableAdapter();
-				mir.FillByPeriod(m_dtsRequest.MEDINSPECTION_RESULTS, _Org_ID, _Cont_ID, _BeginDate, _EndDate, (int)_MedInspectionType, _MedOrg_ID, _Branch_ID, ProgramStart.ClinicApp.Options.SheduleOptions.nUseRequestInfoForMedInspectionResults, 4, ProgramStart.ClinicApp.Options.FinalActOptions.nIllnessNameMode);
+				mir.FillByPeriod(m_dtsRequest.MEDINSPECTION_RESULTS, _Org_ID, _Cont_ID, _BeginDate, _EndDate, (int)_MedInspectionType, _MedOrg_ID, _Branch_ID, ProgramStart.ClinicApp.Options.SheduleOptions.nUseRequestInfoForMedInspectionResults, (int)MedInspectionResultType.NotFinished, ProgramStart.ClinicApp.Options.FinalActOptions.nIllnessNameMode);
 				ResultType = MedInspectionResultsType.FillByPeriod;
 			}
 			catch (Exception ex)

@@ -174,11 +174,11 @@ namespace NorbeZa.Clinic.DataModel
                 _MedicalDirectionRow.MED_DIR_DATE = m_MedicalRecordRow.MED_REC_DATE;
                 // A new direction starts in state 1 and takes its date from the record and its
                 // price list from the reception document.
-                _MedicalDirectionRow.MED_DIR_STATE_ID = 1;
+                _MedicalDirectionRow.MED_DIR_STATE_ID = (int)MedDirectionsState.NotVisited;
                 _MedicalDirectionRow.MED_DIR_INPUT_DATE = DateTime.Now;
                 _MedicalDirectionRow.MED_DIR_AUTHOR = ProgramStart.ClinicApp.SecurityToken.User.F_IO;
                 _MedicalDirectionRow.PRICE_TYPE_ID = m_ReceptionDocument.DocumentInfo.PRICE_TYPE_ID;
-                _MedicalDirectionRow.INTERVAL_TYPE_ID_FOR_RECOMMENDED_DATE = 0;
+                _MedicalDirectionRow.INTERVAL_TYPE_ID_FOR_RECOMMENDED_DATE = (int)IntervalType.On_Date;
                 _MedicalDirectionRowView.EndEdit();
 
                 // Создадим объект по строке

@@ -20,7 +20,7 @@ namespace NorbeZa.Clinic.DataModel
             // it.
             m_RequestType = RequestType.NominalRequest;
             // Проверям, все ли обязательные поля заявки имеют значения
-            if (m_RequestRow.IsNull("MI_REQ_TYPE_ID") || m_RequestRow.MI_REQ_TYPE_ID == 0)
+            if (m_RequestRow.IsNull("MI_REQ_TYPE_ID") || m_RequestRow.MI_REQ_TYPE_ID == (int)RequestType.None)
             {
                 m_RequestRow["MI_REQ_TYPE_ID"] = m_RequestType;
             }

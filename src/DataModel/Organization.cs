@@ -426,7 +426,7 @@ namespace NorbeZa.Clinic.DataModel
             {
                 _ContractRow.CONT_ID = ProgramStart.ClinicApp.CurrentDB.GetNewID("Contract");
                 _ContractRow.MEDORG_ID = ProgramStart.ClinicApp.Options.GeneralUserOptions.nMedOrganizationID;
-                _ContractRow.MI_TYPE_ID = 0;
+                _ContractRow.MI_TYPE_ID = (int)MedInspectionType.Any;
                 // Contract defaults: all inspection types (0), price calculation type 1, not
                 // default. The price type is set only when the medical organization has one
                 // configured (ID > 0).
@@ -508,7 +508,7 @@ namespace NorbeZa.Clinic.DataModel
             {
                 string sFilter = "MEDORG_ID = " + _MedOrg_ID.ToString();
 
-                if ((int)_MedInspectionType != 0)
+                if (_MedInspectionType != MedInspectionType.Any)
                     sFilter += " AND (MI_TYPE_ID = 0 OR MI_TYPE_ID = "
                         + ((int)_MedInspectionType).ToString() + ")";
 
@@ -576,7 +576,7 @@ namespace NorbeZa.Clinic.DataModel
                         continue;
                     }
                     // Строка договора соответствует "ВСЕ ОСМОТРЫ"
-                    if (_subcontractRow.MI_TYPE_ID == 0 && subcontractSecond == null)
+                    if (_subcontractRow.MI_TYPE_ID == (int)MedInspectionType.Any && subcontractSecond == null)
                     {
                         subcontractSecond = _subcontractRow;
                         continue;

@@ -19,7 +19,7 @@ namespace NorbeZa.Clinic.DataModel
         {
             m_RequestType = RequestType.Prerequest;
 
-            if (m_RequestRow.IsNull("MI_REQ_TYPE_ID") || m_RequestRow.MI_REQ_TYPE_ID == 0)
+            if (m_RequestRow.IsNull("MI_REQ_TYPE_ID") || m_RequestRow.MI_REQ_TYPE_ID == (int)RequestType.None)
             {
                 m_RequestRow["MI_REQ_TYPE_ID"] = m_RequestType;
             }

@@ -214,7 +214,7 @@ namespace NorbeZa.Clinic.DataModel
                 m_RequestRow["POSTDOC_ID"] = m_PostDocumentRow["POSTDOC_ID"];
                 m_RequestRow["MI_TYPE_ID"] = MedInspectionType.Periodic;
                 m_RequestRow["MI_REQ_DATE"] = System.DateTime.Now.Date;
-                m_RequestRow.MI_REQ_TYPE_ID = 0;
+                m_RequestRow.MI_REQ_TYPE_ID = (int)RequestType.None;
 
                 m_dtsRequest.MEDINSPECTION_REQUEST.Rows.Add(m_RequestRow);
             }
