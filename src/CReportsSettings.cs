@@ -166,27 +166,27 @@ namespace NorbeZa.Clinic
                     {
                         // Enum.Parse throws on a name not in ClinicReportType. That exception ends
                         // the whole load through the outer catch.
-                        rType = (ClinicReportType)Enum.Parse(typeof(ClinicReportType), xmlNode.SelectSingleNode("ReportType").InnerText.ToString());
+                        rType = (ClinicReportType)Enum.Parse(typeof(ClinicReportType), xmlNode.SelectSingleNode("ReportType").InnerText);
                     }
                     if (xmlNode.SelectSingleNode("PrintFormID") != null)
                     {
-                        PrintFormID = Convert.ToInt32(xmlNode.SelectSingleNode("PrintFormID").InnerText.ToString());
+                        PrintFormID = Convert.ToInt32(xmlNode.SelectSingleNode("PrintFormID").InnerText);
                     }
                     if (xmlNode.SelectSingleNode("PrinterName") != null)
                     {
-                        PrinterName = xmlNode.SelectSingleNode("PrinterName").InnerText.ToString();
+                        PrinterName = xmlNode.SelectSingleNode("PrinterName").InnerText;
                     }
                     if (xmlNode.SelectSingleNode("SourceName") != null)
                     {
-                        SourceName = xmlNode.SelectSingleNode("SourceName").InnerText.ToString();
+                        SourceName = xmlNode.SelectSingleNode("SourceName").InnerText;
                     }
                     if (xmlNode.SelectSingleNode("FormatName") != null)
                     {
-                        FormatName = xmlNode.SelectSingleNode("FormatName").InnerText.ToString();
+                        FormatName = xmlNode.SelectSingleNode("FormatName").InnerText;
                     }                    
                     if (xmlNode.SelectSingleNode("AlternativePrintFormName") != null)
                     {
-                        AlternativePrintFormName = xmlNode.SelectSingleNode("AlternativePrintFormName").InnerText.ToString();
+                        AlternativePrintFormName = xmlNode.SelectSingleNode("AlternativePrintFormName").InnerText;
                     }
                     if (xmlNode.SelectSingleNode("Duplex") != null)
                     {
@@ -194,7 +194,7 @@ namespace NorbeZa.Clinic
                         {
                             // A Duplex value that is not numeric counts as off. Any value above 0
                             // counts as on, so "2" also enables duplex.
-                            iDuplex = Convert.ToInt32(xmlNode.SelectSingleNode("Duplex").InnerText.ToString());
+                            iDuplex = Convert.ToInt32(xmlNode.SelectSingleNode("Duplex").InnerText);
                         }
                         catch (Exception ex)
                         {

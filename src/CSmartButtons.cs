@@ -113,9 +113,9 @@ namespace NorbeZa.Clinic
                     if (item.SelectSingleNode("FormType") != null)
                         sbutton.FormType = (EnumClinicFormType)
                            Enum.Parse(typeof(EnumClinicFormType),
-                              item.SelectSingleNode("FormType").InnerText.ToString());
+                              item.SelectSingleNode("FormType").InnerText);
                     if (item.SelectSingleNode("ButtonName") != null)
-                        sbutton.Name = item.SelectSingleNode("ButtonName").InnerText.ToString();
+                        sbutton.Name = item.SelectSingleNode("ButtonName").InnerText;
                     
                     XmlNode reportIDListNode = item.SelectSingleNode("Reports");
                     XmlNodeList reportsList = item.SelectNodes("Reports/Report");
@@ -136,14 +136,14 @@ namespace NorbeZa.Clinic
                             try
                             {
                                 reportId = (ClinicReportType)Enum.Parse(typeof(ClinicReportType), 
-                                    report.SelectSingleNode("ReportId").InnerText.ToString());
+                                    report.SelectSingleNode("ReportId").InnerText);
                                 printFormId = Convert.ToInt32(
-                                    report.SelectSingleNode("PrintFormId").InnerText.ToString());
+                                    report.SelectSingleNode("PrintFormId").InnerText);
                                 if (report.SelectSingleNode("Count") != null)
                                 {
                                     try
                                     {
-                                        printcount = Convert.ToInt32(report.SelectSingleNode("Count").InnerText.ToString());
+                                        printcount = Convert.ToInt32(report.SelectSingleNode("Count").InnerText);
                                     }
                                     catch (Exception)
                                     {
@@ -155,7 +155,7 @@ namespace NorbeZa.Clinic
                                 {
                                     try
                                     {
-                                        reportNumber = Convert.ToInt32(report.SelectSingleNode("Number").InnerText.ToString());
+                                        reportNumber = Convert.ToInt32(report.SelectSingleNode("Number").InnerText);
                                     }
                                     catch (Exception)
                                     {

@@ -290,7 +290,7 @@ namespace NorbeZa.Clinic
 				TEMPLATES.Fill(m_dtsOptions.TEMPLATES, 1);
 				if (m_dtsOptions.TEMPLATES.Count == 0) return false;
 				dtsOptions.TEMPLATESRow rrow = (dtsOptions.TEMPLATESRow)m_dtsOptions.TEMPLATES.Rows[0];
-				string strReadStr = rrow.TEMP_VALUE as string;
+				string strReadStr = rrow.TEMP_VALUE;
 				System.IO.StringReader strReader = new StringReader(strReadStr);
 				m_dtsFinalActTemplate.Clear();
 				// The XML carries no schema; the typed DataSet's own schema decides which elements

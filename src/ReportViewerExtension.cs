@@ -95,7 +95,7 @@ public static class ReportViewerExtension
             // Create the print document and print it
             rptProcessor = rptType.GetConstructor(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new System.Type[] { fileManager.GetType(), typeof(System.Drawing.Printing.PageSettings) }, null).Invoke(new object[] { fileManager, viewer.GetPageSettings().Clone() });
             WriteProperityVal(rptProcessor, printerSettings, "PrinterSettings");
-            WriteProperityVal(rptProcessor, ((System.Windows.Forms.Control)viewer).Name, "DocumentName");
+            WriteProperityVal(rptProcessor, viewer.Name, "DocumentName");
             ExecuteFunction(rptProcessor, null, "Print");
         }
     }

@@ -148,7 +148,7 @@ namespace NorbeZa.Clinic.DataModel
 						}
 						else
 						{
-							m_PayDocumentRow.PAY_DOC_SUMM = (double)(_PayDocument.PayDocumentInfo.PAY_DOC_SUMM - RestSumm);
+							m_PayDocumentRow.PAY_DOC_SUMM = _PayDocument.PayDocumentInfo.PAY_DOC_SUMM - RestSumm;
 						}
 					}
 					else

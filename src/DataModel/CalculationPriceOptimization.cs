@@ -86,7 +86,7 @@ namespace NorbeZa.Clinic.DataModel
 
         public System.Data.DataView CreateDataView()
         {
-            System.Data.DataView dataView = new System.Data.DataView((System.Data.DataTable)m_dtsCalculation.CalculationInspections);
+            System.Data.DataView dataView = new System.Data.DataView(m_dtsCalculation.CalculationInspections);
 
             return dataView;
         }

@@ -264,7 +264,7 @@ namespace NorbeZa.Clinic.DataModel
                 QueriesTableAdapter _QTA = new QueriesTableAdapter();
                 // A doctor counts as in use if the database query says so, or if there is an
                 // unsaved link in memory to a service marked for medical inspections.
-                int? _result = (int?)_QTA.IsDoctorUsing(_Doct_ID);
+                int? _result = _QTA.IsDoctorUsing(_Doct_ID);
                 if (_result != null && _result > 0)
                 {
                     return true;

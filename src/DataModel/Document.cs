@@ -1092,8 +1092,8 @@ namespace NorbeZa.Clinic.DataModel
                 return false;
 
             bool bIsNewYear = _NewDate.Year != m_DocumentRow.DOC_DATE.Year;
-            bool bIsNewMedOrg = _NewMedOrg_ID != (int)m_DocumentRow.MEDORG_ID;
-            bool bIsNewSubDoc = _NewSubDoc_ID != (int)m_DocumentRow.SUBDOCTYPE_ID;
+            bool bIsNewMedOrg = _NewMedOrg_ID != m_DocumentRow.MEDORG_ID;
+            bool bIsNewSubDoc = _NewSubDoc_ID != m_DocumentRow.SUBDOCTYPE_ID;
 
             // Which of the year, organisation or subtype changes forces a new number is decided by
             // the numerator's settings.

@@ -393,7 +393,7 @@ namespace NorbeZa.Clinic.DataModel
             try
             {
                 dtsMedicalRecordsTableAdapters.DEPENDED_ITEMSTableAdapter dEPENDED_ITEMSTableAdapter = new dtsMedicalRecordsTableAdapters.DEPENDED_ITEMSTableAdapter();
-                dEPENDED_ITEMSTableAdapter.FillByMedicalDirection(this.m_dtsMedicalRecords.DEPENDED_ITEMS, (int?)_MedDir_ID);
+                dEPENDED_ITEMSTableAdapter.FillByMedicalDirection(this.m_dtsMedicalRecords.DEPENDED_ITEMS, _MedDir_ID);
                 if (this.m_dtsMedicalRecords.DEPENDED_ITEMS.Rows.Count > 0)
                 {
                     flag = false;

@@ -261,7 +261,7 @@ namespace NorbeZa.Clinic.DataModel
                 dtsRequestsTableAdapters.REQUEST_CHILD_DOCUMENTS_INFOTableAdapter REQUEST_CHILD_DOCUMENTS_INFOTA = new dtsRequestsTableAdapters.REQUEST_CHILD_DOCUMENTS_INFOTableAdapter();
                 // Fill replaces the locally created placeholder with what the database now holds.
                 // If nothing is found, a fresh placeholder is added again below.
-                REQUEST_CHILD_DOCUMENTS_INFOTA.Fill(m_dtsRequest.REQUEST_CHILD_DOCUMENTS_INFO, (int)m_RequestRow.MI_REQ_ID);
+                REQUEST_CHILD_DOCUMENTS_INFOTA.Fill(m_dtsRequest.REQUEST_CHILD_DOCUMENTS_INFO, m_RequestRow.MI_REQ_ID);
 
                 if (m_dtsRequest.REQUEST_CHILD_DOCUMENTS_INFO.Rows.Count == 0)
                 {
