@@ -72,12 +72,12 @@ namespace NorbeZa.Clinic
 
             // This flag stays true until a matching form is assigned. It remains true, and the
             // method returns null, when the report type has no form with the given ID.
-            bool printform_fouund = true;
+            bool bPrintFormNotFound = true;
             if (_PrintFormID == 0)
             {
                 if (rtype_print_forms.Count > 0)
                 {
-                    printform_fouund = false;
+                    bPrintFormNotFound = false;
                     rs.PrintForm = rtype_print_forms[0];
                 }
             }
@@ -87,14 +87,14 @@ namespace NorbeZa.Clinic
                 {
                     if (pf.PrintFormID == _PrintFormID)
                     {
-                        printform_fouund = false;
+                        bPrintFormNotFound = false;
                         rs.PrintForm = pf;
                         break;
                     }
                 }
             }
 
-            if (printform_fouund)
+            if (bPrintFormNotFound)
             {
                 return null;
             }

@@ -27,18 +27,18 @@ public static class ReportViewerExtension
 
         // The types are matched by part of their name, so the first PostRenderArgs match found is
         // the one used.
-        var ReportRenderingEventArgs = viewer.GetType().Assembly.GetTypes().Where<System.Type>(nn => ( nn.Name.Contains("ReportViewerStatus") || nn.Name.Contains("PostRenderArgs")) );
-        foreach (var nItem in ReportRenderingEventArgs)
+        var viewerTypes = viewer.GetType().Assembly.GetTypes().Where<System.Type>(nn => ( nn.Name.Contains("ReportViewerStatus") || nn.Name.Contains("PostRenderArgs")) );
+        foreach (var viewerType in viewerTypes)
         {
-            if (nItem.Name.Contains("ReportViewerStatus"))
+            if (viewerType.Name.Contains("ReportViewerStatus"))
             {
                 // Make Printing Possible
-                ExecuteFunction(nItem, new object[] { lastState }, "DoesStateAllowPrinting" );
+                ExecuteFunction(viewerType, new object[] { lastState }, "DoesStateAllowPrinting" );
             }
 
-            if (nItem.Name.Contains("PostRenderArgs"))
+            if (viewerType.Name.Contains("PostRenderArgs"))
             {
-                PostRenderHandler = Activator.CreateInstance(nItem, new object[] { false, false });
+                PostRenderHandler = Activator.CreateInstance(viewerType, new object[] { false, false });
             }
         }
 

@@ -63,13 +63,13 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>Если при загрузке произошли ошибки, то возвращаем false, ошибка в LastException</returns>
         public bool Load(bool _ClearBeforeFill = true)
         {
-            dtsDictionariesTableAdapters.CABINETTableAdapter DCT_TA = new NorbeZa.Clinic.dtsDictionariesTableAdapters.CABINETTableAdapter();
+            dtsDictionariesTableAdapters.CABINETTableAdapter taCabinets = new NorbeZa.Clinic.dtsDictionariesTableAdapters.CABINETTableAdapter();
             try
             {
                 // With clearing off, fetched rows are merged into rows already in the table by
                 // primary key instead of replacing them.
-                DCT_TA.ClearBeforeFill = _ClearBeforeFill;
-                DCT_TA.Fill(m_dtCabinets);
+                taCabinets.ClearBeforeFill = _ClearBeforeFill;
+                taCabinets.Fill(m_dtCabinets);
             }
             catch (System.Exception e)
             {
@@ -85,12 +85,12 @@ namespace NorbeZa.Clinic.DataModel
         /// <returns>Если при сохранении произошли ошибки, то возвращаем false, ошибка в LastException</returns>
         public bool Save()
         {
-            dtsDictionariesTableAdapters.CABINETTableAdapter DCT_TA = new NorbeZa.Clinic.dtsDictionariesTableAdapters.CABINETTableAdapter();
+            dtsDictionariesTableAdapters.CABINETTableAdapter taCabinets = new NorbeZa.Clinic.dtsDictionariesTableAdapters.CABINETTableAdapter();
             try
             {
                 // Update writes the inserted, changed and deleted rows; an exception leaves the
                 // table's unsaved changes in place.
-                DCT_TA.Update(m_dtCabinets);
+                taCabinets.Update(m_dtCabinets);
             }
             catch (System.Exception e)
             {

@@ -334,7 +334,7 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         public bool UpdateFormBasket(ServiceBasket _ServiceBasket)
         {
-            bool Finded;
+            bool bNotInBasket;
             try
             {
                 foreach (NorbeZa.Clinic.dtsMedicalRecords.MED_DIRECTION_CONTEXTRow DRow in m_MedicalDirectionRow.GetMED_DIRECTION_CONTEXTRows())
@@ -345,7 +345,7 @@ namespace NorbeZa.Clinic.DataModel
                     {
                         continue;
                     }
-                    Finded = true;
+                    bNotInBasket = true;
                     foreach (System.Data.DataRowView DView in _ServiceBasket.CreateBasketRowDataView())
                     {
                         dtsDictionaries.ServiceBasketRowsRow bRow = (dtsDictionaries.ServiceBasketRowsRow)DView.Row;
@@ -353,12 +353,12 @@ namespace NorbeZa.Clinic.DataModel
                         // are matched.
                         if (bRow.ID == DRow.MED_DIR_CONT_ID)
                         {
-                            Finded = false;
+                            bNotInBasket = false;
                             break;
                         }
                     }
 
-                    if (Finded)
+                    if (bNotInBasket)
                     {
                         DRow.Delete();
                     }

@@ -192,8 +192,8 @@ namespace NorbeZa.Clinic.DataModel
                 }
                 // When no document is passed, it is looked up from the DOC_ID column of the loaded
                 // row.
-                ReceptionDocument _Document2 = _Document ?? ((ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, (int)_dtsMedicalRecords.MEDICAL_RECORD.Rows[0]["DOC_ID"], null));
-                MedicalRecord Result = new MedicalRecord(_dtsMedicalRecords, _Document2, null);
+                ReceptionDocument receptionDocument = _Document ?? ((ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, (int)_dtsMedicalRecords.MEDICAL_RECORD.Rows[0]["DOC_ID"], null));
+                MedicalRecord Result = new MedicalRecord(_dtsMedicalRecords, receptionDocument, null);
                 Result.OnCommitEvent += new MedicalRecord.CommitDelegate(this.OnCommitMedicalRecord);
                 Result.OnRollbackEvent += new MedicalRecord.RollbackDelegate(this.OnRollbackMedicalRecord);
                 return Result;
@@ -215,13 +215,13 @@ namespace NorbeZa.Clinic.DataModel
             try
             {
                 dtsMedicalRecordsTableAdapters.QueriesTableAdapter queriesTableAdapter = new dtsMedicalRecordsTableAdapters.QueriesTableAdapter();
-                int? nullable = queriesTableAdapter.GetMedicalRecordForMedicalDirection(_MedDir_ID);
-                if (!nullable.HasValue)
+                int? medRec_ID = queriesTableAdapter.GetMedicalRecordForMedicalDirection(_MedDir_ID);
+                if (!medRec_ID.HasValue)
                 {
                     return null;
                 }
                 dtsMedicalRecords _dtsMedicalRecords = new dtsMedicalRecords();
-                if (!this.FillMedicalRecord(_dtsMedicalRecords, nullable.Value))
+                if (!this.FillMedicalRecord(_dtsMedicalRecords, medRec_ID.Value))
                 {
                     return null;
                 }
@@ -229,8 +229,8 @@ namespace NorbeZa.Clinic.DataModel
                 {
                     return null;
                 }
-                ReceptionDocument _Document2 = _Document ?? ((ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, (int)_dtsMedicalRecords.MEDICAL_RECORD.Rows[0]["DOC_ID"], null));
-                MedicalRecord Result = new MedicalRecord(_dtsMedicalRecords, _Document2, null);
+                ReceptionDocument receptionDocument = _Document ?? ((ReceptionDocument)ProgramStart.ClinicApp.CurrentDB.Documents.GetDocument(DocType.Reception, (int)_dtsMedicalRecords.MEDICAL_RECORD.Rows[0]["DOC_ID"], null));
+                MedicalRecord Result = new MedicalRecord(_dtsMedicalRecords, receptionDocument, null);
                 Result.OnCommitEvent += new MedicalRecord.CommitDelegate(this.OnCommitMedicalRecord);
                 Result.OnRollbackEvent += new MedicalRecord.RollbackDelegate(this.OnRollbackMedicalRecord);
                 return Result;
@@ -360,7 +360,7 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         public bool IsMedicalRecordCanBeDeleted(int _MedRec_ID, ref string _DocumentsInformation)
         {
-            bool flag = true;
+            bool bCanBeDeleted = true;
             _DocumentsInformation = "";
             try
             {
@@ -370,7 +370,7 @@ namespace NorbeZa.Clinic.DataModel
                 dEPENDED_ITEMSTableAdapter.FillByMedicalRecord(this.m_dtsMedicalRecords.DEPENDED_ITEMS, _MedRec_ID);
                 if (this.m_dtsMedicalRecords.DEPENDED_ITEMS.Rows.Count > 0)
                 {
-                    flag = false;
+                    bCanBeDeleted = false;
                 }
                 foreach (dtsMedicalRecords.DEPENDED_ITEMSRow current in this.m_dtsMedicalRecords.DEPENDED_ITEMS)
                 {
@@ -383,12 +383,12 @@ namespace NorbeZa.Clinic.DataModel
                 ProgramStart.ClinicApp.SaveExceptionToLog(exception, base.GetType().Name, "");
                 return false;
             }
-            return flag;
+            return bCanBeDeleted;
         }
 
         public bool IsMedicalDirectionCanBeDeleted(int _MedDir_ID, ref string _DocumentsInformation)
         {
-            bool flag = true;
+            bool bCanBeDeleted = true;
             _DocumentsInformation = "";
             try
             {
@@ -396,7 +396,7 @@ namespace NorbeZa.Clinic.DataModel
                 dEPENDED_ITEMSTableAdapter.FillByMedicalDirection(this.m_dtsMedicalRecords.DEPENDED_ITEMS, _MedDir_ID);
                 if (this.m_dtsMedicalRecords.DEPENDED_ITEMS.Rows.Count > 0)
                 {
-                    flag = false;
+                    bCanBeDeleted = false;
                 }
                 foreach (dtsMedicalRecords.DEPENDED_ITEMSRow current in this.m_dtsMedicalRecords.DEPENDED_ITEMS)
                 {
@@ -409,7 +409,7 @@ namespace NorbeZa.Clinic.DataModel
                 ProgramStart.ClinicApp.SaveExceptionToLog(exception, base.GetType().Name, "");
                 return false;
             }
-            return flag;
+            return bCanBeDeleted;
         }
     }
 }

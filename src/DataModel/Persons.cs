@@ -85,8 +85,8 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         private bool ApplyFilterToDefaultView()
         {
-            string strFio="";
-            string strFilter =   m_dtsPersons.PERSONS.DefaultView.RowFilter ;
+            string strNewFilter="";
+            string strOldFilter =   m_dtsPersons.PERSONS.DefaultView.RowFilter ;
 
             // Вычисляем строку фильтрации
             if (ProgramStart.ClinicApp.Options.GeneralUserOptions.nMaxShowingPersonsCount == 0)
@@ -106,44 +106,44 @@ namespace NorbeZa.Clinic.DataModel
                     // Words map to surname, name and patronymic in order, each as a prefix match;
                     // "Ivan Pet" gives PER_SURNAME like 'Ivan%' and PER_NAME like 'Pet%'. Words
                     // past the third are ignored.
-                    strFio = strCompareFioArray[0] + " like '" + strInputFioArray[0] + "%'";
+                    strNewFilter = strCompareFioArray[0] + " like '" + strInputFioArray[0] + "%'";
                     for (int i = 1; i < strInputFioArray.Length && i < strCompareFioArray.Length; i++)
                     {
-                        strFio = strFio + " and " + strCompareFioArray[i] + " like '" + strInputFioArray[i] + "%'";
+                        strNewFilter = strNewFilter + " and " + strCompareFioArray[i] + " like '" + strInputFioArray[i] + "%'";
                     }
                 }
 
                 if (CurrentFilter.Org_ID != 0)
                 {
-                    if (strFio.Length > 0)
+                    if (strNewFilter.Length > 0)
                     {
-                        strFio += " and ";
+                        strNewFilter += " and ";
                     }
-                    strFio += "ORG_ID = " + CurrentFilter.Org_ID.ToString();
+                    strNewFilter += "ORG_ID = " + CurrentFilter.Org_ID.ToString();
                 }
 
             }
            
 
             // обязательно добавляем Personы
-            if (strFio.Length > 0)
+            if (strNewFilter.Length > 0)
             {
-                strFio += " and ";
+                strNewFilter += " and ";
             }
             // The main list always shows only clients of type OurClient, whatever other conditions
             // were built.
-            strFio += "PER_TYPE_ID = " + ((int)PersonType.OurClient).ToString();
+            strNewFilter += "PER_TYPE_ID = " + ((int)PersonType.OurClient).ToString();
 
             // An expression the DataView rejects leaves the previous filter in place, and the
             // method still returns true.
             try
             {
-                m_dtsPersons.PERSONS.DefaultView.RowFilter = strFio;
+                m_dtsPersons.PERSONS.DefaultView.RowFilter = strNewFilter;
             }
             catch(Exception exp)
             {
                // Если не получилось, то оставляем то как есть.
-                m_dtsPersons.PERSONS.DefaultView.RowFilter = strFilter;
+                m_dtsPersons.PERSONS.DefaultView.RowFilter = strOldFilter;
             }
             return true;
 
@@ -155,8 +155,8 @@ namespace NorbeZa.Clinic.DataModel
         /// </summary>
         private bool ApplyFilterToViewForChoose(PersonType _PersonType_Filter)
         {
-            string strFio = "";
-            string strFilter = m_DataViewForChoose.RowFilter;
+            string strNewFilter = "";
+            string strOldFilter = m_DataViewForChoose.RowFilter;
 
             // Вычисляем строку фильтрации
             if (ProgramStart.ClinicApp.Options.GeneralUserOptions.nMaxShowingPersonsCount == 0)
@@ -171,20 +171,20 @@ namespace NorbeZa.Clinic.DataModel
                     // по фамилии
                     string[] strCompareFioArray = { "PER_SURNAME", "PER_NAME", "PER_PATRONIMIC" };
 
-                    strFio = strCompareFioArray[0] + " like '" + strInputFioArray[0] + "%'";
+                    strNewFilter = strCompareFioArray[0] + " like '" + strInputFioArray[0] + "%'";
                     for (int i = 1; i < strInputFioArray.Length && i < strCompareFioArray.Length; i++)
                     {
-                        strFio = strFio + " and " + strCompareFioArray[i] + " like '" + strInputFioArray[i] + "%'";
+                        strNewFilter = strNewFilter + " and " + strCompareFioArray[i] + " like '" + strInputFioArray[i] + "%'";
                     }
                 }
 
                 if (CurrentFilter.Org_ID != 0)
                 {
-                    if (strFio.Length > 0)
+                    if (strNewFilter.Length > 0)
                     {
-                        strFio += " and ";
+                        strNewFilter += " and ";
                     }
-                    strFio += "ORG_ID = " + CurrentFilter.Org_ID.ToString();
+                    strNewFilter += "ORG_ID = " + CurrentFilter.Org_ID.ToString();
                 }
            
             }
@@ -192,21 +192,21 @@ namespace NorbeZa.Clinic.DataModel
             // обязательно добавляем Тип Person filter
             if (_PersonType_Filter != PersonType.Any)
             {
-                if (strFio.Length > 0)
+                if (strNewFilter.Length > 0)
                 {
-                    strFio += " and ";
+                    strNewFilter += " and ";
                 }
-                strFio += "PER_TYPE_ID = " + ((int)_PersonType_Filter).ToString();
+                strNewFilter += "PER_TYPE_ID = " + ((int)_PersonType_Filter).ToString();
             }
 
             try
             {
-                m_DataViewForChoose.RowFilter = strFio;
+                m_DataViewForChoose.RowFilter = strNewFilter;
             }
             catch (Exception exp)
             {
                 // Если не получилось, то оставляем то как есть.
-                m_DataViewForChoose.RowFilter = strFilter;
+                m_DataViewForChoose.RowFilter = strOldFilter;
             }
             return true;
 
