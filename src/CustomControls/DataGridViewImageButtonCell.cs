@@ -110,7 +110,7 @@ namespace NorbeZa.Clinic.GUI.CustomControls
             // the image overhangs.
             Int32 iImageVerticalOffset = (buttonArea.Height - 16) / 2;
             Int32 iImageHorizontalOffset = (buttonArea.Width - 16) / 2;
-            Rectangle imageAea = new Rectangle(
+            Rectangle imageArea = new Rectangle(
                 buttonArea.X + iImageHorizontalOffset,
                 buttonArea.Y + iImageVerticalOffset, 16, 16);
 
@@ -218,7 +218,7 @@ namespace NorbeZa.Clinic.GUI.CustomControls
             // Without an image for this state and value, a plain button is drawn.
             if (imageButton != null)
             {
-                ButtonRenderer.DrawButton(graphics, buttonArea, imageButton, imageAea, false, buttonState);
+                ButtonRenderer.DrawButton(graphics, buttonArea, imageButton, imageArea, false, buttonState);
             }
             else
             {

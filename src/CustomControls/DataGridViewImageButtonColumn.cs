@@ -176,7 +176,7 @@ namespace NorbeZa.Clinic.GUI.CustomControls
                 for (var y = 0; y < original.Height; y++)
                 {
                     Color pixelColor = original.GetPixel(x, y);
-                    Color originalColor;
+                    Color newColor;
                     if (pixelColor != transparentColor)
                     {
                         // Weighted luminance: for R=200, G=100, B=50 this gives 60+59+5.5=124.5,
@@ -185,13 +185,13 @@ namespace NorbeZa.Clinic.GUI.CustomControls
                         int i = (int)(pixelColor.R * 0.3 + pixelColor.G * 0.59 + pixelColor.B * 0.11);
                         // FromArgb with three arguments gives full alpha, so any partial
                         // transparency of a greyed pixel is lost.
-                        originalColor = Color.FromArgb(i, i, i);
+                        newColor = Color.FromArgb(i, i, i);
                     }
                     else
-                        originalColor = pixelColor;
+                        newColor = pixelColor;
                     // GetPixel and SetPixel work per pixel and are slow on large images; this
                     // matters only because the result is cached by the getters.
-                    newBitmap.SetPixel(x, y, originalColor);
+                    newBitmap.SetPixel(x, y, newColor);
                 }
             }
             return newBitmap;

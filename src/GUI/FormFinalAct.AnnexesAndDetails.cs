@@ -40,9 +40,9 @@ namespace NorbeZa.Clinic.GUI
                 if (e.RowIndex == ((DataGridView)sender).RowCount - 1) return; // Последняя строка - конечный пустой элемент
 
                 if (bsSource.Current == null) return;
-                DataRow currowRow = ((DataRowView)bsSource.Current).Row;
-                if (!currowRow.IsNull("PER_ID"))
-                    m_CurrentPer_ID = (Int32)currowRow["PER_ID"];
+                DataRow currentRow = ((DataRowView)bsSource.Current).Row;
+                if (!currentRow.IsNull("PER_ID"))
+                    m_CurrentPer_ID = (Int32)currentRow["PER_ID"];
 
                 // These fields carry the clicked patient and source annex to the menu handlers,
                 // which run later from the context menu.

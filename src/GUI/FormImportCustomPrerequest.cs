@@ -1151,24 +1151,24 @@ namespace NorbeZa.Clinic.GUI
             DataView MedInspectionType_dv = ProgramStart.ClinicApp.CurrentDB.Codificators.CreateMedInspectionTypeDataView();
             dtsCodificators.MEDINSPECTION_TYPERow MedInspectionType_row;
 
-            dtsCodificators.MEDINSPECTION_TYPERow medinspectiontype_first = null;
+            dtsCodificators.MEDINSPECTION_TYPERow medinspectiontype_periodic = null;
             foreach (DataRowView dr in MedInspectionType_dv)
             {
                 MedInspectionType_row = (dtsCodificators.MEDINSPECTION_TYPERow)dr.Row;
                 // Types with MI_TYPE_ID 0 are not offered. Type 2 is preselected when present, and
                 // otherwise the first item is selected.
-                if (MedInspectionType_row.MI_TYPE_ID != 0)
+                if (MedInspectionType_row.MI_TYPE_ID != (int)MedInspectionType.Any)
                 {
-                    if (MedInspectionType_row.MI_TYPE_ID == 2)
+                    if (MedInspectionType_row.MI_TYPE_ID == (int)MedInspectionType.Periodic)
                     {
-                        medinspectiontype_first = MedInspectionType_row;
+                        medinspectiontype_periodic = MedInspectionType_row;
                     }
                     cmbMedInspectionType.Items.Add(MedInspectionType_row);
                 }
             }
 
-            if (medinspectiontype_first != null)
-                cmbMedInspectionType.SelectedItem = medinspectiontype_first;
+            if (medinspectiontype_periodic != null)
+                cmbMedInspectionType.SelectedItem = medinspectiontype_periodic;
             else
                 cmbMedInspectionType.SelectedIndex = 0;
 
@@ -2192,15 +2192,15 @@ namespace NorbeZa.Clinic.GUI
 
         private void btnChooseBranch_Click(object sender, EventArgs e)
         {
-            int org_id = 0;
+            int bra_ID = 0;
 
             if (m_Branch != null)
             {
                 // The current branch id is passed so the chooser can preselect it.
-                org_id = m_Branch.BranchInfo.BRA_ID;
+                bra_ID = m_Branch.BranchInfo.BRA_ID;
             }
 
-            FormBranches frmBranches = new FormBranches(ActionType.Choose, org_id, m_MedOrg_ID, true);
+            FormBranches frmBranches = new FormBranches(ActionType.Choose, bra_ID, m_MedOrg_ID, true);
 
             DialogResult res = frmBranches.ShowDialog();
             if (res == DialogResult.OK)

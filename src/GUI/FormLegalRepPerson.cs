@@ -198,13 +198,13 @@ namespace NorbeZa.Clinic.GUI
             {
                 bsPost.EndEdit();
 
-                DataRow message = null;
+                DataRow organizationRow = null;
                 if (bsOrganization.Current != null)
                 {
-                    message = ((DataRowView)bsOrganization.Current).Row;
+                    organizationRow = ((DataRowView)bsOrganization.Current).Row;
                 }
                 
-                int iPostID = m_Person.ChangeWorkPlace(message);
+                int iPostID = m_Person.ChangeWorkPlace(organizationRow);
 
                 // Find returns -1 when the returned post is not in the view. The position is then
                 // left as it was.
@@ -319,21 +319,21 @@ namespace NorbeZa.Clinic.GUI
         private void btnChooseOrganization_Click(object sender, EventArgs e)
         {
             // 0 is passed when there is no current post or it has no organization.
-            int p_ID = 0;
+            int org_ID = 0;
             if (bsPost.Current != null)
             {
-                DataRow message = ((DataRowView)bsPost.Current).Row;
-                if (!message.IsNull("ORG_ID"))
+                DataRow postRow = ((DataRowView)bsPost.Current).Row;
+                if (!postRow.IsNull("ORG_ID"))
                 {
-                    p_ID = (int)message["ORG_ID"];
+                    org_ID = (int)postRow["ORG_ID"];
                 }
             }
-            FormOrganizations f = new FormOrganizations(ActionType.Choose, OrgType.Other, p_ID);
+            FormOrganizations f = new FormOrganizations(ActionType.Choose, OrgType.Other, org_ID);
             DialogResult d = f.ShowDialog();
             if (d == DialogResult.OK)
             {
-                DataRow message = ((DataRowView)bsPost.Current).Row;
-                message["ORG_ID"] = f.Result_ID;
+                DataRow postRow = ((DataRowView)bsPost.Current).Row;
+                postRow["ORG_ID"] = f.Result_ID;
                 
                 //эта вставка позволяет сразу обновить контроль, отображающий наименование организации
                 cmbPostOrganization.SelectedValue = f.Result_ID;
@@ -507,17 +507,17 @@ namespace NorbeZa.Clinic.GUI
         /// </summary>
         private void grdDiscountCard_RowValidating(object sender, DataGridViewCellCancelEventArgs e)
         {
-            dtsPersons.DISCOUNT_CARDRow message = null;
+            dtsPersons.DISCOUNT_CARDRow discountCardRow = null;
 
             if (bsPersonsDiscountCardsDataRelation.Current != null)
             {
-                message = (dtsPersons.DISCOUNT_CARDRow)((DataRowView)bsPersonsDiscountCardsDataRelation.Current).Row;
+                discountCardRow = (dtsPersons.DISCOUNT_CARDRow)((DataRowView)bsPersonsDiscountCardsDataRelation.Current).Row;
 
                 // Rows with no discount are left alone. A row with a discount but no card type
                 // reopens the card dialog before the row is left.
-                if (message.IsNull("DISC_ID")) return;
+                if (discountCardRow.IsNull("DISC_ID")) return;
 
-                if (message.IsNull("DIS_CARD_TYPE_ID"))
+                if (discountCardRow.IsNull("DIS_CARD_TYPE_ID"))
                 {
                     FormDiscountCard frm = new FormDiscountCard(ActionType.Edit, (DataRowView)bsPersonsDiscountCardsDataRelation.Current, m_Person.FIO, m_SecurityObject, this.m_ActionType);
                     DialogResult d = frm.ShowDialog();
