@@ -124,7 +124,6 @@ namespace NorbeZa.Clinic.GUI
         private int m_FirstStepNumber;
         private int m_LastStepNumber;
         private List<string> m_SelectedFields;
-        private bool m_Step2Ready;
 
         private ImportSource m_ImportSource;
 
@@ -1303,8 +1302,7 @@ namespace NorbeZa.Clinic.GUI
                 case 1:
                     if (!Step1Validate())
                         return;
-                    PreStep2Action();
-                    if (!m_Step2Ready)
+                    if (!PreStep2Action())
                         return;
                     break;
 
@@ -1413,10 +1411,9 @@ namespace NorbeZa.Clinic.GUI
         ///<summary>
         ///Действия перед переходом к шагу 2
         ///</summary>
-        private void PreStep2Action()
+        /// <returns>false - сведения о рабочих местах не загружены</returns>
+        private bool PreStep2Action()
         {
-            m_Step2Ready = false;
-
             // Only predefined fields with at least one mapped file column are kept. The list is
             // handed to the workplace edit dialog, so it must be built before step 2's grid can be
             // used.
@@ -1443,18 +1440,18 @@ namespace NorbeZa.Clinic.GUI
                 // ImportSourceIncorrectedException is reported to the user as the file not being
                 // an Excel file.
                 MessageBox.Show("Выбранный файл импорта не является файлом Microsoft Excel", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             catch (DataNotFoundException)
             {
                 MessageBox.Show("Выбранный файл импорта не содержит данных. Проверьте корректность заполнения файла импорта", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             catch (Exception ex)
             {
                 string msg = "При загрузке данных из файла импорта произошла ошибка:" + Environment.NewLine + ex.Message;
                 MessageBox.Show(msg, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             finally
             {
@@ -1486,14 +1483,12 @@ namespace NorbeZa.Clinic.GUI
             {
                 string msg = "При загрузке данных из файла импорта произошла ошибка:" + Environment.NewLine + ex.Message;
                 MessageBox.Show(msg, "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return;
+                return false;
             }
             finally
             {
                 ProgramStart.ClinicApp.ContiniousActionStopAction();
             }
-
-            m_Step2Ready = true;
 
             // The preview opens in errors-only mode. Both radio buttons are set explicitly because
             // they share one handler.
@@ -1541,6 +1536,7 @@ namespace NorbeZa.Clinic.GUI
                     }
                 }
             }
+            return true;
         }
 
         ///<summary>
