@@ -123,8 +123,8 @@ namespace NorbeZa.Clinic.DataModel
 
             // When the legal and post address IDs match, a separate blank post row with ADDR_ID -1
             // is added so the form can edit a post address apart from the legal one. Commit later
-            // either drops it or gives it a real ID. This cast throws if either column is null.
-            if ((int)m_OrganizationRow["ORG_LEGAL_ADDR"] == (int)m_OrganizationRow["ORG_POST_ADDR"])
+            // either drops it or gives it a real ID. An organization with no post address gets it too.
+            if (m_OrganizationRow.IsNull("ORG_POST_ADDR") || Equals(m_OrganizationRow["ORG_LEGAL_ADDR"], m_OrganizationRow["ORG_POST_ADDR"]))
             {
                 m_PostAddressRow = m_dtsOrganization.ADDRESS.NewADDRESSRow();
                 m_PostAddressRow.ADDR_ID = -1;

@@ -126,6 +126,14 @@ namespace NorbeZa.Clinic.Tests
             Assert.True(loaded.UpdateFromExchangePackageSender(sender));
             Assert.Equal("Клиника №1", loaded.OrganizationInfo.ORG_FULLNAME);
             Assert.Equal("Поселок", loaded.LegalAddress.ADDR_TOWN);
+
+            // Организация без почтового адреса открывается и сохраняется
+            int addr_ID = ProgramStart.ClinicApp.CurrentDB.GetNewID("Address");
+            DatabaseFixture.Sql("INSERT INTO ADDRESS (ADDR_ID, ADDR_TOWN) VALUES (@ID, N'Тверь')", "@ID", addr_ID);
+            int bare_ID = Convert.ToInt32(DatabaseFixture.Sql("INSERT INTO ORGANIZATION (ORG_NAME, ORG_LEGAL_ADDR) VALUES (N'Без почтового адреса', @ADDR); SELECT SCOPE_IDENTITY()", "@ADDR", addr_ID));
+            Organization bare = Organizations.GetOrganization(OrgType.Other, bare_ID);
+            Assert.Equal("Тверь", bare.LegalAddress.ADDR_TOWN);
+            Assert.True(bare.Commit());
         }
 
         [Fact]
